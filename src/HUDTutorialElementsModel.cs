@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class HUDTutorialElementsModel : Model
+{
+
+    protected override void
+    Start()
+    {
+        base.Start();
+    }
+
+    protected override void
+    Update()
+    {
+        base.Update();
+    }
+
+    protected override void
+    Awake()
+    {
+        base.Awake();
+    }
+
+}

@@ -1,0 +1,21 @@
+public class PurchaseAirplanesWindowView : View
+{
+    #region Unity API (Custom implementation in inherited classes)
+
+    protected override void Start()
+    {
+        base.Start();
+    }
+
+    protected override void Update()
+    {
+        base.Update();
+    }
+
+    protected override void Awake()
+    {
+        base.Awake();
+    }
+
+    #endregion
+}
