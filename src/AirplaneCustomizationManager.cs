@@ -1,3 +1,4 @@
+using Extensions;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

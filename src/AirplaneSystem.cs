@@ -6,7 +6,8 @@ public abstract class AirplaneSystem : PropertiesCache
     protected enum ControlMode
     {
         MANUAL,
-        AUTOMATIC
+        AUTOMATIC,
+        NONE
     }
 
     public float CurrentRollValue

@@ -282,7 +282,7 @@ public class AutopilotPanelView : View
 		//getter
 		get
 		{
-			return (PlayerPlane != null && PlayerPlane.CurrentDisplayMode == AirplaneController.AirplaneDisplayModes.DEFAULT) ? true : false;
+			return (PlayerPlane != null && PlayerPlane.CurrentDisplayMode == AirplaneController.DisplayMode.DEFAULT) ? true : false;
 		}
 	}
 

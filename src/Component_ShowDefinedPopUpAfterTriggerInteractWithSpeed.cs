@@ -393,7 +393,7 @@ public class Component_ShowDefinedPopUpAfterTriggerInteractWithSpeed : uScriptLo
          {
             uScript_MasterComponent.LatestMasterComponent.CurrentBreakpoint = guid;
             UpdateEditorValues();
-            Debug.Log("uScript BREAK Node:" + name + " ((Time: " + Time.time + ""); Debug.Break();
+            UnityEngine.Debug.Log("uScript BREAK Node:" + name + " ((Time: " + Time.time + ""); UnityEngine.Debug.Break();
             m_ContinueExecution = new ContinueExecution(method);
             m_Breakpoint = true;
             return true;

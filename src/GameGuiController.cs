@@ -11,6 +11,8 @@ using UnityEngine;
 
 public class GameGUIController : Controller
 {
+    private new GameGUIModel CurrentModel { get { return (GameGUIModel)base.CurrentModel; } }
+    private new GameGUIView CurrentView { get { return (GameGUIView)base.CurrentView; } }
     /// <summary>
     /// Inspector-assigned references. Only the tutorial controller, and the chooser on unpause, are
     /// null-checked, so the rest must be set in the scene.

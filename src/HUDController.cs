@@ -10,6 +10,8 @@ using UnityEngine;
 
 public class HUDController : Controller
 {
+    private new HUDModel CurrentModel { get { return (HUDModel)base.CurrentModel; } }
+    private new HUDView CurrentView { get { return (HUDView)base.CurrentView; } }
     /// <summary>
     /// Inspector-assigned panels, used without null checks. The five autopilot panels share one
     /// controller type, and only the field used decides which panel a call reaches.

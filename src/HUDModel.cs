@@ -35,7 +35,7 @@ public class HUDModel : Model
 	
 	public bool CanSetAutopilotValues
 	{
-		get { return PlayerPlane != null && PlayerPlane.CurrentDisplayMode == AirplaneController.DisplayModes.FIRST_PERSON && PlayerPlane.HaveEnableAutopilots ? true : false; } 
+		get { return PlayerPlane != null && PlayerPlane.CurrentDisplayMode == AirplaneController.DisplayMode.DEFAULT && PlayerPlane.HaveEnableAutopilots ? true : false; } 
 	}
 	
 	public bool ForceEnableSpeedAutopilot

@@ -1,3 +1,4 @@
+using Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

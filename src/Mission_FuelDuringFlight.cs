@@ -17,13 +17,13 @@ public partial class Mission_FuelDuringFlight : uScriptLogic
     // Disable the warning that we're hiding a field on purpuse for debugging
     #pragma warning disable 0108
     // Storage for the graph variables
-    private Mission_FuelDuringFlight.ContinueExecution m_ContinueExecution = Mission_FuelDuringFlight.ContinueExecution.Continue;
+    private Mission_FuelDuringFlight.ContinueExecution m_ContinueExecution = null;
     private bool m_Breakpoint = false;
 
     #pragma warning restore 0108
 
     // Cap to stop recursion
-    private const int MaxRelayCallCount = 1000;
+    private readonly int MaxRelayCallCount = 1000;
     private int relayCallCount = 0;
 
     public UnityEngine.GameObject AirRefuelingEnvelopeTrigger;

@@ -36,7 +36,7 @@ public partial class Mission_TutorialFlight : uScriptLogic
     private UnityEngine.GameObject AltitudeObject_previous;
     /// <summary>
     /// Set per scene, unlike the camera wait at suffix 39 and the camera check at suffix 191, which
-    /// both default to Cockpit_3 no matter what this field holds.
+    /// both default to COCKPIT_INSIDE no matter what this field holds.
     /// </summary>
     public AircraftCamera.CameraTypes CameraTypeToSet;
     public UnityEngine.GameObject FirstCheckPointTrigger;
@@ -84,7 +84,7 @@ public partial class Mission_TutorialFlight : uScriptLogic
     private UnityEngine.GameObject logic_uScriptAct_SendSignal_objectToSignal_31 = (UnityEngine.GameObject)null;
     private UnityEngine.GameObject logic_uScriptAct_SendSignal_objectToSignal_34 = (UnityEngine.GameObject)null;
     private AirplaneController logic_uScriptAct_WaitForAirplaneCameraType_airplaneController_39 = null;
-    private AircraftCamera.CameraTypes logic_uScriptAct_WaitForAirplaneCameraType_cameraType_39 = AircraftCamera.CameraTypes.Cockpit_3;
+    private AircraftCamera.CameraTypes logic_uScriptAct_WaitForAirplaneCameraType_cameraType_39 = AircraftCamera.CameraTypes.COCKPIT_INSIDE;
     private UnityEngine.GameObject logic_uScriptAct_SendSignal_objectToSignal_52 = (UnityEngine.GameObject)null;
     /// <summary>
     /// The WaitTime delays are 0.5, 0.1, 1, 1, 0.5, 2 and 1 seconds. Every useUnscaledDeltaTime
@@ -128,10 +128,10 @@ public partial class Mission_TutorialFlight : uScriptLogic
     private bool logic_uScriptAct_WaitTime_useUnscaledDeltaTime_90 = (bool)false;
     private UnityEngine.GameObject logic_uScriptAct_SendSignal_objectToSignal_91 = (UnityEngine.GameObject)null;
     /// <summary>
-    /// Only the step at suffix 105 sets an element type, All. The attach flags at suffixes 105
+    /// Only the step at suffix 105 sets an element type, THRUST_BAR. The attach flags at suffixes 105
     /// through 108 and 150 are all true.
     /// </summary>
-    private HUDTutorialElementsView.Elements logic_uScriptAct_AttachScalingGUICollectionToLastPopup_elementsType_105 = HUDTutorialElementsView.Elements.All;
+    private HUDTutorialElementsView.Elements logic_uScriptAct_AttachScalingGUICollectionToLastPopup_elementsType_105 = HUDTutorialElementsView.Elements.THRUST_BAR;
     private bool logic_uScriptAct_AttachScalingGUICollectionToLastPopup_attachStopScalingElementsToLastPopup_105 = (bool)true;
     private bool logic_uScriptAct_AttachScalingGUICollectionToLastPopup_attachStopScalingElementsToLastPopup_106 = (bool)true;
     private bool logic_uScriptAct_AttachScalingGUICollectionToLastPopup_attachStopScalingElementsToLastPopup_107 = (bool)true;
@@ -184,13 +184,13 @@ public partial class Mission_TutorialFlight : uScriptLogic
     private float logic_uScriptAct_WaitForAirplaneThrust_maxThrustValue_187 = (float)1;
     private AirplaneController logic_uScriptAct_CheckAirplaneCameraState_airplaneController_191 = null;
     /// <summary>
-    /// Starts at Cockpit_3, the same default as the camera wait at suffix 39.
+    /// Starts at COCKPIT_INSIDE, the same default as the camera wait at suffix 39.
     /// </summary>
-    private AircraftCamera.CameraTypes logic_uScriptAct_CheckAirplaneCameraState_cameraType_191 = AircraftCamera.CameraTypes.Cockpit_3;
+    private AircraftCamera.CameraTypes logic_uScriptAct_CheckAirplaneCameraState_cameraType_191 = AircraftCamera.CameraTypes.COCKPIT_INSIDE;
     /// <summary>
-    /// The analytics step is preset to the OfflineTrainingStarted action type.
+    /// The analytics step is preset to the TakeOffDone action type.
     /// </summary>
-    private uScriptAct_TakeOffGoogleAnalysis.ActionTypes logic_uScriptAct_TakeOffGoogleAnalysis_ActionType_196 = uScriptAct_TakeOffGoogleAnalysis.ActionTypes.OfflineTrainingStarted;
+    private uScriptAct_TakeOffGoogleAnalysis.ActionTypes logic_uScriptAct_TakeOffGoogleAnalysis_ActionType_196 = uScriptAct_TakeOffGoogleAnalysis.ActionTypes.TakeOffDone;
 
     //External Variables
     private UnityEngine.GameObject event_UnityEngine_GameObject_Instance_29 = default(UnityEngine.GameObject);

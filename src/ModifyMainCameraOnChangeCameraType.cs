@@ -76,7 +76,7 @@ public class ModifyMainCameraOnChangeCameraType : PropertiesCache {
         }
 
         LastCameraType = CurrentCameraType;
-        if (LastCameraType == AircraftCamera.CameraTypes.COCKPIT) {
+        if (LastCameraType == AircraftCamera.CameraTypes.COCKPIT_INSIDE) {
             AirplaneCamera.gameObject.SetActive(true);
             AirplaneCamera.cullingMask = (int)AirplaneCameraCurlingMaskCockpit;
             MainCamera.cullingMask = (int)MainCameraCurlingMaskCockpit;

@@ -22,7 +22,7 @@ public class OwnedAirplanesGridModel:MenuGridModel
         for (int i = 0; i < ownedAirplanesCollection.Count; i++)
         {
             var airplaneProperties = AirplaneManager.Instance.GetAirplaneByIdentifier(ownedAirplanesCollection[i].Identifier);
-            var newMenuTileController = (Instantiate(SelectionTile) as GameObject).GetComponent<OwnedAirplaneMenuTileController>();
+            var newMenuTileController = (Instantiate(SelectionTile) as GameObject).GetComponent<AirplaneMenuTileController>();
             SetUpGridButton(newMenuTileController.gameObject);
 
             newMenuTileController.UpdateTileText(airplaneProperties.AirplaneFullName);

@@ -49,7 +49,7 @@ public class SceneLoaderGUIModel : Model
 	
 	public void LoadLevel(LevelSettings.AllLevels levelName)
 	{
-		if(levelName == LevelSettings.AllLevels.None)
+		if(levelName == LevelSettings.AllLevels.Level_None)
 		{
 			Debug.LogError("Level name ktory zostal przeslany to NONE");
 			return;

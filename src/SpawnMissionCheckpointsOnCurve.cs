@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using Extensions;
 
 public class SpawnMissionCheckpointsOnCurve : DrawPrefabsOnCurve
 {

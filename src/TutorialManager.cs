@@ -371,7 +371,7 @@ public class TutorialManager : PropertiesCache, ISave
     private void TryToShowHangarMenuTutorial()
     {
         if (MissionManager.Instance.LastSelectedMissionPropertiesData != null
-            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != MissionPropertiesData.ContentVersion.MVP)
+            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != ContentVersionManager.ContentVersion.NORMAL)
             return;
 
         if (IsHangarMenuHintDisplayed == true || IsTutorialFirstPartEnabled == false)
@@ -388,7 +388,7 @@ public class TutorialManager : PropertiesCache, ISave
     private void TryToAirplanePurchaseTutorial(AirplaneProperties airplaneProperties)
     {
         if (MissionManager.Instance.LastSelectedMissionPropertiesData != null
-            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != MissionPropertiesData.ContentVersion.MVP)
+            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != ContentVersionManager.ContentVersion.NORMAL)
             return;
 
         if (IsAirplanePurchaseHintDisplayed == true || IsTutorialFirstPartEnabled == false)
@@ -406,7 +406,7 @@ public class TutorialManager : PropertiesCache, ISave
     private void TryToAirplaneUpgradeTutorial()
     {
         if (MissionManager.Instance.LastSelectedMissionPropertiesData != null
-            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != MissionPropertiesData.ContentVersion.MVP)
+            && MissionManager.Instance.GetContentVersionForMissionPath(MissionManager.Instance.LastSelectedMissionPropertiesData.ResourcePath) != ContentVersionManager.ContentVersion.NORMAL)
             return;
 
         if (IsAirplaneUpgradeHintDisplayed == true || IsTutorialFirstPartEnabled == false)

@@ -5,6 +5,7 @@
  * halfway along. The position is set before simulating, so each frame's new particles start at the
  * current fill point.
  */
+using Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

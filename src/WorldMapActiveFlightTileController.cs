@@ -36,7 +36,7 @@ public class WorldMapActiveFlightTileController : TileController
     public void HandleButtonClick()
     {
         FlightTunnel flightTunnel = ( CurrentModel as WorldMapActiveFlightTileModel ).ReferencedFlight;
-        ( RootController as ActiveFlightsWindowController ).CenterCameraOnFlight( flightTunnel );
+        ( RootController as ManageAirplanesWindowController ).CenterCameraOnFlight( flightTunnel );
     }
 
     public void HandleSkipButtonClick()

@@ -1,0 +1,49 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Kafelek samolotu w locie (okno floty): kafelek aktywnego lotu z paskiem postepu, liczba samolotow tego typu
+/// oraz przyciskami "laduj teraz" (lot u celu) i "pomin lot" (lot trwa).
+/// </summary>
+public class WorldMapFlyingAirplaneTileController : WorldMapActiveFlightTileController
+{
+	// --------------------------------- FIELDS
+
+	[Header("Flying airplane")]
+	[SerializeField]
+	private Image flightProgressBar;
+
+	[SerializeField]
+	private Text similarPlanesCountLabel;
+
+	[SerializeField]
+	private GameObject landNowButton;
+
+	// --------------------------------- PROPERTIES
+
+	private Image FlightProgressBar { get { return flightProgressBar; } }
+	private Text SimilarPlanesCountLabel { get { return similarPlanesCountLabel; } }
+	private GameObject LandNowButton { get { return landNowButton; } }
+
+	// --------------------------------- PUBLIC METHODS
+
+	public void SetFlightProgress(float progress)
+	{
+		FlightProgressBar.fillAmount = progress;
+	}
+
+	public void SetSimilarPlanesCount(int count)
+	{
+		SimilarPlanesCountLabel.text = count.ToString();
+	}
+
+	public void ShowLandNowButton(bool isVisible)
+	{
+		LandNowButton.SetActive(isVisible);
+	}
+
+	public void ShowSkipFlightButton(bool isVisible)
+	{
+		SetSkipFlightButtonActive(isVisible);
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Stan's Assets iOS Native (GK_SavesResolveResult): not the plugin.
+using System.Collections.Generic;
+
+public class GK_SavesResolveResult : ISN_Result
+{
+    public GK_SavesResolveResult(List<GK_SavedGame> savedGames, ISN_Error error) : base(error)
+    {
+        SavedGames = savedGames;
+    }
+
+    public List<GK_SavedGame> SavedGames { get; private set; }
+}

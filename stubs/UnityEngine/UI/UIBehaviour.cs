@@ -1,0 +1,18 @@
+// Stand-in for the Unity engine's UI (UnityEngine.EventSystems.UIBehaviour): not the engine.
+namespace UnityEngine.EventSystems
+{
+    /// <summary>Base of the UI components: the engine calls these messages by name.</summary>
+    public abstract class UIBehaviour : MonoBehaviour
+    {
+        protected virtual void Awake() { }
+        protected virtual void OnEnable() { }
+        protected virtual void Start() { }
+        protected virtual void OnDisable() { }
+        protected virtual void OnDestroy() { }
+
+        public virtual bool IsActive()
+        {
+            return isActiveAndEnabled;
+        }
+    }
+}
