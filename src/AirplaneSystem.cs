@@ -6,8 +6,7 @@ public abstract class AirplaneSystem : PropertiesCache
     protected enum ControlMode
     {
         MANUAL,
-        AUTOMATIC,
-        NONE
+        AUTOMATIC
     }
 
     public float CurrentRollValue

@@ -53,7 +53,7 @@ public class ThrottleSystem : AirplaneSystem
     private float ManualThrottleInput { get; set; } = default;
     private float AutomaticThrottleInput { get; set; } = default;
 
-    private ControlMode ThrottleControlMode { get; set; } = ControlMode.NONE;
+    private ControlMode ThrottleControlMode { get; set; } = ControlMode.MANUAL;
 
     private float TimeLeftToStabilizeSpeed { get; set; }
     private float TimeToStabilizeSpeed { get { return timeToStabilizeSpeed; } }
@@ -109,7 +109,7 @@ public class ThrottleSystem : AirplaneSystem
             return;
         }
 
-        if (ThrottleControlMode == ControlMode.NONE)
+        if (ThrottleControlMode == ControlMode.MANUAL)
         {
             GameplayActions.Instance.NotifyOnAutoSpeedTurnOn();
         }
