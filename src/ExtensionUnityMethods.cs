@@ -123,7 +123,7 @@ namespace Extensions
 		{
 			for (int i = transform.childCount - 1; i >= 0; i--)
 			{
-				Object.Destroy(transform.GetChild(i).gameObject);
+				Object.DestroyImmediate(transform.GetChild(i).gameObject);
 			}
 		}
 

@@ -109,7 +109,7 @@ public class ScreenFadeController : PropertiesCache
     {
         base.Awake();
 
-        Visible = gameObject.activeInHierarchy && FadeCanvasGroup.alpha > 0.0f;
+        Visible = FadeCanvasGroup.alpha > 0.0f;
     }
 
     // --------------------------------- PRIVATE METHODS
