@@ -105,21 +105,6 @@ public class FlightTunnelManager : PropertiesCache, ISave
 	}
 
 	/// <summary>
-	/// Paliwo na lot: zuzycie samolotu na kilometr, mniejsze z ulepszeniem ECONOMICAL_CONSUMPTION.
-	/// </summary>
-	public int GetFlightFuelCost(InternationalAirplaneProperties airplane, float distanceInKilometers)
-	{
-		float saving = airplane.OriginalCollection.GetUpgradeValue(InternationalAirplaneUpgrade.UpgradeIdentifier.ECONOMICAL_CONSUMPTION);
-
-		return Mathf.CeilToInt(distanceInKilometers * airplane.OriginalProperties.FuelUsagePerKilometer * Mathf.Clamp01(1.0f - saving));
-	}
-
-	public float GetDistanceInKilometers(int startIndex, int destinationIndex)
-	{
-		return Vector3.Distance(Airports[startIndex].transform.position, Airports[destinationIndex].transform.position) * KilometersPerMapUnit;
-	}
-
-	/// <summary>
 	/// Konczy lot od razu: samolot jest gotowy do ladowania.
 	/// </summary>
 	public void SkipFlight(FlightTunnel flight)
@@ -246,5 +231,20 @@ public class FlightTunnelManager : PropertiesCache, ISave
 		flight.UpdateFlightProgress();
 
 		return !wasCompleted && flight.IsFlightCompleted;
+	}
+
+	/// <summary>
+	/// Paliwo na lot: zuzycie samolotu na kilometr, mniejsze z ulepszeniem ECONOMICAL_CONSUMPTION.
+	/// </summary>
+	private int GetFlightFuelCost(InternationalAirplaneProperties airplane, float distanceInKilometers)
+	{
+		float saving = airplane.OriginalCollection.GetUpgradeValue(InternationalAirplaneUpgrade.UpgradeIdentifier.ECONOMICAL_CONSUMPTION);
+
+		return Mathf.CeilToInt(distanceInKilometers * airplane.OriginalProperties.FuelUsagePerKilometer * Mathf.Clamp01(1.0f - saving));
+	}
+
+	private float GetDistanceInKilometers(int startIndex, int destinationIndex)
+	{
+		return Vector3.Distance(Airports[startIndex].transform.position, Airports[destinationIndex].transform.position) * KilometersPerMapUnit;
 	}
 }

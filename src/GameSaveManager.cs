@@ -210,6 +210,7 @@ public class GameSaveManager : PropertiesCache
 			For(() => AirplaneManager.Instance, a => a.NotifyOnAirplaneManagerSave(), a => a.NotifyOnAirplaneManagerLoad()),
 			For(() => AirplaneCustomizationManager.Instance, a => a.NotifyOnAirplaneCustomizationManagerSave(), a => a.NotifyOnAirplaneCustomizationManagerLoad()),
 			For(() => InternationalAirplaneManager.Instance, null, null),
+			For(() => FlightTunnelManager.Instance, a => a.NotifyOnFlightTunnelManagerSave(), a => a.NotifyOnFlightTunnelManagerLoad()),
 			For(() => InternationalAirportsManager.Instance, a => a.NotifyOnInternationalAirportsManagerSave(), a => a.NotifyOnInternationalAirportsManagerLoad()),
 			For(() => HawaiiAirportsManager.Instance, a => a.NotifyOnHawaiiAirportsManagerSave(), a => a.NotifyOnHawaiiAirportsManagerLoad()),
 			For(() => TutorialManager.Instance, a => a.NotifyOnTutorialManagerSave(), a => a.NotifyOnTutorialManagerLoad()),

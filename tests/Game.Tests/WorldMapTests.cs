@@ -1,0 +1,218 @@
+// J22: an international airplane bought at an airport flies to another airport by the server time (ServerTimeManager,
+// answered by the local time server stubs/TimeServer through http_proxy, as .ci/run sets it up), lands with its reward
+// and waits at the destination; fleet and flights are saved and loaded back with the profile.
+// Pending: GameSaveManager must save and load FlightTunnelManager with the profile (one line in its PlayerFiles list);
+// until then the reload in the first test finds no flight.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[Collection("Engine")]
+public class WorldMapTests
+{
+    private const AirplaneManager.AirplaneIdentifiers Cessna = AirplaneManager.AirplaneIdentifiers.CESSNA_340;
+    private const int Price = 5000;
+
+    // The preloader's managers the world map needs (jobs.md 1.3); one airplane type (3600 km/h, 2 fuel per km) and
+    // two airports 2 km apart: a flight between them takes 2 s.
+    private static void CreateManagers()
+    {
+        var prefabs = new GameObject("Prefabs"); // like assets: never active, so their Awake never runs
+        prefabs.SetActive(false);
+        var airplane = prefabs.AddComponent<AirplaneProperties>();
+        SupportManagers.SetField(airplane, "airplaneIdentificationName", Cessna);
+        SupportManagers.SetField(airplane, "airplaneCost", Price);
+        SupportManagers.SetField(airplane, "maxSpeedInKilometersPerHour", 3600);
+        SupportManagers.SetField(airplane, "fuelUsagePerKilometer", 2f);
+        SupportManagers.SetField(airplane, "maxFlightDistanceInKilometers", 10f);
+        var airports = new List<AirportProperties> { Airport(0f), Airport(2f), Airport(50f) };
+
+        SupportManagers.Create<PreserveObjectManager>();
+        SupportManagers.Create<GameplayActions>();
+        SupportManagers.Create<GameplayGUIActions>();
+        SupportManagers.Create<SaveLoadActions>();
+        SupportManagers.Create<GameplayInputActions>();
+        SupportManagers.Create<LevelSettings>();
+        SupportManagers.Create<LevelLoader>();
+        SupportManagers.Create<GameMaster>();
+        SupportManagers.Create<SceneFlagsManager>();
+        SupportManagers.Create<PlayerSettings>();
+        SupportManagers.Create<Player>();
+        SupportManagers.Create<ProfileManager>();
+        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = Languages());
+        SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allInternationalUpgrades", new List<InternationalAirplaneUpgrade>()));
+        SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
+        SupportManagers.Create<InternationalAirplaneManager>(m => SupportManagers.SetField(m, "internationalAirplanes", new List<AirplaneProperties> { airplane }));
+        SupportManagers.Create<MapSettings>();
+        SupportManagers.Create<InternationalAirportsManager>(m => SupportManagers.SetField(m, "airportsCollection", airports));
+        SupportManagers.Create<ShopSettings>();
+        SupportManagers.Create<ShoppingManager>();
+        SupportManagers.Create<PopUpManager>(m =>
+        {
+            SupportManagers.SetField(m, "informationPopUp", PopUp<InformationPopUpController, PopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "confirmationPopUp", PopUp<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
+        });
+        SupportManagers.Create<ServerTimeManager>();
+        SupportManagers.Create<GUISettings>();
+        SupportManagers.Create<RandomEventsManager>(m =>
+        {
+            SupportManagers.SetField(m, "randomEventsMissions", new List<GameObject> { new GameObject("RandomEvent") });
+            SupportManagers.SetField(m, "randomWeatherComponents", new List<GameObject>());
+        });
+        SupportManagers.Create<FlightTunnelManager>();
+        SupportManagers.Create<GameSaveManager>();
+        SupportManagers.Create<WorldMapController>();
+        EngineLoop.RunFrames(1);
+        Assert.True(RunFramesUntil(() => ServerTimeManager.Instance.HaveServerConection),
+            "no server time: start stubs/TimeServer and set http_proxy=http://127.0.0.1:PORT (as .ci/run does)");
+        EngineLoop.RunFrames(1); // the server time is worked out in the next Update
+    }
+
+    private static AirportProperties Airport(float kilometers)
+    {
+        var airport = new GameObject("Airport" + kilometers);
+        airport.transform.position = new Vector3(kilometers, 0f, 0f);
+        return airport.AddComponent<AirportProperties>();
+    }
+
+    // No texts loaded: every key stands for its text.
+    private static Language[] Languages()
+    {
+        var languages = new Language[Enum.GetNames(typeof(LanguageManager.Languages)).Length];
+        for (int i = 0; i < languages.Length; i++) languages[i] = new Language { LanguageSettings = new CSVImportSettings[0] };
+        return languages;
+    }
+
+    // A pop-up prefab as its code looks it up: controller, model, view with texts (a confirmation also has yes/no), fade.
+    private static TController PopUp<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
+    {
+        var popUp = new GameObject(typeof(TController).Name);
+        popUp.transform.SetParent(prefabs);
+        popUp.AddComponent<CanvasGroup>();
+        ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
+        popUp.AddComponent<PopUpModel>();
+        TView view = popUp.AddComponent<TView>();
+        TController controller = popUp.AddComponent<TController>();
+        SupportManagers.SetField(controller, "popUpWindowController", window);
+        SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
+        SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
+        if (view is ConfirmationPopUpView)
+        {
+            SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
+            SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
+        }
+        return controller;
+    }
+
+    private static T Child<T>(GameObject parent, string name) where T : Component
+    {
+        var child = new GameObject(name);
+        child.transform.SetParent(parent.transform);
+        return child.AddComponent<T>();
+    }
+
+    /// <summary>The time server answers on another thread and the flight runs in real time: frames run until it is seen.</summary>
+    private static bool RunFramesUntil(Func<bool> condition)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (clock.Elapsed > TimeSpan.FromSeconds(10)) return false;
+            EngineLoop.RunFrames(1);
+            Thread.Sleep(5);
+        }
+        return true;
+    }
+
+    // A new profile with one airplane bought (the confirmation answered "yes") at the first airport, and fuel.
+    private static InternationalAirplaneProperties BuyAirplane()
+    {
+        ProfileManager.Instance.AddNewProfileName("Pilot");
+        Player.Instance.AddMoney(Price - Player.Instance.TotalMoney);
+        Player.Instance.AddFuel(100 - Player.Instance.TotalFuel);
+
+        ShoppingManager.Instance.BuyInternationalAirplane(0, 0);
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
+
+        return Assert.Single(InternationalAirplaneManager.Instance.GetLandedAirplanesByAirportIndex(0));
+    }
+
+    private static void RestartGame()
+    {
+        EngineLoop.Reset();
+        CreateManagers();
+    }
+
+    [Fact]
+    public void BoughtAirplaneFliesToAnotherAirport_LandsWithTheReward_AndAllIsSavedAndLoaded()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        InternationalAirplaneProperties airplane = BuyAirplane();
+        Assert.Equal(0, Player.Instance.TotalMoney);
+
+        FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(airplane, 1);
+
+        Assert.NotNull(flight);
+        Assert.Equal(96, Player.Instance.TotalFuel); // 2 km at 2 per km
+        Assert.Equal(2.0, flight.GetFlightDuration().TotalSeconds, 3);
+        Assert.True(airplane.IsCurrentlyFlying);
+        Assert.Empty(InternationalAirplaneManager.Instance.GetIdleAirplanes());
+
+        RestartGame(); // mid-flight: fleet and flight come back from the profile's save
+        InternationalAirplaneProperties loadedAirplane = Assert.Single(InternationalAirplaneManager.Instance.GetAirborneAirplanes());
+        flight = Assert.Single(FlightTunnelManager.Instance.FlightTunnelsCollection);
+        Assert.Equal(Cessna, flight.AirplaneIdentifier);
+        Assert.Equal(1, flight.DestinationPointIndex);
+        Assert.False(flight.IsFlightCompleted);
+
+        Assert.True(RunFramesUntil(() => flight.IsFlightCompleted));
+        int reward = flight.FlightRewardCash + flight.BonusRewardCash;
+        Assert.True(reward > 0);
+        Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight));
+
+        Assert.Equal(reward, Player.Instance.TotalMoney);
+        Assert.Equal(flight.FlightRewardXP + flight.BonusRewardXP, Player.Instance.TotalXP);
+        Assert.Empty(FlightTunnelManager.Instance.FlightTunnelsCollection);
+        Assert.Same(loadedAirplane, Assert.Single(InternationalAirplaneManager.Instance.GetLandedAirplanesByAirportIndex(1)));
+
+        RestartGame();
+        Assert.Empty(FlightTunnelManager.Instance.FlightTunnelsCollection);
+        Assert.Single(InternationalAirplaneManager.Instance.GetLandedAirplanesByAirportIndex(1));
+        Assert.Equal(reward, Player.Instance.TotalMoney);
+    }
+
+    [Fact]
+    public void FlightIsRefusedOutOfRangeOrWithoutFuel_AndASkippedFlightIsReadyToLandAtOnce()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        InternationalAirplaneProperties airplane = BuyAirplane();
+
+        Assert.Null(FlightTunnelManager.Instance.CreateFlight(airplane, 0)); // its own airport
+        Assert.Null(FlightTunnelManager.Instance.CreateFlight(airplane, 2)); // 50 km, the range is 10 km
+        Player.Instance.AddFuel(3 - Player.Instance.TotalFuel);
+        Assert.Null(FlightTunnelManager.Instance.CreateFlight(airplane, 1)); // needs 4
+        Assert.False(airplane.IsCurrentlyFlying);
+
+        Player.Instance.AddFuel(1);
+        FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(airplane, 1);
+        Assert.False(FlightTunnelManager.Instance.CompleteFlight(flight)); // still flying
+        FlightTunnel readyToLand = null;
+        GameplayActions.Instance.OnContinentalFlightReadyToLand += tunnel => readyToLand = tunnel;
+
+        WorldMapController.Instance.TryToSkipFlight(flight);
+
+        Assert.Same(flight, readyToLand);
+        Assert.Equal(1f, flight.FlightProgress);
+        Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight));
+        Assert.Equal(1, airplane.LastVisitedAirportIndex);
+        Assert.False(airplane.IsCurrentlyFlying);
+    }
+}
