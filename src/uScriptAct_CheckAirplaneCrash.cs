@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// Tells whether the airplane has crashed. Most graphs wire the socket to their PlayerAirplaneController variable and
+/// never write it, so with no airplane given the player's airplane is the one checked.
+/// </summary>
 [NodePath("Actions/Airplane/Check")]
 [FriendlyName("Check Airplane Crash")]
 public class uScriptAct_CheckAirplaneCrash : uScriptLogic
@@ -35,7 +39,8 @@ public class uScriptAct_CheckAirplaneCrash : uScriptLogic
         AirplaneController airplaneController
     )
     {
-        IsAirplaneCrashed = airplaneController.IsAirplaneCrashed;
+        AirplaneController checkedAirplane = airplaneController != null ? airplaneController : AirplanesMaster.Instance.PlayerAirplane;
+        IsAirplaneCrashed = checkedAirplane.IsAirplaneCrashed;
     }
 
     #endregion

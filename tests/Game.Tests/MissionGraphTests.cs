@@ -127,5 +127,72 @@ namespace Game.Tests
             node.In(95f);
             Assert.Equal(90f, OnlineRankingManager.Instance.BestHawaiianAirRaceTime);
         }
+
+        // J19: the tutorial graph starts at its entry (the tutorial-mission flag), waits for the player
+        // airplane and takes it up once it exists.
+        [Fact]
+        public void TutorialGraph_MarksTheTutorialMission_AndWaitsForThePlayerAirplane()
+        {
+            EngineLoop.Reset();
+            SupportManagers.Create<AirplanesMaster>();
+            SupportManagers.Create<SceneFlagsManager>();
+            GameObject host = new GameObject("Graph");
+            Mission_TutorialFlight graph = host.AddComponent<Mission_TutorialFlight_Component>().ExposedVariables;
+            EngineLoop.RunFrames(3);
+            Assert.True(SceneFlagsManager.Instance.IsCurrentMissionIsTutorialMissionFlag);
+            Assert.Null(GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
+
+            AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: false);
+            EngineLoop.RunFrames(2);
+            Assert.Same(airplane, GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
+        }
+
+        // J21: the refuelling graph, with the airplane's fuel receiver inside the tanker's envelope:
+        // too slow for MinimumConnectSpeed it does not connect; at the minimum speed it connects and the
+        // fuelling runs (the connect objects shown, the controller taken over, the fuelling time counting down).
+        [Theory]
+        [InlineData(200f, false)]
+        [InlineData(100f, true)]
+        public void RefuellingGraph_ConnectsAtTheMinimumSpeed_AndStartsTheFuelling(float minimumConnectSpeed, bool connects)
+        {
+            EngineLoop.Reset();
+            AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: true); // about 110 knots
+            GameObject receiver = new GameObject("FuelReceiver");
+            receiver.transform.SetParent(airplane.transform, false);
+            receiver.transform.localPosition = new Vector3(0f, 1f, 3f);
+            SupportManagers.SetField(airplane, "currentFuelReceiverController", receiver.AddComponent<FuelReceiverController>());
+            GameObject envelope = new GameObject("Envelope");
+            envelope.transform.position = receiver.transform.position;
+            BoxCollider box = envelope.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(50f, 50f, 200f);
+            GameObject tanker = new GameObject("Tanker");
+            tanker.transform.position = airplane.transform.position + new Vector3(0f, 20f, 60f);
+            tanker.AddComponent<Rigidbody>().useGravity = false;
+            GameObject connectedMarker = new GameObject("Connected");
+            connectedMarker.SetActive(false);
+
+            GameObject host = new GameObject("Graph");
+            host.SetActive(false);
+            Mission_FuelDuringFlight graph = host.AddComponent<Mission_FuelDuringFlight_Component>().ExposedVariables;
+            graph.AirRefuelingEnvelopeTrigger = envelope;
+            graph.RefuelingAirplane = tanker;
+            graph.SpeedInKnot = 110f;
+            graph.MinimumConnectSpeed = minimumConnectSpeed;
+            graph.MaximumConnectSpeed = 400f;
+            graph.FuelingTime = 30f;
+            graph.ObjectsToEnableAfterConnecting = new[] { connectedMarker };
+            host.SetActive(true);
+            EngineLoop.RunSeconds(1f);
+
+            Assert.Equal(connects, connectedMarker.activeSelf);
+            Assert.Equal(connects, airplane.IsAirplaneControllerDisabled);
+            Assert.Equal(connects, graph.FuelingTime < 30f);
+        }
+
+        private static object GraphField(object graph, string name)
+        {
+            return graph.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(graph);
+        }
     }
 }
