@@ -2,7 +2,8 @@
  * The lifecycle part of the tutorial graph, as the other graphs carry it: SetParent hands the host
  * object to every node; Awake subscribes the node events the relays answer; Start and OnEnable
  * hook the graph up, and the graph-events node's uScriptEnable starts the chain at Relay_In_148;
- * Update ticks the nodes that wait over time and OnDestroy lets go of every event. The signal
+ * Update ticks the nodes that wait over time (those a relay starts; the RPM wait 7 and the scheme
+ * wait 198 are started by none) and OnDestroy lets go of every event. The signal
  * receivers (51, 67) hang on the uScript master object.
  * The event relays of the five waiting nodes that no other part answers are here as well, each
  * leading to the one relay of its step that nothing else calls: the player airplane found (1) is
@@ -249,7 +250,6 @@ public partial class Mission_TutorialFlight : uScriptLogic
       SyncEventListeners();
 
       logic_uScriptAct_WaitForPlayerAirplane_uScriptAct_WaitForPlayerAirplane_1.Update( );
-      logic_uScriptAct_WaitForAirplaneRPM_uScriptAct_WaitForAirplaneRPM_7.Update( );
       logic_uScriptAct_WaitForRelativePlaneHeight_uScriptAct_WaitForRelativePlaneHeight_14.Update( );
       logic_uScriptAct_WaitForStartInteraction_uScriptAct_WaitForStartInteraction_25.Update( );
       logic_uScriptAct_WaitForAirplaneCameraType_uScriptAct_WaitForAirplaneCameraType_39.Update( );
@@ -266,7 +266,6 @@ public partial class Mission_TutorialFlight : uScriptLogic
       logic_uScriptAct_WaitForLandingGearState_uScriptAct_WaitForLandingGearState_156.Update( );
       logic_uScriptAct_WaitTime_uScriptAct_WaitTime_161.Update( );
       logic_uScriptAct_WaitForAirplaneThrust_uScriptAct_WaitForAirplaneThrust_187.Update( );
-      logic_uScriptAct_WaitForSchemeChoose_uScriptAct_WaitForSchemeChoose_198.Update( );
    }
 
    public void OnDestroy()
