@@ -26,8 +26,8 @@ public class GuiTests
 
         var prefabs = new GameObject("Prefabs"); // like assets: never active, so their Awake never runs
         prefabs.SetActive(false);
-        InformationPopUpController information = PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
-        ConfirmationPopUpController confirmation = PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
+        InformationPopUpController information = SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
+        ConfirmationPopUpController confirmation = SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
 
         SupportManagers.Create<PreserveObjectManager>();
         SupportManagers.Create<GameplayActions>();
@@ -62,41 +62,11 @@ public class GuiTests
         EngineLoop.RunFrames(1);
     }
 
-    // A pop-up prefab as its code looks it up: controller, PopUpModel, view with message/header texts
-    // (a confirmation also has yes/no buttons) and the window's ScreenFadeController on a CanvasGroup.
-    private static TController PopUpPrefab<TController, TView>(Transform prefabs)
-        where TController : PopUpController where TView : PopUpView
-    {
-        var popUp = new GameObject(typeof(TController).Name);
-        popUp.transform.SetParent(prefabs);
-        popUp.AddComponent<CanvasGroup>();
-        ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
-        popUp.AddComponent<PopUpModel>();
-        TView view = popUp.AddComponent<TView>();
-        TController controller = popUp.AddComponent<TController>();
-        SupportManagers.SetField(controller, "popUpWindowController", window);
-        SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
-        SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
-        if (view is ConfirmationPopUpView)
-        {
-            SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
-            SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
-        }
-        return controller;
-    }
-
     private static List<Sprite> Sprites(int count)
     {
         var sprites = new List<Sprite>();
         for (int i = 0; i < count; i++) sprites.Add(Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero));
         return sprites;
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        var child = new GameObject(name);
-        child.transform.SetParent(parent.transform);
-        return child.AddComponent<T>();
     }
 
     // An airplane prefab: never active, so its Awake never runs.
@@ -200,14 +170,14 @@ public class GuiTests
         SupportManagers.SetField(model, "currentPlayerLevelValue", screen.AddComponent<CurrentLevelPlayerValue>());
         foreach (string field in new[] { "nameInputField", "companyInputField" })
         {
-            InputField input = Child<InputField>(screen, field);
-            input.textComponent = Child<Text>(input.gameObject, "Text");
+            InputField input = SupportGui.Child<InputField>(screen, field);
+            input.textComponent = SupportGui.Child<Text>(input.gameObject, "Text");
             SupportManagers.SetField(view, field, input);
         }
         foreach (string field in new[] { "rankFieldText", "levelFieldText", "displayedArabicNameText", "displayedArabicCompanyText" })
-            SupportManagers.SetField(view, field, Child<Text>(screen, field));
-        SupportManagers.SetField(view, "companyIconImage", Child<Image>(screen, "CompanyIcon"));
-        SupportManagers.SetField(view, "playerPhotoImage", Child<Image>(screen, "PlayerPhoto"));
+            SupportManagers.SetField(view, field, SupportGui.Child<Text>(screen, field));
+        SupportManagers.SetField(view, "companyIconImage", SupportGui.Child<Image>(screen, "CompanyIcon"));
+        SupportManagers.SetField(view, "playerPhotoImage", SupportGui.Child<Image>(screen, "PlayerPhoto"));
         SupportManagers.SetField(controller, "currentProfileSelectionWindowController", window);
         SupportManagers.SetField(controller, "profileSelectionWindowFade", windowFade);
         screen.SetActive(true);

@@ -22,9 +22,9 @@ public class JobsShopTests
         var prefabs = new GameObject("Prefabs"); // like assets: never active
         prefabs.SetActive(false);
         UnityEngine.Object.DontDestroyOnLoad(prefabs);
-        InformationPopUpController information = PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
-        ConfirmationPopUpController confirmation = PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
-        PopUpController loading = PopUpPrefab<PopUpController, PopUpView>(prefabs.transform);
+        InformationPopUpController information = SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
+        ConfirmationPopUpController confirmation = SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
+        PopUpController loading = SupportGui.PopUpPrefab<PopUpController, PopUpView>(prefabs.transform);
 
         Kept<GameplayActions>();
         Kept<GameplayGUIActions>();
@@ -80,34 +80,6 @@ public class JobsShopTests
         SupportManagers.SetField(achievement, "appleIdentifier", id);
         SupportManagers.SetField(achievement, "countToComplete", count);
         return achievement;
-    }
-
-    // A pop-up prefab as its code looks it up: controller, PopUpModel, view with texts (a confirmation has yes/no) and a fading window.
-    private static TController PopUpPrefab<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
-    {
-        var popUp = new GameObject(typeof(TController).Name);
-        popUp.transform.SetParent(prefabs);
-        popUp.AddComponent<CanvasGroup>();
-        ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
-        popUp.AddComponent<PopUpModel>();
-        TView view = popUp.AddComponent<TView>();
-        TController controller = popUp.AddComponent<TController>();
-        SupportManagers.SetField(controller, "popUpWindowController", window);
-        SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
-        SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
-        if (view is ConfirmationPopUpView)
-        {
-            SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
-            SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
-        }
-        return controller;
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        var child = new GameObject(name);
-        child.transform.SetParent(parent.transform);
-        return child.AddComponent<T>();
     }
 
     private static PurchaseManager.ConsumableInApp InApp(PurchaseManager.InAppNameType name, string storeId, int money, bool removeAds = false)

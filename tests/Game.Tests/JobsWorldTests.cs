@@ -253,8 +253,8 @@ namespace Game.Tests
             languages[(int)LanguageManager.Languages.ENGLISH].LanguageSettings = new[] { new CSVImportSettings { TextFile = new TextAsset("KEY,ENGLISH\n"), ColunmIndex = 1, LinesToSkip = 1 } };
             var prefabs = new GameObject("Prefabs");
             prefabs.SetActive(false);
-            var information = PopUp<InformationPopUpController, PopUpView>(prefabs.transform);
-            var confirmation = PopUp<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
+            var information = SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
+            var confirmation = SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform);
 
             SupportManagers.Create<GameplayActions>();
             SupportManagers.Create<GameplayGUIActions>();
@@ -285,33 +285,6 @@ namespace Game.Tests
             SupportManagers.Create<GameSaveManager>();
             EngineLoop.RunFrames(1);
             ProfileManager.Instance.AddNewProfileName("pilot");
-        }
-
-        private static TController PopUp<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
-        {
-            var popUp = new GameObject(typeof(TController).Name);
-            popUp.transform.SetParent(prefabs);
-            popUp.AddComponent<CanvasGroup>();
-            ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
-            popUp.AddComponent<PopUpModel>();
-            TView view = popUp.AddComponent<TView>();
-            TController controller = popUp.AddComponent<TController>();
-            SupportManagers.SetField(controller, "popUpWindowController", window);
-            SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
-            SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
-            if (view is ConfirmationPopUpView)
-            {
-                SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
-                SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
-            }
-            return controller;
-        }
-
-        private static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            var child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child.AddComponent<T>();
         }
 
         // The hangar with its airplane carousel (one tile, airplane 0) that tells which airplane is selected.

@@ -36,7 +36,7 @@ public class UpgradeTests
         SupportManagers.Create<PlayerSettings>();
         SupportManagers.Create<Player>();
         SupportManagers.Create<ProfileManager>();
-        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = Languages());
+        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
         SupportManagers.Create<AirplanesMaster>();
         SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allAirplaneUpgradesCollections", new List<AirplaneUpgradesCollection> { upgrades }));
         SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
@@ -44,8 +44,8 @@ public class UpgradeTests
         SupportManagers.Create<ShoppingManager>();
         SupportManagers.Create<PopUpManager>(m =>
         {
-            SupportManagers.SetField(m, "informationPopUp", PopUp<InformationPopUpController, PopUpView>(prefabs.transform));
-            SupportManagers.SetField(m, "confirmationPopUp", PopUp<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "informationPopUp", SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "confirmationPopUp", SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
         });
         SupportManagers.Create<GUISettings>();
         SupportManagers.Create<GameSaveManager>();
@@ -86,42 +86,6 @@ public class UpgradeTests
         SupportManagers.SetField(upgrade, "descriptionKey", identifier + "_DESCRIPTION");
         SupportManagers.SetField(upgrade, valueField, value);
         return upgrade;
-    }
-
-    // No texts loaded: every key stands for its text.
-    private static Language[] Languages()
-    {
-        var languages = new Language[System.Enum.GetNames(typeof(LanguageManager.Languages)).Length];
-        for (int i = 0; i < languages.Length; i++) languages[i] = new Language { LanguageSettings = new CSVImportSettings[0] };
-        return languages;
-    }
-
-    // A pop-up prefab as its code looks it up: controller, model, view with texts (a confirmation also has yes/no), fade.
-    private static TController PopUp<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
-    {
-        var popUp = new GameObject(typeof(TController).Name);
-        popUp.transform.SetParent(prefabs);
-        popUp.AddComponent<CanvasGroup>();
-        ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
-        popUp.AddComponent<PopUpModel>();
-        TView view = popUp.AddComponent<TView>();
-        TController controller = popUp.AddComponent<TController>();
-        SupportManagers.SetField(controller, "popUpWindowController", window);
-        SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
-        SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
-        if (view is ConfirmationPopUpView)
-        {
-            SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
-            SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
-        }
-        return controller;
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        var child = new GameObject(name);
-        child.transform.SetParent(parent.transform);
-        return child.AddComponent<T>();
     }
 
     // The player's airplane as a mission level spawns it: its throttle system comes from a system prefab.

@@ -43,7 +43,7 @@ public class WorldMapTests
         SupportManagers.Create<PlayerSettings>();
         SupportManagers.Create<Player>();
         SupportManagers.Create<ProfileManager>();
-        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = Languages());
+        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
         SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allInternationalUpgrades", new List<InternationalAirplaneUpgrade>()));
         SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
         SupportManagers.Create<InternationalAirplaneManager>(m => SupportManagers.SetField(m, "internationalAirplanes", new List<AirplaneProperties> { airplane }));
@@ -53,8 +53,8 @@ public class WorldMapTests
         SupportManagers.Create<ShoppingManager>();
         SupportManagers.Create<PopUpManager>(m =>
         {
-            SupportManagers.SetField(m, "informationPopUp", PopUp<InformationPopUpController, PopUpView>(prefabs.transform));
-            SupportManagers.SetField(m, "confirmationPopUp", PopUp<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "informationPopUp", SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "confirmationPopUp", SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
         });
         SupportManagers.Create<ServerTimeManager>();
         SupportManagers.Create<GUISettings>();
@@ -77,42 +77,6 @@ public class WorldMapTests
         var airport = new GameObject("Airport" + kilometers);
         airport.transform.position = new Vector3(kilometers, 0f, 0f);
         return airport.AddComponent<AirportProperties>();
-    }
-
-    // No texts loaded: every key stands for its text.
-    private static Language[] Languages()
-    {
-        var languages = new Language[Enum.GetNames(typeof(LanguageManager.Languages)).Length];
-        for (int i = 0; i < languages.Length; i++) languages[i] = new Language { LanguageSettings = new CSVImportSettings[0] };
-        return languages;
-    }
-
-    // A pop-up prefab as its code looks it up: controller, model, view with texts (a confirmation also has yes/no), fade.
-    private static TController PopUp<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
-    {
-        var popUp = new GameObject(typeof(TController).Name);
-        popUp.transform.SetParent(prefabs);
-        popUp.AddComponent<CanvasGroup>();
-        ScreenFadeController window = popUp.AddComponent<ScreenFadeController>();
-        popUp.AddComponent<PopUpModel>();
-        TView view = popUp.AddComponent<TView>();
-        TController controller = popUp.AddComponent<TController>();
-        SupportManagers.SetField(controller, "popUpWindowController", window);
-        SupportManagers.SetField(view, "popUpMessageText", Child<Text>(popUp, "Message"));
-        SupportManagers.SetField(view, "popUpHeaderText", Child<Text>(popUp, "Header"));
-        if (view is ConfirmationPopUpView)
-        {
-            SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
-            SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
-        }
-        return controller;
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        var child = new GameObject(name);
-        child.transform.SetParent(parent.transform);
-        return child.AddComponent<T>();
     }
 
     /// <summary>The time server answers on another thread and the flight runs in real time: frames run until it is seen.</summary>
