@@ -8,6 +8,9 @@ using System.Collections;
 
 public class SceneLoaderGUIController : Controller
 {
+    [SerializeField]
+    private string[] tipsLocalizationKeys;
+
     public static SceneLoaderGUIController Instance { get; private set; }
     private ScreenFadeController FadeController { get; set; }
     /// <summary>
@@ -24,6 +27,7 @@ public class SceneLoaderGUIController : Controller
     protected override void Start()
     {
         base.Start();
+        SetNewTip(tipsLocalizationKeys[Random.Range(0, tipsLocalizationKeys.Length)]);
     }
 
     protected override void Update()
