@@ -60,10 +60,34 @@ public class FlightTunnelManager : PropertiesCache, ISave
 	// --------------------------------- PUBLIC METHODS
 
 	/// <summary>
-	/// Wysyla stojacy samolot z jego lotniska na lotnisko docelowe. Zwraca null, gdy nie ma polaczenia z serwerem czasu,
-	/// gdy cel jest lotniskiem startu lub jest poza zasiegiem samolotu albo gdy graczowi brakuje paliwa.
+	/// Wysyla stojacy samolot z jego lotniska na lotnisko docelowe (lot z GetPlannedFlight). Zwraca null jak GetPlannedFlight.
 	/// </summary>
 	public FlightTunnel CreateFlight(InternationalAirplaneProperties airplane, int destinationIndex)
+	{
+		FlightTunnel flight = GetPlannedFlight(airplane, destinationIndex);
+
+		if (flight == null)
+		{
+			return null;
+		}
+
+		airplane.SetIfAirplaneIsCurrentlyFlying(true);
+		FlightTunnelsCollection.Add(flight);
+		LastLaunchedFlightTunnel = flight;
+
+		Player.Instance.AddFuel(-flight.FlightFuelCost);
+		GoogleAnalyticsManager.Instance.NotifyOnInternationalFlightCreate();
+		GameplayActions.Instance.NotifyOnFlightTunnelsChanged();
+
+		return flight;
+	}
+
+	/// <summary>
+	/// Lot stojacego samolotu na lotnisko docelowe, jeszcze nierozpoczety (okno lotu pokazuje z niego paliwo, nagrode i czas).
+	/// Null, gdy nie ma polaczenia z serwerem czasu, gdy cel jest lotniskiem startu lub jest poza zasiegiem samolotu
+	/// albo gdy graczowi brakuje paliwa.
+	/// </summary>
+	public FlightTunnel GetPlannedFlight(InternationalAirplaneProperties airplane, int destinationIndex)
 	{
 		int startIndex = airplane.LastVisitedAirportIndex;
 
@@ -93,13 +117,6 @@ public class FlightTunnelManager : PropertiesCache, ISave
 		flight.SetFlightRewardCash((int)(distance * CashPerKilometer * rewardMultiplier * properties.MoneyMultiplier));
 		flight.SetFlightRewardXP((int)(distance * XPPerKilometer * rewardMultiplier * properties.XPMultiplier));
 		flight.SetFlightFuelCost(fuelCost);
-
-		airplane.SetIfAirplaneIsCurrentlyFlying(true);
-		FlightTunnelsCollection.Add(flight);
-		LastLaunchedFlightTunnel = flight;
-
-		Player.Instance.AddFuel(-fuelCost);
-		GameplayActions.Instance.NotifyOnFlightTunnelsChanged();
 
 		return flight;
 	}

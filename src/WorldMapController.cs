@@ -102,7 +102,49 @@ public class WorldMapController : PropertiesCache
 	/// </summary>
 	private FlightTunnel TrackedFlight { get; set; }
 
+	/// <summary>
+	/// Samolot czekajacy na wybor celu lotu: indeks na liscie stojacych samolotow (-1 - zaden).
+	/// </summary>
+	private int AirplaneWaitingForDestinationIndex { get; set; }
+
+	/// <summary>
+	/// Lotnisko wybrane na cel lotu (okno lotu czeka na potwierdzenie).
+	/// </summary>
+	private int SelectedDestinationIndex { get; set; }
+
+	private InternationalAirplaneProperties AirplaneWaitingForDestination
+	{
+		get { return InternationalAirplaneManager.Instance.GetIdleAirplanes()[AirplaneWaitingForDestinationIndex]; }
+	}
+
 	// --------------------------------- FLIGHTS
+
+	/// <summary>
+	/// Przycisk lotniska na mapie przy wyborze celu lotu (SelectedAirportButtons): okno lotu z paliwem, nagroda i czasem
+	/// lotu; po potwierdzeniu startuje samolot czekajacy na cel. Nic, gdy zaden samolot nie czeka lub lot jest niemozliwy.
+	/// </summary>
+	public void SelectFlightDestination(int airportIndex)
+	{
+		if (AirplaneWaitingForDestinationIndex == -1)
+		{
+			return;
+		}
+
+		FlightTunnel flight = FlightTunnelManager.Instance.GetPlannedFlight(AirplaneWaitingForDestination, airportIndex);
+		if (flight == null)
+		{
+			return;
+		}
+
+		System.TimeSpan duration = flight.GetFlightDuration();
+		SelectedDestinationIndex = airportIndex;
+
+		PopUpManager.Instance.ShowFlyToPopUp(InternationalAirportsManager.Instance.AirportsCollection[airportIndex].AirportLocationName, flight.AirplaneName,
+		                                     flight.FlightFuelCost, flight.FlightRewardCash,
+		                                     string.Format("{0}:{1:00}:{2:00}", (int)duration.TotalHours, duration.Minutes, duration.Seconds));
+		PopUpManager.Instance.LastAddedPopUpController.AttachToSuccessEvent(CreateFlightToSelectedDestination);
+		GameplayActions.Instance.NotifyOnSelectedFlightDestination(airportIndex);
+	}
 
 	/// <summary>
 	/// Konczy lot od razu, gdy jest polaczenie z serwerem czasu.
@@ -316,6 +358,19 @@ public class WorldMapController : PropertiesCache
 
 		Instance = this;
 		ScalingElements = new List<Transform>();
+		AirplaneWaitingForDestinationIndex = -1;
+	}
+
+	protected override void Start()
+	{
+		base.Start();
+
+		GameplayActions.Instance.OnWaitForSelectFlightDestination += HandleWaitForSelectFlightDestination;
+	}
+
+	protected void OnDestroy()
+	{
+		GameplayActions.Instance.OnWaitForSelectFlightDestination -= HandleWaitForSelectFlightDestination;
 	}
 
 	protected override void Update()
@@ -327,6 +382,20 @@ public class WorldMapController : PropertiesCache
 	}
 
 	// --------------------------------- PRIVATE METHODS
+
+	/// <summary>
+	/// Start samolotu z okna floty (ManageAirplanesWindowController.TryToCreateFlightForAirplane): gracz wybiera teraz cel na mapie.
+	/// </summary>
+	private void HandleWaitForSelectFlightDestination(int airplaneIndex)
+	{
+		AirplaneWaitingForDestinationIndex = airplaneIndex;
+	}
+
+	private void CreateFlightToSelectedDestination()
+	{
+		FlightTunnelManager.Instance.CreateFlight(AirplaneWaitingForDestination, SelectedDestinationIndex);
+		AirplaneWaitingForDestinationIndex = -1;
+	}
 
 	private void SetAirportWindowButtonsInteraction(bool isInteractable)
 	{

@@ -46,4 +46,12 @@ public class WorldMapFlyingAirplaneTileController : WorldMapActiveFlightTileCont
 	{
 		SetSkipFlightButtonActive(isVisible);
 	}
+
+	/// <summary>
+	/// Przycisk "laduj teraz" (lot u celu): nagroda, samolot stoi na lotnisku docelowym.
+	/// </summary>
+	public void HandleLandNowButton()
+	{
+		FlightTunnelManager.Instance.CompleteFlight((CurrentModel as WorldMapActiveFlightTileModel).ReferencedFlight);
+	}
 }

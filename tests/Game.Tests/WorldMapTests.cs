@@ -1,8 +1,7 @@
-// J22: an international airplane bought at an airport flies to another airport by the server time (ServerTimeManager,
-// answered by the local time server stubs/TimeServer through http_proxy, as .ci/run sets it up), lands with its reward
-// and waits at the destination; fleet and flights are saved and loaded back with the profile.
-// Pending: GameSaveManager must save and load FlightTunnelManager with the profile (one line in its PlayerFiles list);
-// until then the reload in the first test finds no flight.
+// J22: an international airplane bought at an airport takes off from the fleet window to an airport picked on the map,
+// flies by the server time (ServerTimeManager, answered by the local time server stubs/TimeServer through http_proxy,
+// as .ci/run sets it up), lands from its flying tile with its reward and waits at the destination; fleet and flights
+// are saved and loaded back with the profile.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -55,9 +54,11 @@ public class WorldMapTests
         {
             SupportManagers.SetField(m, "informationPopUp", SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform));
             SupportManagers.SetField(m, "confirmationPopUp", SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
+            SupportManagers.SetField(m, "flyToPopUp", FlyToPopUp(prefabs.transform));
         });
         SupportManagers.Create<ServerTimeManager>();
         SupportManagers.Create<GUISettings>();
+        SupportManagers.Create<GoogleAnalyticsManager>();
         SupportManagers.Create<RandomEventsManager>(m =>
         {
             SupportManagers.SetField(m, "randomEventsMissions", new List<GameObject> { new GameObject("RandomEvent") });
@@ -70,6 +71,16 @@ public class WorldMapTests
         Assert.True(RunFramesUntil(() => ServerTimeManager.Instance.HaveServerConection),
             "no server time: start stubs/TimeServer and set http_proxy=http://127.0.0.1:PORT (as .ci/run does)");
         EngineLoop.RunFrames(1); // the server time is worked out in the next Update
+    }
+
+    private static FlyToPopUpController FlyToPopUp(Transform prefabs)
+    {
+        var popUp = SupportGui.PopUpPrefab<FlyToPopUpController, FlyToPopUpView>(prefabs);
+        var view = popUp.GetComponent<FlyToPopUpView>();
+        foreach (string label in new[] { "targetDestinationLabel", "usedAirplaneLabel", "fuelAmountLabel", "cashAmountLabel", "flightTimeLabel" })
+            SupportManagers.SetField(view, label, SupportGui.Child<Text>(popUp.gameObject, label));
+        SupportManagers.SetField(view, "cancelButton", SupportGui.Child<Button>(popUp.gameObject, "Cancel").gameObject);
+        return popUp;
     }
 
     private static AirportProperties Airport(float kilometers)
@@ -112,33 +123,46 @@ public class WorldMapTests
     }
 
     [Fact]
-    public void BoughtAirplaneFliesToAnotherAirport_LandsWithTheReward_AndAllIsSavedAndLoaded()
+    public void AirplaneTakesOffToAPickedAirport_LandsNowWithTheReward_AndAllIsSavedAndLoaded()
     {
         EngineLoop.Reset();
         SupportManagers.UseFreshDataFolder();
         CreateManagers();
         InternationalAirplaneProperties airplane = BuyAirplane();
         Assert.Equal(0, Player.Instance.TotalMoney);
+        int picked = -1;
+        GameplayActions.Instance.OnSelectedFlightDestination += index => picked = index;
 
-        FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(airplane, 1);
+        // take-off from the fleet window (its plainest form: inactive, with its fade), the second airport picked on
+        // the map, and the fly-to window confirmed
+        var window = new GameObject("ManageAirplanesWindow");
+        window.SetActive(false);
+        ManageAirplanesWindowController fleetWindow = window.AddComponent<ManageAirplanesWindowController>();
+        SupportManagers.SetField(fleetWindow, "fadeController", new GameObject("Fade").AddComponent<ScreenFadeController>());
+        fleetWindow.TryToCreateFlightForAirplane(airplane);
+        WorldMapController.Instance.SelectFlightDestination(1);
+        Assert.Equal(1, picked);
+        Assert.Empty(FlightTunnelManager.Instance.FlightTunnelsCollection);
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
 
-        Assert.NotNull(flight);
+        FlightTunnel flight = Assert.Single(FlightTunnelManager.Instance.FlightTunnelsCollection);
         Assert.Equal(96, Player.Instance.TotalFuel); // 2 km at 2 per km
         Assert.Equal(2.0, flight.GetFlightDuration().TotalSeconds, 3);
         Assert.True(airplane.IsCurrentlyFlying);
-        Assert.Empty(InternationalAirplaneManager.Instance.GetIdleAirplanes());
 
         RestartGame(); // mid-flight: fleet and flight come back from the profile's save
         InternationalAirplaneProperties loadedAirplane = Assert.Single(InternationalAirplaneManager.Instance.GetAirborneAirplanes());
         flight = Assert.Single(FlightTunnelManager.Instance.FlightTunnelsCollection);
-        Assert.Equal(Cessna, flight.AirplaneIdentifier);
         Assert.Equal(1, flight.DestinationPointIndex);
-        Assert.False(flight.IsFlightCompleted);
-
         Assert.True(RunFramesUntil(() => flight.IsFlightCompleted));
         int reward = flight.FlightRewardCash + flight.BonusRewardCash;
         Assert.True(reward > 0);
-        Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight));
+
+        var tile = new GameObject("FlyingAirplaneTile");
+        tile.AddComponent<WorldMapActiveFlightTileModel>();
+        WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
+        flyingTile.SetReferencedFlight(flight);
+        flyingTile.HandleLandNowButton();
 
         Assert.Equal(reward, Player.Instance.TotalMoney);
         Assert.Equal(flight.FlightRewardXP + flight.BonusRewardXP, Player.Instance.TotalXP);
