@@ -89,6 +89,27 @@ public class JobsServicesTests
         Assert.Equal(0.7f, throttle);
     }
 
+    // The on-screen joystick, as the flight level joins it (GameInputController's pitch bound to it), steers the
+    // player airplane: pulled full up, the airplane's pitch input raises the nose.
+    [Fact]
+    public void ScreenJoystickPullReachesThePlayerAirplanesPitch()
+    {
+        EngineLoop.Reset();
+        AirplaneController airplane = Game.Tests.FlightRig.SpawnAirplane(withWarnings: false); // with GameplayInputActions, InputSettings
+        ScreenJoystickController joystick = SupportManagers.Create<ScreenJoystickController>();
+        var pitch = new InputAction { InputType = InputAction.Type.SCREEN_JOYSTICK, CurrentScreenJoystickController = joystick,
+                                      Axis = InputAction.AxisType.AXIS_Y, Sensitivity = AnimationCurve.Linear(0, 0, 1, 1) };
+        GameInput(new Dictionary<string, InputAction> { { "pitch", pitch } });
+        EngineLoop.RunSeconds(1f);
+        float levelPitch = airplane.CurrentFlyingSystem.CurrentPitchValue;
+
+        DragJoystick(0, 100);
+        EngineLoop.RunSeconds(2f);
+
+        Assert.True(airplane.CurrentFlyingSystem.CurrentPitchValue < levelPitch - 5f, "pitch " + airplane.CurrentFlyingSystem.CurrentPitchValue);
+        Assert.True(airplane.CurrentFlyingSystem.RateOfClimb > 0f);
+    }
+
     // ---------------------------------------------------------------- J24: interstitial ads
 
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Mission graphs on their _Component hosts with a player airplane present (J17, J18, J20, J21).
+    // Mission graphs on their _Component hosts with a player airplane present (J17-J21).
     // The airplane comes from the flight tests' FlightRig (a plain airplane built from the flight kit's parts).
     [Collection("Engine")]
     public class MissionGraphTests
@@ -128,23 +128,117 @@ namespace Game.Tests
             Assert.Equal(90f, OnlineRankingManager.Instance.BestHawaiianAirRaceTime);
         }
 
-        // J19: the tutorial graph starts at its entry (the tutorial-mission flag), waits for the player
-        // airplane and takes it up once it exists.
+        // J19: the tutorial graph marks the tutorial mission, waits for the player airplane, shows its mentor pop-ups
+        // (answered as a player would), pulses the thrust bar until full thrust is set and, after the take-off hints,
+        // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow.
         [Fact]
-        public void TutorialGraph_MarksTheTutorialMission_AndWaitsForThePlayerAirplane()
+        public void TutorialGraph_WaitsForTheAirplane_ThenForFullThrust_ThenForTheTakeOff()
         {
             EngineLoop.Reset();
-            SupportManagers.Create<AirplanesMaster>();
-            SupportManagers.Create<SceneFlagsManager>();
+            SupportManagers.UseFreshDataFolder();
+            RectTransform thrustBar = CreateTutorialGuiManagers();
             GameObject host = new GameObject("Graph");
             Mission_TutorialFlight graph = host.AddComponent<Mission_TutorialFlight_Component>().ExposedVariables;
             EngineLoop.RunFrames(3);
             Assert.True(SceneFlagsManager.Instance.IsCurrentMissionIsTutorialMissionFlag);
             Assert.Null(GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
+            Assert.Null(PopUpManager.Instance.CurrentPopUpController);
 
+            // the airplane stands on the runway (about 7 ft up), throttle closed
             AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: false);
+            airplane.CachedRigidbody.isKinematic = true;
+            airplane.transform.position = new Vector3(0f, 2f, 0f);
             EngineLoop.RunFrames(2);
+            FlightRig.Input(GameplayInputActions.Actions.THROTTLE, 0f);
             Assert.Same(airplane, GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
+            Assert.Equal(new[] { "START_TUTORIAL_POPUP_1", "START_TUTORIAL_POPUP_2", "THRUST_POPUP_1" }, AnswerPopUps(8f, thrustBar));
+            Assert.Equal(1f, thrustBar.localScale.x); // the highlight stops with the thrust pop-up ...
+            Assert.Empty(AnswerPopUps(2f, thrustBar)); // ... and the graph waits for full thrust
+
+            FlightRig.Input(GameplayInputActions.Actions.THROTTLE, 1f);
+            Assert.Equal(new[] { "MEDAL", "TAKE_OFF_POPUP_1", "TAKE_OFF_POPUP_2" }, AnswerPopUps(8f, thrustBar));
+            Assert.Empty(AnswerPopUps(2f, thrustBar)); // waits for the take-off
+
+            airplane.transform.position = new Vector3(0f, 45f, 0f); // about 150 ft above the ground
+            Assert.Equal(new[] { "MEDAL", "GEAR_UP_POPUP_1", "GEAR_UP_POPUP_2" }, AnswerPopUps(8f, thrustBar));
+        }
+
+        // The managers the tutorial steps reach, as the preloader and the flight level's GUI hold them: pop-ups
+        // (mentor and success medal), texts (none loaded: a key stands for its text), the HUD with its tutorial
+        // highlight (the thrust bar pulses at scale 1.5). Returns the thrust bar.
+        private static RectTransform CreateTutorialGuiManagers()
+        {
+            GameObject prefabs = new GameObject("Prefabs");
+            prefabs.SetActive(false);
+            InformationPopUpController mentor = SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform);
+            ImagePopUpController medal = SupportGui.PopUpPrefab<ImagePopUpController, PopUpView>(prefabs.transform);
+            SupportManagers.SetField(medal, "popUpImage", SupportGui.Child<UnityEngine.UI.Image>(medal.gameObject, "Image"));
+            SupportManagers.Create<GameplayActions>();
+            SupportManagers.Create<GameplayGUIActions>();
+            SupportManagers.Create<GameplayInputActions>();
+            SupportManagers.Create<GameMaster>();
+            SupportManagers.Create<GUISettings>();
+            SupportManagers.Create<SceneFlagsManager>();
+            SupportManagers.Create<AirplanesMaster>();
+            SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
+            SupportManagers.Create<PopUpManager>(m =>
+            {
+                SupportManagers.SetField(m, "mentorCharacterPopUp", mentor);
+                SupportManagers.SetField(m, "mentorCharacterWithBackgroundPopUp", mentor);
+                SupportManagers.SetField(m, "successMedalPopUp", medal);
+            });
+            SupportManagers.Create<TutorialManager>();
+            SupportManagers.Create<AchievementManager>(m => SupportManagers.SetField(m, "achievementCollection", new List<AchievementData>()));
+            SupportManagers.Create<SoundReferencesCollection>();
+
+            GameObject hud = new GameObject("HUD"); // hidden, as before the level's start
+            hud.SetActive(false);
+            hud.AddComponent<HUDModel>();
+            hud.AddComponent<HUDView>();
+            HUDController hudController = hud.AddComponent<HUDController>();
+            HUDTopPanelController topPanel = SupportGui.Child<HUDTopPanelController>(hud, "TopPanel"); // resets the time scale after a pop-up
+            topPanel.gameObject.AddComponent<HUDTopPanelModel>();
+            HUDTopPanelView topPanelView = topPanel.gameObject.AddComponent<HUDTopPanelView>();
+            foreach (string speedUp in new[] { "speedUpX1", "speedUpX2", "speedUpX4" }) SupportManagers.SetField(topPanelView, speedUp, new GameObject(speedUp));
+            SupportManagers.SetField(hudController, "topPanelController", topPanel);
+            RectTransform thrustBar = new GameObject("ThrustBar").AddComponent<RectTransform>();
+            HUDTutorialElementsController highlight = SupportManagers.Create<HUDTutorialElementsController>(c =>
+            {
+                HUDTutorialElementsView view = c.gameObject.AddComponent<HUDTutorialElementsView>();
+                foreach (var field in typeof(HUDTutorialElementsView).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                {
+                    if (field.FieldType == typeof(List<RectTransform>)) field.SetValue(view, new List<RectTransform>());
+                }
+                SupportManagers.SetField(view, "thrustBarsCollection", new List<RectTransform> { thrustBar });
+                SupportManagers.SetField(view, "scaleTimeline", AnimationCurve.Linear(0f, 1.5f, 1f, 1.5f));
+            });
+            SupportManagers.Create<GameGUIController>(g =>
+            {
+                g.gameObject.AddComponent<GameGUIModel>();
+                g.gameObject.AddComponent<GameGUIView>();
+                SupportManagers.SetField(g, "gameHUDController", hudController);
+                SupportManagers.SetField(g, "currentHUDTutorialElementsController", highlight);
+            });
+            return thrustBar;
+        }
+
+        // Runs the game for the given time and answers each pop-up once it shows (success), as a player would;
+        // returns the pop-ups' messages ("MEDAL" for the success medal) and checks that the thrust bar pulses
+        // exactly while the thrust pop-up is up.
+        private static List<string> AnswerPopUps(float seconds, RectTransform thrustBar)
+        {
+            List<string> answered = new List<string>();
+            for (float time = 0f; time < seconds; time += 0.25f)
+            {
+                EngineLoop.RunSeconds(0.25f);
+                PopUpController popUp = PopUpManager.Instance.CurrentPopUpController;
+                if (popUp == null || !popUp.PopUpWindowController.IsVisible()) continue;
+                string message = popUp is ImagePopUpController ? "MEDAL" : popUp.GetPopUpMessageText().text;
+                Assert.Equal(message == "THRUST_POPUP_1" ? 1.5f : 1f, thrustBar.localScale.x);
+                answered.Add(message);
+                popUp.HidePopUpWindowWithSuccess();
+            }
+            return answered;
         }
 
         // J21: the refuelling graph, with the airplane's fuel receiver inside the tanker's envelope:
