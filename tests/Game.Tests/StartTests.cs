@@ -248,9 +248,12 @@ public class StartTests
         EngineLoop.Reset();
         SupportManagers.UseFreshDataFolder();
         StartPreloader();
+        Time.timeScale = 0.5f;
 
         LevelLoader.Instance.LoadLevel(LevelSettings.AllLevels.Level_104_Hangar);
         Assert.True(RunUntilLevel(LevelSettings.AllLevels.Level_102_LoadingScene));
+        Assert.Equal(LevelSettings.AllLevels.Level_104_Hangar, LevelLoader.Instance.LevelToLoad);
+        Assert.Equal(1f, Time.timeScale);
         EngineLoop.RunFrames(1);
         Assert.Equal(Tip, SceneLoaderGUIController.Instance.GetComponentInChildren<Text>().text);
 
