@@ -1,5 +1,3 @@
-//uScript Generated Code - Build 1.0
-//Component_SetObjectStateAfterTriggerInteract.cs
 // Waits for the player airplane, then for it to interact with TriggerToInteract, then enables and
 // disables the given objects through the nested SetObjectState graph.
 using UnityEngine;
