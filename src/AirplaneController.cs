@@ -203,6 +203,9 @@ public class AirplaneController : PropertiesCache
         //ANALYTICS
         GoogleAnalyticsManager.Instance.NotifyOnPlaneCrash();
 
+        //RANKING
+        OnlineRankingManager.Instance.ResetCurrentTimeWithoutCrash();
+
         //FLAPS
         if (CurrentFlapsSystem != null)
         {

@@ -422,6 +422,11 @@ public class FlyingSystem : AirplaneSystem
         CalculateAltitude();
         CalculateHeading();
 
+        // rankingi: mile morskie (wezly razy godziny lotu) i sekundy lotu
+        OnlineRankingManager.Instance.AddMilesToTotalAirMiles(SpeedInKnots * Time.deltaTime / 3600.0f);
+        OnlineRankingManager.Instance.AddTimeToFullPilotTime(Time.deltaTime);
+        OnlineRankingManager.Instance.AddTimeToCurrentTimeWithoutCrash(Time.deltaTime);
+
         SetRollTurningForce();
         SetPitchTurningForce();
         SetYawTurningForce();
