@@ -1,10 +1,12 @@
 // Stand-in for Stan's Assets Ultimate Mobile (UM_GameServiceManager, sign-in/achievements/leaderboards): not the plugin.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Sign-in connects when asked: the state is CONNECTING until the next frame, when it becomes CONNECTED and
+/// Sign-in connects when asked: as a sign-in over the network does, it takes SignInSeconds of real time
+/// (realtimeSinceStartup), while the state is CONNECTING; then it becomes CONNECTED and
 /// OnConnectionStateChnaged and OnPlayerConnected are raised. Achievement progress and submitted scores are kept
 /// in memory; the platform UIs only log.
 /// </summary>
@@ -12,6 +14,8 @@ public class UM_GameServiceManager : SA_Singleton<UM_GameServiceManager>
 {
     public static event Action<UM_ConnectionState> OnConnectionStateChnaged = delegate { };
     public static event Action OnPlayerConnected = delegate { };
+
+    public const float SignInSeconds = 2.0f;
 
     private readonly Dictionary<string, float> achievementProgress = new Dictionary<string, float>();
     private readonly Dictionary<string, long> scores = new Dictionary<string, long>();
@@ -30,13 +34,16 @@ public class UM_GameServiceManager : SA_Singleton<UM_GameServiceManager>
             return;
         }
         ConnectionSate = UM_ConnectionState.CONNECTING;
-        Later(() =>
-        {
-            ConnectionSate = UM_ConnectionState.CONNECTED;
-            Debug.Log("[UM_GameServiceManager] player connected");
-            OnConnectionStateChnaged(ConnectionSate);
-            OnPlayerConnected();
-        });
+        StartCoroutine(SignIn());
+    }
+
+    private IEnumerator SignIn()
+    {
+        yield return new WaitForSecondsRealtime(SignInSeconds);
+        ConnectionSate = UM_ConnectionState.CONNECTED;
+        Debug.Log("[UM_GameServiceManager] player connected");
+        OnConnectionStateChnaged(ConnectionSate);
+        OnPlayerConnected();
     }
 
     public void IncrementAchievement(string id, float percentages)

@@ -14,7 +14,7 @@ public class JobsShopTests
     // ---------------------------------------------------------------- scene set-up
 
     // The preloader's global objects in its order (jobs.md 1.3), kept across loads, with the pop-ups PopUpManager holds.
-    private static void CreateManagers(Action<PurchaseManager> purchases = null, bool signIn = true)
+    private static void CreateManagers(Action<PurchaseManager> purchases = null, bool signIn = true, bool askTimeServer = false)
     {
         var languages = new Language[Enum.GetNames(typeof(LanguageManager.Languages)).Length];
         for (int i = 0; i < languages.Length; i++) languages[i] = new Language();
@@ -45,15 +45,17 @@ public class JobsShopTests
             SupportManagers.SetField(m, "confirmationPopUp", confirmation);
             SupportManagers.SetField(m, "loadingActionPopUp", loading);
         });
-        // The time server is not asked here (its own test does that): the manager stays still and reports a connection.
+        // The time server is asked only where its answer is the point (its own test does that): else the manager stays
+        // still and reports a connection.
         ServerTimeManager time = Kept<ServerTimeManager>();
-        time.enabled = false;
-        typeof(ServerTimeManager).GetProperty("HaveServerConection").SetValue(time, true);
+        time.enabled = askTimeServer;
+        if (!askTimeServer) typeof(ServerTimeManager).GetProperty("HaveServerConection").SetValue(time, true);
         Kept<GUISettings>();
         Kept<InputSettings>();
         Kept<ControlSchemeManager>();
         Kept<GoogleAnalyticsManager>();
         Kept<AdvertisementManager>();
+        Kept<AndroidCloudSaveManager>(); // downloads the cloud save on sign-in
         if (signIn) Kept<GameCenterSocialDataManager>(); // asks for sign-in on Awake
         Kept<AchievementManager>(m => SupportManagers.SetField(m, "achievementCollection", new List<AchievementData>
         {
@@ -62,7 +64,10 @@ public class JobsShopTests
         Kept<OnlineRankingManager>();
         if (purchases != null) Kept(purchases);
         Kept<GameSaveManager>();
-        EngineLoop.RunFrames(3); // Start; sign-in and billing answer on the next frame
+        // Start; billing answers on the next frame, the time server in real time, the sign-in after two seconds (then
+        // the cloud download it starts)
+        if (askTimeServer) Assert.True(ServerTimeTests.RunFramesUntil(() => time.HaveServerConection, TimeSpan.FromSeconds(10)));
+        EngineLoop.RunSeconds(UM_GameServiceManager.SignInSeconds + 0.1f);
         ProfileManager.Instance.AddNewProfileName("pilot");
     }
 
@@ -101,6 +106,26 @@ public class JobsShopTests
         if (yes) popUp.HidePopUpWindowWithSuccess(); else popUp.HidePopUpWindowWithFail();
         EngineLoop.RunSeconds(1.0f);
         return message;
+    }
+
+    // The main menu's cloud button with more play time here than in the cloud: upload after a confirmation, then the
+    // upload-done notices.
+    private static void UploadFromTheMenu(MainMenuGUIModel menu)
+    {
+        menu.PerformCloudSaveOperation();
+        AnswerPopUp(true);
+        EngineLoop.RunSeconds(1.0f);
+        while (PopUpManager.Instance.CurrentPopUpController != null) AnswerPopUp(true);
+    }
+
+    // The menu's download of the cached cloud save, every question answered yes, restored in Level_002_CloudSaveLoader.
+    private static void RestoreFromTheMenu(MainMenuGUIModel menu)
+    {
+        menu.TryToDownloadCloudSave();
+        while (PopUpManager.Instance.CurrentPopUpController != null) AnswerPopUp(true);
+        Assert.Equal("Level_002_CloudSaveLoader", SceneManager.GetActiveScene().name);
+        new GameObject("CloudSaveLoader").AddComponent<CloudSaveLoader>(); // that scene's one object
+        EngineLoop.RunFrames(2);
     }
 
     private static int SavedMoney()
@@ -164,33 +189,46 @@ public class JobsShopTests
     {
         EngineLoop.Reset();
         string folder = SupportManagers.UseFreshDataFolder();
-        CreateManagers();
-        Kept<AndroidCloudSaveManager>();
+        CreateManagers(); // signed in: the automatic download finds no save yet
         var menu = new GameObject("MainMenu").AddComponent<MainMenuGUIModel>();
-        SA_Singleton<UM_GameServiceManager>.Instance.Connect(); // sign-in: an automatic download finds no save yet
-        EngineLoop.RunSeconds(1.0f);
         Player.Instance.AddMoney(300);
         int uploadedMoney = Player.Instance.TotalMoney;
 
-        menu.PerformCloudSaveOperation(); // more play time here than in the cloud: upload, after a confirmation
-        AnswerPopUp(true);
-        EngineLoop.RunSeconds(1.0f);
-        while (PopUpManager.Instance.CurrentPopUpController != null) AnswerPopUp(true); // upload done notices
+        UploadFromTheMenu(menu);
 
         Assert.Single(Directory.GetFiles(Path.Combine(folder, "CloudSaves", "GooglePlay"), "*.data"));
         Assert.NotNull(CloudSaveManager.Instance.CachedCloudSaveData); // read back from the cloud after the upload
 
         Player.Instance.AddMoney(-200);
-        menu.TryToDownloadCloudSave();
-        AnswerPopUp(true);  // download?
-        AnswerPopUp(true);  // local progress is newer: overwrite it?
-        EngineLoop.RunFrames(2);
-        Assert.Equal("Level_002_CloudSaveLoader", SceneManager.GetActiveScene().name);
-        new GameObject("CloudSaveLoader").AddComponent<CloudSaveLoader>(); // that scene's one object
-        EngineLoop.RunFrames(2);
+        RestoreFromTheMenu(menu); // local progress is newer: overwritten after a second question
 
         Assert.Equal(uploadedMoney, Player.Instance.TotalMoney);
         Assert.Equal(LevelSettings.AllLevels.Level_103_PlayerProfile, LevelLoader.Instance.LevelToLoad);
+    }
+
+    // Another device (a fresh save folder, the same cloud): the save comes down on sign-in, which takes long enough
+    // for the time server's answer that the download needs.
+    [Fact]
+    public void CloudSaveUploadedFromOneSaveFolderIsRestoredAfterSignInIntoAFreshOne()
+    {
+        EngineLoop.Reset();
+        string cloud = Path.Combine(SupportManagers.UseFreshDataFolder(), "CloudSaves");
+        CreateManagers();
+        Player.Instance.AddMoney(300);
+        int uploadedMoney = Player.Instance.TotalMoney;
+        UploadFromTheMenu(new GameObject("MainMenu").AddComponent<MainMenuGUIModel>());
+
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        Environment.SetEnvironmentVariable("CLOUD_SAVES_DIR", cloud);
+        try
+        {
+            CreateManagers(askTimeServer: true);
+            RestoreFromTheMenu(new GameObject("MainMenu").AddComponent<MainMenuGUIModel>());
+        }
+        finally { Environment.SetEnvironmentVariable("CLOUD_SAVES_DIR", null); }
+
+        Assert.Equal(uploadedMoney, Player.Instance.TotalMoney);
     }
 
     [Fact]
@@ -199,7 +237,6 @@ public class JobsShopTests
         EngineLoop.Reset();
         string folder = SupportManagers.UseFreshDataFolder();
         CreateManagers(signIn: false);
-        Kept<AndroidCloudSaveManager>();
         var menu = new GameObject("MainMenu").AddComponent<MainMenuGUIModel>();
         EngineLoop.RunFrames(1);
 

@@ -53,7 +53,7 @@ public class ServerTimeTests
     }
 
     /// <summary>The answer arrives on another thread in real time, so frames run until it is seen or the time is up.</summary>
-    static bool RunFramesUntil(Func<bool> condition, TimeSpan limit)
+    internal static bool RunFramesUntil(Func<bool> condition, TimeSpan limit)
     {
         Stopwatch clock = Stopwatch.StartNew();
         while (!condition())
