@@ -77,6 +77,7 @@ public class FlightTunnelManager : PropertiesCache, ISave
 
 		Player.Instance.AddFuel(-flight.FlightFuelCost);
 		GoogleAnalyticsManager.Instance.NotifyOnInternationalFlightCreate();
+		PushNotificationsManager.Instance.SchedulePushNotification(flight.AirplaneName, LanguageManager.Instance.GetFinalTextForCurrentLanguage("AIRPLANE_READY_TO_LAND"), (int)flight.GetFlightDuration().TotalSeconds);
 		GameplayActions.Instance.NotifyOnFlightTunnelsChanged();
 
 		return flight;

@@ -166,17 +166,21 @@ public class JobsServicesTests
 
     // ---------------------------------------------------------------- J30: local notifications
 
+    // Cancelled when the game starts; a world-map flight schedules one for its arrival (a 2 s flight; no texts
+    // loaded, so the airplane's name and the ready-to-land text are their keys).
     [Fact]
-    public void NotificationsAreCancelledOnStartAndScheduledOnTheStandIn()
+    public void NotificationsAreCancelledOnStartAndACreatedFlightSchedulesOneForItsArrival()
     {
         EngineLoop.Reset();
-        PushNotificationsManager notifications = SupportManagers.Create<PushNotificationsManager>();
+        SupportManagers.UseFreshDataFolder();
+        string startLog = CaptureLog(WorldMapTests.CreateManagers);
+        InternationalAirplaneProperties airplane = WorldMapTests.BuyAirplane();
 
-        string startLog = CaptureLog(() => EngineLoop.RunFrames(1));
-        string scheduleLog = CaptureLog(() => notifications.SchedulePushNotification("Fuel", "Your tanks are full", 3600));
+        string flightLog = CaptureLog(() => FlightTunnelManager.Instance.CreateFlight(airplane, 1));
 
         Assert.Contains("all local notifications cancelled", startLog);
-        Assert.Contains("scheduled Fuel: Your tanks are full in 3600 s", scheduleLog);
+        Assert.Single(flightLog.Split('\n'), line => line.Contains("scheduled"));
+        Assert.Contains("scheduled CESSNA_340: AIRPLANE_READY_TO_LAND in 2 s", flightLog);
     }
 
     // ---------------------------------------------------------------- J33: audio

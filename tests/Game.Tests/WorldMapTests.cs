@@ -18,7 +18,7 @@ public class WorldMapTests
 
     // The preloader's managers the world map needs (jobs.md 1.3); one airplane type (3600 km/h, 2 fuel per km) and
     // two airports 2 km apart: a flight between them takes 2 s.
-    private static void CreateManagers()
+    internal static void CreateManagers()
     {
         var prefabs = new GameObject("Prefabs"); // like assets: never active, so their Awake never runs
         prefabs.SetActive(false);
@@ -64,6 +64,7 @@ public class WorldMapTests
             SupportManagers.SetField(m, "randomEventsMissions", new List<GameObject> { new GameObject("RandomEvent") });
             SupportManagers.SetField(m, "randomWeatherComponents", new List<GameObject>());
         });
+        SupportManagers.Create<PushNotificationsManager>();
         SupportManagers.Create<FlightTunnelManager>();
         SupportManagers.Create<GameSaveManager>();
         SupportManagers.Create<WorldMapController>();
@@ -104,7 +105,7 @@ public class WorldMapTests
     }
 
     // A new profile with one airplane bought (the confirmation answered "yes") at the first airport, and fuel.
-    private static InternationalAirplaneProperties BuyAirplane()
+    internal static InternationalAirplaneProperties BuyAirplane()
     {
         ProfileManager.Instance.AddNewProfileName("Pilot");
         Player.Instance.AddMoney(Price - Player.Instance.TotalMoney);
