@@ -366,6 +366,8 @@ public class WorldMapController : PropertiesCache
 		base.Start();
 
 		GameplayActions.Instance.OnWaitForSelectFlightDestination += HandleWaitForSelectFlightDestination;
+
+		GameplayGUIActions.Instance.NotifyOnShowWorldMapMenu();
 	}
 
 	protected void OnDestroy()

@@ -203,4 +203,19 @@ public class WorldMapTests
         Assert.Equal(1, airplane.LastVisitedAirportIndex);
         Assert.False(airplane.IsCurrentlyFlying);
     }
+
+    [Fact]
+    public void ShowingTheWorldMap_AsksWhetherToStartTheWorldMapTutorial()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        SupportManagers.Create<TutorialManager>(m => SupportManagers.SetField(m, "tutorialConfirmationSecondPartOfTutorialKey", "TUTORIAL_SECOND_PART"));
+        EngineLoop.RunFrames(1);
+
+        SupportManagers.Create<WorldMapController>(); // the world map is shown again
+        EngineLoop.RunFrames(1);
+
+        Assert.Equal("TUTORIAL_SECOND_PART", PopUpManager.Instance.CurrentPopUpController.GetPopUpMessageText().text);
+    }
 }
