@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Okno ulepszen jednego typu samolotu mapy swiata: poziomy ulepszen floty tego typu i ceny nastepnych poziomow
-/// (ceny ma samolot: AirplaneProperties.GetInternationalUpgradePricesByIdentifier).
+/// (ceny ma samolot: AirplaneProperties.GetInternationalUpgradePricesByIdentifier); przyciski ulepszen kupuja je.
 /// </summary>
 public class InternationalAirplaneUpgradeWindowController : Controller
 {
@@ -16,6 +16,11 @@ public class InternationalAirplaneUpgradeWindowController : Controller
 
 	private ScreenFadeController FadeController { get { return fadeController; } }
 
+	/// <summary>
+	/// Flota typu samolotu pokazanego w oknie.
+	/// </summary>
+	private InternationalAirplanesCollection AirplaneCollection { get; set; }
+
 	private InternationalAirplaneUpgradeWindowView WindowView
 	{
 		get { return (InternationalAirplaneUpgradeWindowView)CurrentView; }
@@ -26,6 +31,7 @@ public class InternationalAirplaneUpgradeWindowController : Controller
 	public void ShowWindow(AirplaneProperties airplane)
 	{
 		InternationalAirplanesCollection collection = InternationalAirplaneManager.Instance.GetAirplaneCollectionByIdentifier(airplane.AirplaneIdentificationName);
+		AirplaneCollection = collection;
 
 		WindowView.SetHeaderLabel(airplane.AirplaneFullName);
 
@@ -66,6 +72,15 @@ public class InternationalAirplaneUpgradeWindowController : Controller
 		}
 
 		FadeController.FadeIn(false);
+	}
+
+	/// <summary>
+	/// Przyciski ulepszen okna (ulepszenie z AirplaneCustomizationManager.AllInternationalUpgrades): zakup kolejnego
+	/// poziomu dla floty pokazanego typu, po potwierdzeniu.
+	/// </summary>
+	public void BuyUpgrade(InternationalAirplaneUpgrade upgrade)
+	{
+		ShoppingManager.Instance.BuyInternationalUpgrade(upgrade, AirplaneCollection);
 	}
 
 	// --------------------------------- PRIVATE METHODS

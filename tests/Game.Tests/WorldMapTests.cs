@@ -218,4 +218,35 @@ public class WorldMapTests
 
         Assert.Equal("TUTORIAL_SECOND_PART", PopUpManager.Instance.CurrentPopUpController.GetPopUpMessageText().text);
     }
+
+    [Fact]
+    public void UpgradeBoughtInTheUpgradeWindow_IsOwnedByTheFleetAndPaid()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        BuyAirplane();
+        Player.Instance.AddMoney(1500);
+        var upgrade = SupportManagers.Create<InternationalAirplaneUpgrade>(u => SupportManagers.SetField(u, "price", 1000)); // CONSERVATION
+        // the window in its plainest form: a level bar, a price label and icon per upgrade, a header, its fade
+        var window = new GameObject("UpgradeWindow");
+        var view = window.AddComponent<InternationalAirplaneUpgradeWindowView>();
+        foreach (string name in new[] { "engineUpgrade", "economicalConsumption", "conservation" })
+        {
+            SupportManagers.SetField(view, name + "LevelBar", SupportGui.Child<Image>(window, name));
+            SupportManagers.SetField(view, name + "PriceLabel", SupportGui.Child<Text>(window, name + "Price"));
+            SupportManagers.SetField(view, name + "PriceIcon", new GameObject(name + "Icon"));
+        }
+        SupportManagers.SetField(view, "headerLabel", SupportGui.Child<Text>(window, "Header"));
+        var upgradeWindow = window.AddComponent<InternationalAirplaneUpgradeWindowController>();
+        SupportManagers.SetField(upgradeWindow, "fadeController", new GameObject("Fade").AddComponent<ScreenFadeController>());
+        upgradeWindow.ShowWindow(AirplaneManager.Instance.GetAirplaneByIdentifier(Cessna));
+
+        upgradeWindow.BuyUpgrade(upgrade);
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
+
+        InternationalAirplanesCollection fleet = InternationalAirplaneManager.Instance.GetAirplaneCollectionByIdentifier(Cessna);
+        Assert.Equal(1, fleet.GetUpgradeLevel(InternationalAirplaneUpgrade.UpgradeIdentifier.CONSERVATION));
+        Assert.Equal(500, Player.Instance.TotalMoney);
+    }
 }
