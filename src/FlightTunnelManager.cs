@@ -41,9 +41,9 @@ public class FlightTunnelManager : PropertiesCache, ISave
 	public List<FlightTunnel> FlightTunnelsCollection { get; private set; }
 
 	/// <summary>
-	/// Ostatnio rozpoczety lot.
+	/// Ostatnio rozpoczety lot (takze lot startowany lub ladowany recznie, WorldMapController).
 	/// </summary>
-	public FlightTunnel LastLaunchedFlightTunnel { get; private set; }
+	public FlightTunnel LastLaunchedFlightTunnel { get; set; }
 
 	private float KilometersPerMapUnit { get { return kilometersPerMapUnit; } }
 	private float CashPerKilometer { get { return cashPerKilometer; } }

@@ -223,6 +223,8 @@ public class InternationalAirportsManager : PropertiesCache, ISave
         {
             return;
         }
+
+        FlightTunnelManager.Instance.LastLaunchedFlightTunnel.SetManualLandingSuccessful();
     }
 
     private void HandleOnMissionFailEvent()

@@ -14,8 +14,16 @@ public class MapProgressArrowView : View
 
 	// --------------------------------- PUBLIC METHODS
 
+	/// <summary>
+	/// Strzalka bez punktow (MapProgressArrowController.SetArrowStartEndPoints wolane tylko w locie mapy swiata) zostaje, jak jest.
+	/// </summary>
 	public void SetArrowStartEndPoints(RectTransform arrow, Vector2 startPoint, Vector2 endPoint)
 	{
+		if (arrow == null)
+		{
+			return;
+		}
+
 		Vector2 direction = endPoint - startPoint;
 
 		arrow.anchoredPosition = Vector2.Lerp(startPoint, endPoint, Mathf.Clamp01(FlightProgress));

@@ -13,11 +13,14 @@ public class MissionSpawner : PropertiesCache
 	private List<Transform> startPoints = new List<Transform>();
 	[SerializeField]
 	private List<Transform> waterStartPoints = new List<Transform>();
+	[SerializeField]
+	private MapProgressArrowController flightArrow;
 
 	// --------------------------------- PROPERTIES
 
 	private List<Transform> StartPoints { get { return startPoints; } }
 	private List<Transform> WaterStartPoints { get { return waterStartPoints; } }
+	private MapProgressArrowController FlightArrow { get { return flightArrow; } }
 
 	// --------------------------------- UNITY
 
@@ -36,6 +39,19 @@ public class MissionSpawner : PropertiesCache
 		foreach (GameObject missionComponent in mission.MissionComponentsToSpawn)
 		{
 			Instantiate(missionComponent);
+		}
+
+		// Lot mapy swiata (start lub ladowanie recznie): zdarzenie losowe lotu, aktualna pogoda celu, strzalka lotu na mapie.
+		if (SceneFlagsManager.Instance.LoadWorldMapOnMissionExitFlag)
+		{
+			FlightTunnel flight = FlightTunnelManager.Instance.LastLaunchedFlightTunnel;
+			List<AirportProperties> airports = InternationalAirportsManager.Instance.AirportsCollection;
+
+			InternationalAirportsManager.Instance.UpdateWeatherOnAllAirports();
+			RandomEventsManager.Instance.SpawnRandomEventByIndex(flight.RandomEventToSpawnIndex);
+			RandomEventsManager.Instance.SpawnRandomWeatherByIndex(airports[flight.DestinationPointIndex].CurrentRandomWeatherIndex);
+			FlightArrow.SetArrowStartEndPoints(FlightArrow.CachedRectTransform, airports[flight.StartPointIndex].transform.position,
+			                                   airports[flight.DestinationPointIndex].transform.position);
 		}
 
 		GameplayActions.Instance.NotifyOnMissionSpawn();

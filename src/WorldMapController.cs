@@ -4,8 +4,9 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Ekran mapy swiata: przyciski lotnisk (otwieraja okno samolotow na lotnisku), przyciski "Twoja flota" i sklepu,
-/// przyciski wyboru celu lotu, kamera sledzaca lot i pominiecie lotu. Samouczek (TutorialManager) blokuje,
-/// ukrywa i wyroznia (pulsowanie skali) elementy ekranu; samoloty na liscie obsluguje ManageAirplanesWindowController.
+/// przyciski wyboru celu lotu, kamera sledzaca lot, pominiecie lotu oraz reczny start i ladowanie lotu. Samouczek
+/// (TutorialManager) blokuje, ukrywa i wyroznia (pulsowanie skali) elementy ekranu; samoloty na liscie obsluguje
+/// ManageAirplanesWindowController.
 /// Listy lotnisk sa w kolejnosci InternationalAirportsManager.AirportsCollection.
 /// </summary>
 public class WorldMapController : PropertiesCache
@@ -167,6 +168,30 @@ public class WorldMapController : PropertiesCache
 		TrackedFlight = flight;
 		UpdateFlightTrackingTarget();
 		WorldMapSceneReferences.Instance.HangarCameraController.SetFollowTarget(FlightTrackingTarget);
+	}
+
+	/// <summary>
+	/// Przycisk "laduj samemu" lotu gotowego do ladowania: misja ladowania na lotnisku docelowym (po sukcesie premia
+	/// za ladowanie, MapSettings).
+	/// </summary>
+	public void LandFlightManually(FlightTunnel flight)
+	{
+		if (!flight.IsFlightCompleted)
+		{
+			return;
+		}
+
+		SceneFlagsManager.Instance.ActivateIsManualWorldMapLandingFlag();
+		StartFlightMission(flight, flight.MissionToSpawnIndex);
+	}
+
+	/// <summary>
+	/// Przycisk "startuj samemu" lotu: misja startu z lotniska startu.
+	/// </summary>
+	public void TakeOffFlightManually(FlightTunnel flight)
+	{
+		SceneFlagsManager.Instance.ActivateIsManualWorldMapTakeOffFlag();
+		StartFlightMission(flight, InternationalAirportsManager.Instance.AirportsCollection[flight.StartPointIndex].FlyFromMissionIndex);
 	}
 
 	public void FocusCameraOnFirstInternationalTunnelAirplane()
@@ -367,6 +392,9 @@ public class WorldMapController : PropertiesCache
 
 		GameplayActions.Instance.OnWaitForSelectFlightDestination += HandleWaitForSelectFlightDestination;
 
+		// Reczny lot (StartFlightMission) skonczyl sie powrotem na mape.
+		SceneFlagsManager.Instance.DisableIsManualWorldMapTakeOffFlag();
+		SceneFlagsManager.Instance.DisableIsManualWorldMapLandingFlag();
 		GameplayGUIActions.Instance.NotifyOnShowWorldMapMenu();
 	}
 
@@ -397,6 +425,20 @@ public class WorldMapController : PropertiesCache
 	{
 		FlightTunnelManager.Instance.CreateFlight(AirplaneWaitingForDestination, SelectedDestinationIndex);
 		AirplaneWaitingForDestinationIndex = -1;
+	}
+
+	/// <summary>
+	/// Misja lotu (indeks w MissionManager.GetAvailableMissions) startuje jak misja z hangaru; lot jest ostatnio
+	/// rozpoczetym lotem (poziom lotu bierze z niego zdarzenie losowe i pogode), a wyjscie z misji wraca na mape swiata.
+	/// </summary>
+	private void StartFlightMission(FlightTunnel flight, int missionIndex)
+	{
+		FlightTunnelManager.Instance.LastLaunchedFlightTunnel = flight;
+		SceneFlagsManager.Instance.ActivateLoadWorldMapOnMissionExitFlag();
+
+		GameMaster.Instance.CurrentMissionPropertiesToSpawnPath = MissionManager.Instance.GetAvailableMissions()[missionIndex].ResourcePath;
+		GameMaster.Instance.CurrentAirplaneToSpawn = AirplaneManager.Instance.GetAirplaneByIdentifier(flight.AirplaneIdentifier);
+		GameMaster.Instance.StartCurrentMissionPropertiesLevelToLoad();
 	}
 
 	private void SetAirportWindowButtonsInteraction(bool isInteractable)

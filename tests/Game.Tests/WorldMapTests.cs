@@ -1,28 +1,41 @@
 // J22: an international airplane bought at an airport takes off from the fleet window to an airport picked on the map,
 // flies by the server time (ServerTimeManager, answered by the local time server stubs/TimeServer through http_proxy,
 // as .ci/run sets it up), lands from its flying tile with its reward and waits at the destination; fleet and flights
-// are saved and loaded back with the profile.
+// are saved and loaded back with the profile. J10/J16/J19/J22/J34: showing the map, international upgrades, a flight
+// landed by the player in its mission level.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [Collection("Engine")]
 public class WorldMapTests
 {
     private const AirplaneManager.AirplaneIdentifiers Cessna = AirplaneManager.AirplaneIdentifiers.CESSNA_340;
     private const int Price = 5000;
+    private const string MissionPath = "Missions/LandInLondon";
+    private const LevelSettings.AllLevels LondonLevel = LevelSettings.AllLevels.Level_214_LondonGame;
 
     // The preloader's managers the world map needs (jobs.md 1.3); one airplane type (3600 km/h, 2 fuel per km) and
-    // two airports 2 km apart: a flight between them takes 2 s.
+    // two airports 2 km apart: a flight between them takes 2 s; each airport lands in the one mission, in London's level.
     private static void CreateManagers()
     {
         var prefabs = new GameObject("Prefabs"); // like assets: never active, so their Awake never runs
         prefabs.SetActive(false);
         var airplane = prefabs.AddComponent<AirplaneProperties>();
+        var mission = SupportGui.Child<MissionProperties>(prefabs, "LandInLondon");
+        SupportManagers.SetField(mission, "levelToLoad", LondonLevel);
+        SupportManagers.SetField(mission, "missionHeaderKey", "LAND_IN_LONDON");
+        Resources.Register(MissionPath, mission.gameObject);
+        GameObject model = SupportGui.Child<Rigidbody>(prefabs, "Cessna340").gameObject; // the model a flight level spawns
+        model.AddComponent<AirplaneController>();
+        Resources.Register("Airplanes/Cessna340", model);
+        SupportManagers.SetField(airplane, "airplaneGameModelPath", "Airplanes/Cessna340");
         SupportManagers.SetField(airplane, "airplaneIdentificationName", Cessna);
         SupportManagers.SetField(airplane, "airplaneCost", Price);
         SupportManagers.SetField(airplane, "maxSpeedInKilometersPerHour", 3600);
@@ -46,7 +59,8 @@ public class WorldMapTests
         SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allInternationalUpgrades", new List<InternationalAirplaneUpgrade>()));
         SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
         SupportManagers.Create<InternationalAirplaneManager>(m => SupportManagers.SetField(m, "internationalAirplanes", new List<AirplaneProperties> { airplane }));
-        SupportManagers.Create<MapSettings>();
+        SupportManagers.Create<MissionManager>(m => SupportManagers.SetField(m, "allMissionsPaths", new List<string> { MissionPath }));
+        SupportManagers.Create<MapSettings>(m => SupportManagers.SetField(m, "randomEventProbability", 1f));
         SupportManagers.Create<InternationalAirportsManager>(m => SupportManagers.SetField(m, "airportsCollection", airports));
         SupportManagers.Create<ShopSettings>();
         SupportManagers.Create<ShoppingManager>();
@@ -59,13 +73,16 @@ public class WorldMapTests
         SupportManagers.Create<ServerTimeManager>();
         SupportManagers.Create<GUISettings>();
         SupportManagers.Create<GoogleAnalyticsManager>();
+        SupportManagers.Create<InputSettings>();
         SupportManagers.Create<RandomEventsManager>(m =>
         {
             SupportManagers.SetField(m, "randomEventsMissions", new List<GameObject> { new GameObject("RandomEvent") });
             SupportManagers.SetField(m, "randomWeatherComponents", new List<GameObject>());
         });
-        SupportManagers.Create<FlightTunnelManager>();
+        SupportManagers.Create<FlightTunnelManager>(m => SupportManagers.SetField(m, "cashPerKilometer", 1000f));
         SupportManagers.Create<GameSaveManager>();
+        foreach (Transform root in Object.FindObjectsOfType<Transform>()) if (root.parent == null) Object.DontDestroyOnLoad(root); // kept, as the preloader's
+        Object.DontDestroyOnLoad(prefabs);
         SupportManagers.Create<WorldMapController>();
         EngineLoop.RunFrames(1);
         Assert.True(RunFramesUntil(() => ServerTimeManager.Instance.HaveServerConection),
@@ -87,7 +104,9 @@ public class WorldMapTests
     {
         var airport = new GameObject("Airport" + kilometers);
         airport.transform.position = new Vector3(kilometers, 0f, 0f);
-        return airport.AddComponent<AirportProperties>();
+        var properties = airport.AddComponent<AirportProperties>();
+        SupportManagers.SetField(properties, "landInMissionIndex", 0);
+        return properties;
     }
 
     /// <summary>The time server answers on another thread and the flight runs in real time: frames run until it is seen.</summary>
@@ -248,5 +267,37 @@ public class WorldMapTests
         InternationalAirplanesCollection fleet = InternationalAirplaneManager.Instance.GetAirplaneCollectionByIdentifier(Cessna);
         Assert.Equal(1, fleet.GetUpgradeLevel(InternationalAirplaneUpgrade.UpgradeIdentifier.CONSERVATION));
         Assert.Equal(500, Player.Instance.TotalMoney);
+    }
+
+    [Fact]
+    public void FlightLandedByThePlayer_LoadsItsMissionLevelWithItsRandomEvent_AndPaysTheLandingBonusOnSuccess()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(BuyAirplane(), 1);
+        WorldMapController.Instance.TryToSkipFlight(flight); // ready to land
+
+        WorldMapController.Instance.LandFlightManually(flight);
+        Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == "Level_102_LoadingScene", 5f));
+        Assert.Equal(LondonLevel, LevelLoader.Instance.LevelToLoad);
+        SceneManager.LoadScene(LondonLevel.ToString()); // where the loading screen ends (StartTests); the level holds:
+        EngineLoop.RunFrames(1);
+        var arrow = SupportManagers.Create<MapProgressArrowController>(a => a.gameObject.AddComponent<MapProgressArrowView>());
+        SupportManagers.Create<MissionSpawner>(s =>
+        {
+            SupportManagers.SetField(s, "startPoints", new List<Transform> { new GameObject("StartPoint").transform });
+            SupportManagers.SetField(s, "flightArrow", arrow);
+        });
+        EngineLoop.RunFrames(1);
+        Assert.NotNull(GameObject.Find("RandomEvent(Clone)"));
+        Assert.Equal(new Vector2(2f, 0f), arrow.EndPoint);
+
+        new uScriptAct_MissionSuccess().In(LevelSettings.AllLevels.Level_101_MainMenu);
+        GameMaster.Instance.QuitFromMission(); // the success screen's exit
+        Assert.Equal(LevelSettings.AllLevels.Level_105_WorldMap, LevelLoader.Instance.LevelToLoad);
+        Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight)); // "land now" on the world map
+
+        Assert.Equal(2000 + 200, Player.Instance.TotalMoney); // 2 km at 1000 a km, and the 10 % landing bonus
     }
 }
