@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Spawner poziomu lotu: na Start tworzy wybrany samolot w punkcie startowym misji (na ladzie lub na wodzie),
-/// ustawia jego poczatkowa predkosc i podwozie, tworzy komponenty misji i oglasza kolejne etapy spawnu.
+/// ustawia jego wlasciwosci, poczatkowa predkosc i podwozie, tworzy komponenty misji i oglasza kolejne etapy spawnu;
+/// zegar misji liczy czas lotu (skalowany) od spawnu do sukcesu lub porazki.
 /// </summary>
 public class MissionSpawner : PropertiesCache
 {
@@ -18,6 +19,7 @@ public class MissionSpawner : PropertiesCache
 
 	private List<Transform> StartPoints { get { return startPoints; } }
 	private List<Transform> WaterStartPoints { get { return waterStartPoints; } }
+	private bool IsMissionFinished { get; set; }
 
 	// --------------------------------- UNITY
 
@@ -30,16 +32,64 @@ public class MissionSpawner : PropertiesCache
 
 		GameObject airplaneModel = Resources.Load<GameObject>(GameMaster.Instance.CurrentAirplaneToSpawn.AirplaneGameModelPath);
 		AirplaneController airplane = Instantiate(airplaneModel, startPoint.position, startPoint.rotation).GetComponent<AirplaneController>();
+		airplane.SetReferenceAirplaneProperties(GameMaster.Instance.CurrentAirplaneToSpawn);
 		airplane.SetStartPercentSpeed(mission.StartPercentSpeed);
 		airplane.SetStartGearState(mission.IsGearDownOnStart);
+		GameplayActions.Instance.OnAirplaneSpawn += SetAirplaneStartVelocity;
+
+		if (TerrainStreamer.Instance != null)
+		{
+			TerrainStreamer.Instance.SetTerrainStartingPoint(startPoint.position);
+		}
 
 		foreach (GameObject missionComponent in mission.MissionComponentsToSpawn)
 		{
 			Instantiate(missionComponent);
 		}
 
+		MissionManager.Instance.ResetCurrentMissionTime();
+		GameplayActions.Instance.OnMissionSuccess += FinishMission;
+		GameplayActions.Instance.OnMissionFail += FinishMission;
 		GameplayActions.Instance.NotifyOnMissionSpawn();
 		GameplayActions.Instance.NotifyOnSetStartSettings();
 		GameplayActions.Instance.NotifyOnEndSpawnScene();
+	}
+
+	protected override void Update()
+	{
+		base.Update();
+
+		if (!IsMissionFinished)
+		{
+			MissionManager.Instance.AddCurrentMissionTime(Time.deltaTime);
+		}
+	}
+
+	protected virtual void OnDestroy()
+	{
+		GameplayActions.Instance.OnAirplaneSpawn -= SetAirplaneStartVelocity;
+		GameplayActions.Instance.OnMissionSuccess -= FinishMission;
+		GameplayActions.Instance.OnMissionFail -= FinishMission;
+	}
+
+	// --------------------------------- PRIVATE
+
+	// Po starcie samolotu (jego systemy i ulepszenia juz sa): predkosc poczatkowa misji jako czesc predkosci maksymalnej,
+	// jak obroty startowe silnikow w ThrottleSystem.SetStartEnginesRPM.
+	private void SetAirplaneStartVelocity()
+	{
+		GameplayActions.Instance.OnAirplaneSpawn -= SetAirplaneStartVelocity;
+		AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane;
+
+		if (airplane.CurrentThrottleSystem != null)
+		{
+			float startSpeedInKnots = airplane.CurrentThrottleSystem.MaxSpeedInKnot * GameMaster.Instance.CurrentMissionPropertiesToSpawn.StartPercentSpeed;
+			airplane.CachedRigidbody.velocity = airplane.transform.forward * startSpeedInKnots / Conversions.MetersPerSecondToKnots;
+		}
+	}
+
+	private void FinishMission()
+	{
+		IsMissionFinished = true;
 	}
 }
