@@ -217,20 +217,16 @@ namespace Game.Tests
             Assert.True(AirplaneCustomizationManager.Instance.IsAirplaneSkinPurchased(skins.GetCurrentSelectedSkin()));
             Assert.Equal(2000, Player.Instance.TotalMoney);
 
-            // the mission starts (HangarGUIModel.StartMission): the player's airplane spawns with the skin on its hull
-            GameMaster.Instance.CurrentAirplaneToSpawn = owned.OriginalProperties;
+            // the mission starts: the flight level's spawner spawns the player's airplane with the skin on its hull
             GameObject airplaneObject = new GameObject("PlayerAirplane");
-            airplaneObject.SetActive(false);
+            airplaneObject.transform.SetParent(prefab.transform, false);
             airplaneObject.AddComponent<Rigidbody>();
             GameObject body = new GameObject("Body") { tag = "AirplaneHull" };
             body.transform.SetParent(airplaneObject.transform, false);
             body.AddComponent<MeshRenderer>().sharedMaterial = hull;
-            AirplaneController airplane = airplaneObject.AddComponent<AirplaneController>();
-            SupportManagers.SetField(airplane, "isControlledByThePlayer", true);
-            airplane.SetReferenceAirplaneProperties(properties);
-            airplaneObject.SetActive(true);
-            EngineLoop.RunFrames(2);
-            Assert.Same(gold, body.GetComponent<MeshRenderer>().material.mainTexture);
+            SupportManagers.SetField(airplaneObject.AddComponent<AirplaneController>(), "isControlledByThePlayer", true);
+            AirplaneController airplane = FlightRig.SpawnInFlightLevel(airplaneObject, owned.OriginalProperties, 0f);
+            Assert.Same(gold, airplane.GetHullMeshRenderers()[0].material.mainTexture);
         }
 
         private static void Skin(string path, string identifier, int price, Material hull, Texture texture)
@@ -268,6 +264,7 @@ namespace Game.Tests
             SupportManagers.Create<Player>();
             SupportManagers.Create<ProfileManager>();
             SupportManagers.Create<LanguageManager>(m => { m.LanguageCollection = languages; m.CurrentLanguage = LanguageManager.Languages.ENGLISH; });
+            SupportManagers.Create<MissionManager>();
             SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
             SupportManagers.Create<ShoppingManager>();
             SupportManagers.Create<PopUpManager>(m =>

@@ -75,7 +75,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MissionSuccess_PaysTheMedalRewardForTheMissionTime_AndKeepsTheBestTime()
+        public void MissionSuccess_PaysTheMedalRewardForTheFlownTime_AndKeepsTheBestTime()
         {
             EngineLoop.Reset();
             SupportManagers.UseFreshDataFolder();
@@ -83,7 +83,8 @@ namespace Game.Tests
             CreateMissionManagers();
             MissionProperties mission = GameMaster.Instance.CurrentMissionPropertiesToSpawn;
 
-            MissionManager.Instance.AddCurrentMissionTime(90f); // silver
+            airplane.CurrentThrottleSystem.SetAutomaticThrottleInKnots(110f);
+            EngineLoop.RunSeconds(90f); // flown for silver
             CreateSuccessGraph(airplane, targetSpeed: 110f);
             EngineLoop.RunSeconds(1f);
 
@@ -91,8 +92,9 @@ namespace Game.Tests
             Assert.Equal(mission.RewardSilverXP, Player.Instance.CurrentMissionXP);
             Assert.Equal(mission.RewardSilverFuel, Player.Instance.CurrentMissionFuel);
             MissionPropertiesData data = MissionManager.Instance.GetMissionPropertiesDataByPath(MissionPath);
-            Assert.Equal(90f, data.BestMissionTime);
+            Assert.InRange(data.BestMissionTime, 90f, 90.1f);
             Assert.Equal(MissionProperties.MedalType.SILVER, data.BestMissionMedalType);
+            Assert.Equal(data.BestMissionTime, MissionManager.Instance.CurrentMissionTime); // the clock stops at the success
         }
 
         [Fact]

@@ -296,6 +296,7 @@ public class StartTests
         StartPreloader();
         AirplaneController airplane = StartMission();
         Rigidbody body = airplane.GetComponent<Rigidbody>();
+        EngineLoop.RunSeconds(3f); // the mission clock runs
 
         GameMaster.Instance.PauseGame();
         Assert.Equal(0f, Time.timeScale);
@@ -313,5 +314,6 @@ public class StartTests
         Assert.Equal(2, loadedLevels.FindAll(l => l == MissionLevel.ToString()).Count);
         Assert.True(airplane == null); // the old level's airplane is gone, a new one is spawned
         Assert.True(AirplanesMaster.Instance.PlayerAirplane != null);
+        Assert.InRange(MissionManager.Instance.CurrentMissionTime, 0f, 0.1f); // the clock starts again
     }
 }

@@ -37,6 +37,7 @@ public class UpgradeTests
         SupportManagers.Create<Player>();
         SupportManagers.Create<ProfileManager>();
         SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
+        SupportManagers.Create<MissionManager>();
         SupportManagers.Create<AirplanesMaster>();
         SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allAirplaneUpgradesCollections", new List<AirplaneUpgradesCollection> { upgrades }));
         SupportManagers.Create<AirplaneManager>(m => SupportManagers.SetField(m, "allAirplanes", new List<AirplaneProperties> { airplane }));
@@ -88,7 +89,7 @@ public class UpgradeTests
         return upgrade;
     }
 
-    // The player's airplane as a mission level spawns it: its throttle system comes from a system prefab.
+    // The player's airplane as the flight level's spawner creates it: its throttle system comes from a system prefab.
     private static AirplaneController SpawnAirplane(float maxSpeedInKnots, float mass)
     {
         var systems = new GameObject("SystemPrefabs");
@@ -98,16 +99,13 @@ public class UpgradeTests
         SupportManagers.SetField(throttle, "maxSpeedInKnot", maxSpeedInKnots);
 
         var root = new GameObject("Airplane");
-        root.SetActive(false);
+        root.transform.SetParent(systems.transform); // a prefab too: the spawner wakes its copy
         root.AddComponent<Rigidbody>().mass = mass;
         AirplaneController airplane = root.AddComponent<AirplaneController>();
         SupportManagers.SetField(airplane, "isControlledByThePlayer", true);
         SupportManagers.SetField(airplane, "throttleSystemToSpawn", throttle);
         SupportManagers.SetField(airplane, "enginesCollection", new List<Engine>());
-        airplane.SetReferenceAirplaneProperties(AirplaneManager.Instance.GetAirplaneByIndex(0));
-        root.SetActive(true);
-        EngineLoop.RunFrames(1);
-        return airplane;
+        return Game.Tests.FlightRig.SpawnInFlightLevel(root, AirplaneManager.Instance.GetAirplaneByIndex(0), 0f);
     }
 
     private static void AnswerYes()
