@@ -286,6 +286,30 @@ public class StartTests
         Assert.Equal(new[] { "spawn", "start settings", "end" }, notifications);
     }
 
+    // ---------------------------------------------------------------- J18: the host's preloader ends a mission
+
+    [Fact]
+    public void TheHostsPreloaderKeepsFlightTunnelManagerAndAMissionSuccessShowsItsScreenAndPaysItsEarnings()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        Program.LoadPreloader();
+        EngineLoop.RunFrames(1);
+        int money = Player.Instance.TotalMoney;
+
+        TutorialManager.Instance.StartTutorialMissionAtFirstTime(); // the first run's mission
+        Assert.True(RunUntilLevel(LevelSettings.AllLevels.Level_201_HawaiiGame));
+        Assert.True(FlightTunnelManager.Instance != null); // kept across levels: its flights are saved with the profile
+        new GameObject("MissionGraph").AddComponent<Component_MissionSuccessAfterGraphEnable_Component>();
+        EngineLoop.RunSeconds(1f);
+
+        var screen = Assert.IsType<MissionSuccessScreenPopupController>(PopUpManager.Instance.CurrentPopUpController);
+        int earned = Player.Instance.CurrentMissionMoney;
+        Assert.True(earned > 0);
+        screen.HidePopUpWindowWithSuccess(); // its continue button
+        Assert.Equal(money + earned, Player.Instance.TotalMoney);
+    }
+
     // ---------------------------------------------------------------- J16: pause, unpause, restart
 
     [Fact]
