@@ -1,4 +1,5 @@
-// J01, J02, J03, J10, J16: the start, the licence check, the loading screen, the flight level's spawner, pause/restart.
+// J01, J02, J03, J10, J16, J18: the start, the licence check, the loading screen, the flight level's spawner,
+// pause/restart, and a mission's success on the host's own preloader (host/Program.cs).
 // The managers are created as the preloader creates them (jobs.md 1.3) and kept across levels; a level that loads
 // holds what the game's scene would: the loading screen's own classes, a flight level's MissionSpawner.
 using System;
