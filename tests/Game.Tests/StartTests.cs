@@ -1,4 +1,5 @@
-// J01, J02, J03, J10, J16: the start, the licence check, the loading screen, the flight level's spawner, pause/restart.
+// J01, J02, J03, J10, J16, J18: the start, the licence check, the loading screen, the flight level's spawner,
+// pause/restart, and a mission's success on the host's own preloader (host/Program.cs).
 // The managers are created as the preloader creates them (jobs.md 1.3) and kept across levels; a level that loads
 // holds what the game's scene would: the loading screen's own classes, a flight level's MissionSpawner.
 using System;
@@ -284,6 +285,30 @@ public class StartTests
         Assert.Same(airplane.transform, airplane.CurrentLandingGearSystem.transform.parent);
         Assert.NotNull(GameObject.Find("MissionGraph(Clone)"));
         Assert.Equal(new[] { "spawn", "start settings", "end" }, notifications);
+    }
+
+    // ---------------------------------------------------------------- J18: the host's preloader ends a mission
+
+    [Fact]
+    public void TheHostsPreloaderKeepsFlightTunnelManagerAndAMissionSuccessShowsItsScreenAndPaysItsEarnings()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        Program.LoadPreloader();
+        EngineLoop.RunFrames(1);
+        int money = Player.Instance.TotalMoney;
+
+        TutorialManager.Instance.StartTutorialMissionAtFirstTime(); // the first run's mission
+        Assert.True(RunUntilLevel(LevelSettings.AllLevels.Level_201_HawaiiGame));
+        Assert.True(FlightTunnelManager.Instance != null); // kept across levels: its flights are saved with the profile
+        new GameObject("MissionGraph").AddComponent<Component_MissionSuccessAfterGraphEnable_Component>();
+        EngineLoop.RunSeconds(1f);
+
+        var screen = Assert.IsType<MissionSuccessScreenPopupController>(PopUpManager.Instance.CurrentPopUpController);
+        int earned = Player.Instance.CurrentMissionMoney;
+        Assert.True(earned > 0);
+        screen.HidePopUpWindowWithSuccess(); // its continue button
+        Assert.Equal(money + earned, Player.Instance.TotalMoney);
     }
 
     // ---------------------------------------------------------------- J16: pause, unpause, restart
