@@ -125,7 +125,7 @@ public class AccelerometerController : DeviceController
                 xAxisCalibrated = true;
             }
 
-            if (actionData.Action.Axis == InputAction.AxisType.AXIS_Y && xAxisCalibrated == false)
+            if (actionData.Action.Axis == InputAction.AxisType.AXIS_Y && yAxisCalibrated == false)
             {
                 yAxisCalibrated = true;
             }

@@ -427,8 +427,8 @@ public class ShoppingManager : PropertiesCache
 
     void ConfirmSellUpgrade()
     {
-        Player.Instance.AddMoney(CachedUpgrade.GetSellPrice());
         CachedPlayerAirplane.RemoveUpgradeFromPurchased(CachedUpgrade.Identifier);
+        Player.Instance.AddMoney(CachedUpgrade.GetSellPrice());
         GameplayActions.Instance.NotifyOnSellSuccessful();
     }
 

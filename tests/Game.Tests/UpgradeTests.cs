@@ -167,4 +167,24 @@ public class UpgradeTests
         Assert.Equal(2999, Player.Instance.TotalMoney);
         Assert.DoesNotContain("ENGINE_2", owned.PurchasedUpgrades);
     }
+
+    // A sale is saved whole: once the profile is loaded again, the sold upgrade is gone and the refund kept.
+    [Fact]
+    public void SoldUpgradeStaysSoldWithItsRefund_WhenTheProfileIsLoadedAgain()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        EngineUpgrade engine = CreateManagers().EngineUpgrades[0];
+        OwnedAirplaneProperties owned = AirplaneManager.Instance.GetCurrentlyUsedCustomAirplane();
+        Player.Instance.AddMoney(engine.Price - Player.Instance.TotalMoney);
+        ShoppingManager.Instance.BuyUpgrade(owned, engine);
+        AnswerYes();
+        ShoppingManager.Instance.SellUpgrade(owned, engine);
+        AnswerYes();
+
+        ProfileManager.Instance.SetCurrentProfile(ProfileManager.Instance.CurrentProfileName, false);
+
+        Assert.Empty(AirplaneManager.Instance.GetCurrentlyUsedCustomAirplane().PurchasedUpgrades);
+        Assert.Equal(engine.GetSellPrice(), Player.Instance.TotalMoney);
+    }
 }
