@@ -33,11 +33,12 @@ public static class SupportGui
         return child.AddComponent<T>();
     }
 
-    /// <summary>No texts loaded: every key stands for its text.</summary>
-    public static Language[] Languages()
+    /// <summary>No texts loaded: every key stands for its text; or the given English texts ("KEY,text" lines).</summary>
+    public static Language[] Languages(string englishTexts = null)
     {
         var languages = new Language[System.Enum.GetNames(typeof(LanguageManager.Languages)).Length];
         for (int i = 0; i < languages.Length; i++) languages[i] = new Language { LanguageSettings = new CSVImportSettings[0] };
+        if (englishTexts != null) languages[(int)LanguageManager.Languages.ENGLISH].LanguageSettings = new[] { new CSVImportSettings { TextFile = new TextAsset("KEY,ENGLISH\n" + englishTexts), ColunmIndex = 1, LinesToSkip = 1 } };
         return languages;
     }
 }

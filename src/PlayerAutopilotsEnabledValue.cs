@@ -1,0 +1,12 @@
+/// <summary>
+/// Whether the player's airplane has autopilots (1) or not (0).
+/// </summary>
+public class PlayerAutopilotsEnabledValue : PlayerValue
+{
+    // --------------------------------- PROPERTIES
+
+    public override float FloatValue
+    {
+        get { return AirplanesMaster.Instance.PlayerAirplane.HaveEnableAutopilots ? 1f : 0f; }
+    }
+}
