@@ -9,7 +9,11 @@
  *   checkpoint the camera check (191) skips the camera hints when the camera is already set; the
  *   object shown after the camera change (177) leads to the PART_3 signal (31) behind the hidden
  *   time speed-up button.
+ *   The PART_2 signal's receiver (37) keeps the signal (38) for its compare (36), whose match shows
+ *   the waypoints (164) before the part 2 hints.
  *   Part 3: the heading object is shown (172) before the heading autopilot step.
+ *   The end: the SUCCESS signal's match (50) starts the scheme choice (198), the tutorial's last step;
+ *   its event leads nowhere.
  */
 using System;
 
@@ -105,6 +109,38 @@ public partial class Mission_TutorialFlight : uScriptLogic
             uScriptDebug.Log( "Possible infinite loop detected in uScript Mission_TutorialFlight.uscript at Send Signal.  If this is in error you can change the Maximum Node Recursion in the Preferences Panel and regenerate the script.", uScriptDebug.Type.Warning );
         } 
     } //Relay_SendSignal_34
+
+    private void Relay_In_36()
+    {
+        if ( relayCallCount++ < MaxRelayCallCount )
+        {
+            if ( CheckDebugBreak( "aee9dc41-bde6-51ed-9311-e752177b9136", "Compare_String", new ContinueExecution( Relay_In_36 ) ) ) return;
+
+            logic_uScriptCon_CompareString_A_36 = local_38_System_String;
+            logic_uScriptCon_CompareString_B_36 = local_PART_2_System_String;
+
+            logic_uScriptCon_CompareString_uScriptCon_CompareString_36.In(logic_uScriptCon_CompareString_A_36, logic_uScriptCon_CompareString_B_36);
+
+            bool test_0 = logic_uScriptCon_CompareString_uScriptCon_CompareString_36.Same;
+            if (test_0 == true)
+            {
+               Relay_TurnOn_164();
+            }
+        }
+        else
+        {
+            uScriptDebug.Log( "Possible infinite loop detected in uScript Mission_TutorialFlight.uscript at Compare String.  If this is in error you can change the Maximum Node Recursion in the Preferences Panel and regenerate the script.", uScriptDebug.Type.Warning );
+        } 
+    } //Relay_In_36
+
+    private void Relay_OnReceiveSignal_37()
+    {
+        if ( CheckDebugBreak( "510239c9-c5f4-5389-b976-be917c12b978", "Receive_Signal", new ContinueExecution( Relay_OnReceiveSignal_37 ) ) ) return;
+
+        local_38_System_String = event_UnityEngine_GameObject_Signal_37;
+
+        Relay_In_36();
+    } //Relay_OnReceiveSignal_37
 
     private void Relay_TurnOn_172()
     {
@@ -282,4 +318,30 @@ public partial class Mission_TutorialFlight : uScriptLogic
             uScriptDebug.Log( "Possible infinite loop detected in uScript Mission_TutorialFlight.uscript at GoogleAnalysis Event Sende.  If this is in error you can change the Maximum Node Recursion in the Preferences Panel and regenerate the script.", uScriptDebug.Type.Warning );
         } 
     } //Relay_In_196
+
+    private void Relay_In_198()
+    {
+        if ( relayCallCount++ < MaxRelayCallCount )
+        {
+            if ( CheckDebugBreak( "17d3ed88-7d1b-57b7-885f-74ce636d1679", "Wait_For_Scheme_Choose", new ContinueExecution( Relay_In_198 ) ) ) return;
+
+            logic_uScriptAct_WaitForSchemeChoose_uScriptAct_WaitForSchemeChoose_198.In();
+        }
+        else
+        {
+            uScriptDebug.Log( "Possible infinite loop detected in uScript Mission_TutorialFlight.uscript at Wait For Scheme Choose.  If this is in error you can change the Maximum Node Recursion in the Preferences Panel and regenerate the script.", uScriptDebug.Type.Warning );
+        } 
+    } //Relay_In_198
+
+    private void Relay_OnControlSchemeChoose_198()
+    {
+        if ( relayCallCount++ < MaxRelayCallCount )
+        {
+            if ( CheckDebugBreak( "17d3ed88-7d1b-57b7-885f-74ce636d1679", "Wait_For_Scheme_Choose", new ContinueExecution( Relay_OnControlSchemeChoose_198 ) ) ) return;
+        }
+        else
+        {
+            uScriptDebug.Log( "Possible infinite loop detected in uScript Mission_TutorialFlight.uscript at Wait For Scheme Choose.  If this is in error you can change the Maximum Node Recursion in the Preferences Panel and regenerate the script.", uScriptDebug.Type.Warning );
+        } 
+    } //Relay_OnControlSchemeChoose_198
 }

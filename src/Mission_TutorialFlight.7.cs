@@ -2,9 +2,9 @@
  * The lifecycle part of the tutorial graph, as the other graphs carry it: SetParent hands the host
  * object to every node; Awake subscribes the node events the relays answer; Start and OnEnable
  * hook the graph up, and the graph-events node's uScriptEnable starts the chain at Relay_In_148;
- * Update ticks the nodes that wait over time (those a relay starts; the RPM wait 7 and the scheme
- * wait 198 are started by none) and OnDestroy lets go of every event. The signal
- * receivers (51, 67) hang on the uScript master object.
+ * Update ticks the nodes that wait over time (those a relay starts; the RPM wait 7 is started by
+ * none) and OnDestroy lets go of every event. The signal receivers (37, 51, 67) hang on the uScript
+ * master object.
  * The event relays of the five waiting nodes that no other part answers are here as well, each
  * leading to the one relay of its step that nothing else calls: the player airplane found (1) is
  * read by Get Player Airplane (2) and leads to the welcome pop-up (112); full thrust (187) to the
@@ -130,6 +130,7 @@ public partial class Mission_TutorialFlight : uScriptLogic
       logic_uScriptAct_Toggle_uScriptAct_Toggle_169.OffOut += new System.EventHandler( uScriptAct_Toggle_OffOut_169 );
       logic_uScriptAct_Toggle_uScriptAct_Toggle_169.ToggleOut += new System.EventHandler( uScriptAct_Toggle_ToggleOut_169 );
       logic_uScriptAct_WaitForAirplaneThrust_uScriptAct_WaitForAirplaneThrust_187.OnCorrectThrustState += new uScriptAct_WaitForAirplaneThrust.uScriptEventHandler( uScriptAct_WaitForAirplaneThrust_OnCorrectThrustState_187 );
+      logic_uScriptAct_WaitForSchemeChoose_uScriptAct_WaitForSchemeChoose_198.OnControlSchemeChoose += new uScriptAct_WaitForSchemeChoose.uScriptEventHandler( uScriptAct_WaitForSchemeChoose_OnControlSchemeChoose_198 );
    }
 
    //Sync up all the Unity hooks for all nodes and events
@@ -152,6 +153,22 @@ public partial class Mission_TutorialFlight : uScriptLogic
    //Sync up all the local UnityEngine.Event listeners.  We do this to catch any newly created GameObjects that didnt exist at Awake or Start
    void SyncEventListeners()
    {
+      if ( null == event_UnityEngine_GameObject_Instance_37 || !m_RegisteredForEvents )
+      {
+         event_UnityEngine_GameObject_Instance_37 = uScript_MasterComponent.LatestMaster;
+         if ( null != event_UnityEngine_GameObject_Instance_37 )
+         {
+            uScript_ReceiveSignal component = event_UnityEngine_GameObject_Instance_37.GetComponent<uScript_ReceiveSignal>();
+            if ( null == component )
+            {
+               component = event_UnityEngine_GameObject_Instance_37.AddComponent<uScript_ReceiveSignal>();
+            }
+            if ( null != component )
+            {
+               component.OnReceiveSignal += Instance_OnReceiveSignal_37;
+            }
+         }
+      }
       if ( null == event_UnityEngine_GameObject_Instance_51 || !m_RegisteredForEvents )
       {
          event_UnityEngine_GameObject_Instance_51 = uScript_MasterComponent.LatestMaster;
@@ -188,6 +205,14 @@ public partial class Mission_TutorialFlight : uScriptLogic
 
    void UnregisterEventListeners()
    {
+      if ( null != event_UnityEngine_GameObject_Instance_37 )
+      {
+         uScript_ReceiveSignal component = event_UnityEngine_GameObject_Instance_37.GetComponent<uScript_ReceiveSignal>();
+         if ( null != component )
+         {
+            component.OnReceiveSignal -= Instance_OnReceiveSignal_37;
+         }
+      }
       if ( null != event_UnityEngine_GameObject_Instance_51 )
       {
          uScript_ReceiveSignal component = event_UnityEngine_GameObject_Instance_51.GetComponent<uScript_ReceiveSignal>();
@@ -266,6 +291,7 @@ public partial class Mission_TutorialFlight : uScriptLogic
       logic_uScriptAct_WaitForLandingGearState_uScriptAct_WaitForLandingGearState_156.Update( );
       logic_uScriptAct_WaitTime_uScriptAct_WaitTime_161.Update( );
       logic_uScriptAct_WaitForAirplaneThrust_uScriptAct_WaitForAirplaneThrust_187.Update( );
+      logic_uScriptAct_WaitForSchemeChoose_uScriptAct_WaitForSchemeChoose_198.Update( );
    }
 
    public void OnDestroy()
@@ -296,6 +322,20 @@ public partial class Mission_TutorialFlight : uScriptLogic
       logic_uScriptAct_Toggle_uScriptAct_Toggle_169.OffOut -= new System.EventHandler( uScriptAct_Toggle_OffOut_169 );
       logic_uScriptAct_Toggle_uScriptAct_Toggle_169.ToggleOut -= new System.EventHandler( uScriptAct_Toggle_ToggleOut_169 );
       logic_uScriptAct_WaitForAirplaneThrust_uScriptAct_WaitForAirplaneThrust_187.OnCorrectThrustState -= new uScriptAct_WaitForAirplaneThrust.uScriptEventHandler( uScriptAct_WaitForAirplaneThrust_OnCorrectThrustState_187 );
+      logic_uScriptAct_WaitForSchemeChoose_uScriptAct_WaitForSchemeChoose_198.OnControlSchemeChoose -= new uScriptAct_WaitForSchemeChoose.uScriptEventHandler( uScriptAct_WaitForSchemeChoose_OnControlSchemeChoose_198 );
+   }
+
+   void Instance_OnReceiveSignal_37(object o, uScript_ReceiveSignal.ReceiveSignalEventArgs e)
+   {
+      //reset event call
+      //if it ever goes above MaxRelayCallCount before being reset
+      //then we assume it is stuck in an infinite loop
+      if ( relayCallCount < MaxRelayCallCount ) relayCallCount = 0;
+
+      //fill globals
+      event_UnityEngine_GameObject_Signal_37 = e.Signal;
+      //relay event to nodes
+      Relay_OnReceiveSignal_37( );
    }
 
    void Instance_OnReceiveSignal_51(object o, uScript_ReceiveSignal.ReceiveSignalEventArgs e)
@@ -490,6 +530,13 @@ public partial class Mission_TutorialFlight : uScriptLogic
       //fill globals
       //relay event to nodes
       Relay_OnCorrectThrustState_187( );
+   }
+
+   void uScriptAct_WaitForSchemeChoose_OnControlSchemeChoose_198(object o, System.EventArgs e)
+   {
+      //fill globals
+      //relay event to nodes
+      Relay_OnControlSchemeChoose_198( );
    }
 
    void Relay_uScriptEnable_3()

@@ -38,6 +38,12 @@ public partial class Mission_TutorialFlight : uScriptLogic
 
             logic_uScriptCon_CompareString_uScriptCon_CompareString_50.In(logic_uScriptCon_CompareString_A_50, logic_uScriptCon_CompareString_B_50);
 
+            
+            bool test_0 = logic_uScriptCon_CompareString_uScriptCon_CompareString_50.Same;
+            if (test_0 == true)
+            {
+               Relay_In_198();
+            }
         }
         else
         {

@@ -130,15 +130,18 @@ namespace Game.Tests
 
         // J19: the tutorial graph marks the tutorial mission, waits for the player airplane, shows its mentor pop-ups
         // (answered as a player would), pulses the thrust bar until full thrust is set and, after the take-off hints,
-        // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow.
+        // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow; with the
+        // gear up, part 1 ends with a medal and its PART_2 signal starts part 2: the waypoints shown and the control hints.
         [Fact]
-        public void TutorialGraph_WaitsForTheAirplane_ThenForFullThrust_ThenForTheTakeOff()
+        public void TutorialGraph_WaitsForTheAirplane_FullThrust_TakeOff_AndGearUp_ThenStartsPart2()
         {
             EngineLoop.Reset();
             SupportManagers.UseFreshDataFolder();
             RectTransform thrustBar = CreateTutorialGuiManagers();
             GameObject host = new GameObject("Graph");
             Mission_TutorialFlight graph = host.AddComponent<Mission_TutorialFlight_Component>().ExposedVariables;
+            graph.WayPointsCollection = new GameObject("WayPoints");
+            graph.WayPointsCollection.SetActive(false);
             EngineLoop.RunFrames(3);
             Assert.True(SceneFlagsManager.Instance.IsCurrentMissionIsTutorialMissionFlag);
             Assert.Null(GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
@@ -161,11 +164,15 @@ namespace Game.Tests
 
             airplane.transform.position = new Vector3(0f, 45f, 0f); // about 150 ft above the ground
             Assert.Equal(new[] { "MEDAL", "GEAR_UP_POPUP_1", "GEAR_UP_POPUP_2" }, AnswerPopUps(8f, thrustBar));
+
+            FlightRig.Input(GameplayInputActions.Actions.LANDING_GEAR, 1f);
+            Assert.Equal(new[] { "MEDAL", "CONTROL_POPUP_1", "CONTROL_POPUP_2" }, AnswerPopUps(12f, thrustBar));
+            Assert.True(graph.WayPointsCollection.activeSelf);
         }
 
         // The managers the tutorial steps reach, as the preloader and the flight level's GUI hold them: pop-ups
         // (mentor and success medal), texts (none loaded: a key stands for its text), the HUD with its tutorial
-        // highlight (the thrust bar pulses at scale 1.5). Returns the thrust bar.
+        // highlight (the thrust bar pulses at scale 1.5) and the hidden control scheme chooser. Returns the thrust bar.
         private static RectTransform CreateTutorialGuiManagers()
         {
             GameObject prefabs = new GameObject("Prefabs");
@@ -179,6 +186,8 @@ namespace Game.Tests
             SupportManagers.Create<GameMaster>();
             SupportManagers.Create<GUISettings>();
             SupportManagers.Create<SceneFlagsManager>();
+            SupportManagers.Create<PlayerSettings>();
+            SupportManagers.Create<Player>();
             SupportManagers.Create<AirplanesMaster>();
             SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
             SupportManagers.Create<PopUpManager>(m =>
@@ -215,11 +224,31 @@ namespace Game.Tests
             SupportManagers.Create<GameGUIController>(g =>
             {
                 g.gameObject.AddComponent<GameGUIModel>();
-                g.gameObject.AddComponent<GameGUIView>();
+                SupportManagers.SetField(g.gameObject.AddComponent<GameGUIView>(), "informationForPlayerNode", SupportGui.Child<FadeAfterTime>(g.gameObject, "Message"));
                 SupportManagers.SetField(g, "gameHUDController", hudController);
                 SupportManagers.SetField(g, "currentHUDTutorialElementsController", highlight);
+                ChooseControllShemeController chooser = SupportGui.Child<ChooseControllShemeController>(g.gameObject, "SchemeChooser");
+                chooser.gameObject.SetActive(false);
+                SupportManagers.SetField(g, "chooseControllShemeController", chooser);
             });
             return thrustBar;
+        }
+
+        // J19: the tutorial's end: the SUCCESS signal, sent after the autopilot steps, starts the control scheme choice:
+        // the chooser is shown, in place of the HUD, over a frozen game.
+        [Fact]
+        public void TutorialGraph_SuccessSignal_ShowsTheControlSchemeChooser()
+        {
+            EngineLoop.Reset();
+            SupportManagers.UseFreshDataFolder();
+            CreateTutorialGuiManagers();
+            new GameObject("Graph").AddComponent<Mission_TutorialFlight_Component>();
+            EngineLoop.RunFrames(2);
+
+            new uScriptAct_SendSignal().SendSignal(uScript_MasterComponent.LatestMaster, "MissionTutorialFlight_Success");
+
+            Assert.True(GameGUIController.Instance.GameChooseControllShemeController.gameObject.activeSelf);
+            Assert.True(GameMaster.Instance.TimeFrozen);
         }
 
         // Runs the game for the given time and answers each pop-up once it shows (success), as a player would;
