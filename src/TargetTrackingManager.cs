@@ -1,7 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Sledzenie celu misji: wezly uScript zamrazaja i odmrazaja aktualizacje wskaznika celu.
+/// Sledzenie celu misji: wezly uScript czekajace na wlot gracza w trigger podaja go jako aktualny cel,
+/// a manager co klatke przekazuje wskaznikowi celu jego pozycje na ekranie i odleglosc od gracza (chyba
+/// ze wezly zamrozily aktualizacje wskaznika); blizej niz TargetDistanceToDisableIndicator wskaznik znika.
 /// </summary>
 public class TargetTrackingManager : PropertiesCache
 {
@@ -12,6 +14,8 @@ public class TargetTrackingManager : PropertiesCache
 	public bool IsUpdateTriggerIndicatorFrozen { get; private set; }
 
 	public float TargetDistanceToDisableIndicator { get; set; }
+
+	public GameObject CurrentTarget { get; set; }
 
 	// --------------------------------- PUBLIC METHODS
 
@@ -25,6 +29,31 @@ public class TargetTrackingManager : PropertiesCache
 		IsUpdateTriggerIndicatorFrozen = false;
 	}
 
+	// --------------------------------- PRIVATE METHODS
+
+	private void UpdateTriggerIndicator()
+	{
+		AirplaneController playerAirplane = AirplanesMaster.Instance.PlayerAirplane;
+
+		if (CurrentTarget == null || playerAirplane == null)
+		{
+			GameGUIController.Instance.HideTargetIndicator();
+			return;
+		}
+
+		Vector3 targetPosition = CurrentTarget.transform.position;
+		float distance = Vector3.Distance(playerAirplane.transform.position, targetPosition);
+
+		if (distance < TargetDistanceToDisableIndicator)
+		{
+			GameGUIController.Instance.HideTargetIndicator();
+		}
+		else
+		{
+			GameGUIController.Instance.SetTargetIndicatorPosition(Camera.main.WorldToScreenPoint(targetPosition), Mathf.Round(distance));
+		}
+	}
+
 	// --------------------------------- UNITY
 
 	protected override void Awake()
@@ -32,5 +61,15 @@ public class TargetTrackingManager : PropertiesCache
 		base.Awake();
 
 		Instance = this;
+	}
+
+	protected override void Update()
+	{
+		base.Update();
+
+		if (!IsUpdateTriggerIndicatorFrozen && GameGUIController.Instance != null)
+		{
+			UpdateTriggerIndicator();
+		}
 	}
 }

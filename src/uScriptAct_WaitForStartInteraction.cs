@@ -62,6 +62,11 @@ public class uScriptAct_WaitForStartInteraction : uScriptLogic
         TriggerColliderToInteract = trigger.transform.GetComponent<Collider>();
         IsEventSend = false;
         OverlapSphereRange = Mathf.Clamp(overlapSphereRange, MinOverlapSphereRange, overlapSphereRange);
+
+        if (TargetTrackingManager.Instance != null)
+        {
+            TargetTrackingManager.Instance.CurrentTarget = trigger;
+        }
     }
 
     #endregion

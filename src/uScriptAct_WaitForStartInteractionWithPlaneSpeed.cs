@@ -48,6 +48,11 @@ public class uScriptAct_WaitForStartInteractionWithPlaneSpeed : uScriptLogic
         TargetSpeed = targetSpeed;
         SpeedInaccuracy = speedInaccuracy;
         OverlapSphereRange = Mathf.Clamp(overlapSphereRange, MinOverlapSphereRange, overlapSphereRange);
+
+        if (TargetTrackingManager.Instance != null)
+        {
+            TargetTrackingManager.Instance.CurrentTarget = trigger;
+        }
     }
 
     #region uScript members

@@ -35,11 +35,12 @@ namespace Game.Tests
             ProfileManager.Instance.AddNewProfileName("Pilot");
         }
 
-        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start.
-        private static Component_MissionSuccessAfterTriggerInteractWithSpeed CreateSuccessGraph(AirplaneController airplane, float targetSpeed)
+        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start (or, farther
+        // ahead, flies into it).
+        private static Component_MissionSuccessAfterTriggerInteractWithSpeed CreateSuccessGraph(AirplaneController airplane, float targetSpeed, float ahead = 50f)
         {
             GameObject trigger = new GameObject("Trigger");
-            trigger.transform.position = airplane.transform.position + new Vector3(0f, 0f, 50f);
+            trigger.transform.position = airplane.transform.position + new Vector3(0f, 0f, ahead);
             BoxCollider box = trigger.AddComponent<BoxCollider>();
             box.isTrigger = true;
             box.size = new Vector3(100f, 100f, 400f);
@@ -311,6 +312,50 @@ namespace Game.Tests
             Assert.Equal(connects, connectedMarker.activeSelf);
             Assert.Equal(connects, airplane.IsAirplaneControllerDisabled);
             Assert.Equal(connects, graph.FuelingTime < 30f);
+        }
+
+        // J17: a mission that sets the tracking distance: the target indicator shows the distance from the airplane to the
+        // trigger the success graph waits for, and hides once the airplane is closer than that distance.
+        [Fact]
+        public void TargetIndicator_ShowsTheDistanceToTheMissionsTrigger_AndHidesItWithinTheTrackingDistance()
+        {
+            EngineLoop.Reset();
+            SupportManagers.UseFreshDataFolder();
+            AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: false); // about 56 m/s along z
+            CreateMissionManagers();
+            SupportManagers.Create<GameplayGUIActions>();
+            SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages("DISTANCE,{0} m"));
+            SupportManagers.Create<TargetTrackingManager>();
+            Camera camera = new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            camera.transform.position = airplane.transform.position - new Vector3(0f, 0f, 10f);
+            TargetIndicatorController indicator = SupportManagers.Create<TargetIndicatorController>(c =>
+            {
+                TargetIndicatorView view = c.gameObject.AddComponent<TargetIndicatorView>();
+                SupportManagers.SetField(view, "distanceFormatLocalizationKey", "DISTANCE");
+                SupportManagers.SetField(view, "targetOnScreenDistanceLabel", SupportGui.Child<UnityEngine.UI.Text>(c.gameObject, "Distance"));
+                foreach (string node in new[] { "targetOnScreenNode", "targetOnScreenIcon", "targetOffScreenIcon" }) SupportManagers.SetField(view, node, SupportGui.Child<RectTransform>(c.gameObject, node));
+            });
+            SupportManagers.Create<GameGUIController>(g =>
+            {
+                g.gameObject.AddComponent<RectTransform>().sizeDelta = new Vector2(1280f, 720f);
+                SupportManagers.SetField(g, "targetIndicatorController", indicator);
+            });
+            GameObject tracking = new GameObject("TrackingGraph");
+            tracking.SetActive(false);
+            tracking.AddComponent<Component_SetTargetTrackingValuesOnGraphEnable_Component>().ExposedVariables.TargetDistanceToDisableIndicator = 300f;
+            tracking.SetActive(true);
+            GameObject trigger = CreateSuccessGraph(airplane, targetSpeed: 300f, ahead: 600f).TriggerToInteract;
+            Transform onScreen = indicator.transform.Find("targetOnScreenNode");
+
+            EngineLoop.RunSeconds(1f);
+            Assert.True(onScreen.gameObject.activeSelf);
+            float distance = Mathf.Round(Vector3.Distance(airplane.transform.position, trigger.transform.position));
+            Assert.InRange(distance, 500f, 560f);
+            Assert.Equal(distance + " m", indicator.transform.Find("Distance").GetComponent<UnityEngine.UI.Text>().text);
+
+            EngineLoop.RunSeconds(6f);
+            Assert.False(onScreen.gameObject.activeSelf);
+            Assert.False(indicator.transform.Find("targetOffScreenIcon").gameObject.activeSelf);
         }
 
         private static object GraphField(object graph, string name)
