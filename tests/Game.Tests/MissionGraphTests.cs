@@ -35,8 +35,8 @@ namespace Game.Tests
             ProfileManager.Instance.AddNewProfileName("Pilot");
         }
 
-        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start (or, farther
-        // ahead, flies into it).
+        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start (unless the
+        // trigger is placed farther ahead).
         private static Component_MissionSuccessAfterTriggerInteractWithSpeed CreateSuccessGraph(AirplaneController airplane, float targetSpeed, float ahead = 50f)
         {
             GameObject trigger = new GameObject("Trigger");
