@@ -35,11 +35,12 @@ namespace Game.Tests
             ProfileManager.Instance.AddNewProfileName("Pilot");
         }
 
-        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start.
-        private static Component_MissionSuccessAfterTriggerInteractWithSpeed CreateSuccessGraph(AirplaneController airplane, float targetSpeed)
+        // The success graph: the airplane (flying at about 110 knots) is inside the trigger from the start (unless the
+        // trigger is placed farther ahead).
+        private static Component_MissionSuccessAfterTriggerInteractWithSpeed CreateSuccessGraph(AirplaneController airplane, float targetSpeed, float ahead = 50f)
         {
             GameObject trigger = new GameObject("Trigger");
-            trigger.transform.position = airplane.transform.position + new Vector3(0f, 0f, 50f);
+            trigger.transform.position = airplane.transform.position + new Vector3(0f, 0f, ahead);
             BoxCollider box = trigger.AddComponent<BoxCollider>();
             box.isTrigger = true;
             box.size = new Vector3(100f, 100f, 400f);
@@ -132,15 +133,18 @@ namespace Game.Tests
 
         // J19: the tutorial graph marks the tutorial mission, waits for the player airplane, shows its mentor pop-ups
         // (answered as a player would), pulses the thrust bar until full thrust is set and, after the take-off hints,
-        // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow.
+        // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow; with the
+        // gear up, part 1 ends with a medal and its PART_2 signal starts part 2: the waypoints shown and the control hints.
         [Fact]
-        public void TutorialGraph_WaitsForTheAirplane_ThenForFullThrust_ThenForTheTakeOff()
+        public void TutorialGraph_WaitsForTheAirplane_FullThrust_TakeOff_AndGearUp_ThenStartsPart2()
         {
             EngineLoop.Reset();
             SupportManagers.UseFreshDataFolder();
             RectTransform thrustBar = CreateTutorialGuiManagers();
             GameObject host = new GameObject("Graph");
             Mission_TutorialFlight graph = host.AddComponent<Mission_TutorialFlight_Component>().ExposedVariables;
+            graph.WayPointsCollection = new GameObject("WayPoints");
+            graph.WayPointsCollection.SetActive(false);
             EngineLoop.RunFrames(3);
             Assert.True(SceneFlagsManager.Instance.IsCurrentMissionIsTutorialMissionFlag);
             Assert.Null(GraphField(graph, "local_PlayerAirplaneController_AirplaneController"));
@@ -163,11 +167,15 @@ namespace Game.Tests
 
             airplane.transform.position = new Vector3(0f, 45f, 0f); // about 150 ft above the ground
             Assert.Equal(new[] { "MEDAL", "GEAR_UP_POPUP_1", "GEAR_UP_POPUP_2" }, AnswerPopUps(8f, thrustBar));
+
+            FlightRig.Input(GameplayInputActions.Actions.LANDING_GEAR, 1f);
+            Assert.Equal(new[] { "MEDAL", "CONTROL_POPUP_1", "CONTROL_POPUP_2" }, AnswerPopUps(12f, thrustBar));
+            Assert.True(graph.WayPointsCollection.activeSelf);
         }
 
         // The managers the tutorial steps reach, as the preloader and the flight level's GUI hold them: pop-ups
         // (mentor and success medal), texts (none loaded: a key stands for its text), the HUD with its tutorial
-        // highlight (the thrust bar pulses at scale 1.5). Returns the thrust bar.
+        // highlight (the thrust bar pulses at scale 1.5) and the hidden control scheme chooser. Returns the thrust bar.
         private static RectTransform CreateTutorialGuiManagers()
         {
             GameObject prefabs = new GameObject("Prefabs");
@@ -181,6 +189,8 @@ namespace Game.Tests
             SupportManagers.Create<GameMaster>();
             SupportManagers.Create<GUISettings>();
             SupportManagers.Create<SceneFlagsManager>();
+            SupportManagers.Create<PlayerSettings>();
+            SupportManagers.Create<Player>();
             SupportManagers.Create<AirplanesMaster>();
             SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
             SupportManagers.Create<PopUpManager>(m =>
@@ -217,11 +227,31 @@ namespace Game.Tests
             SupportManagers.Create<GameGUIController>(g =>
             {
                 g.gameObject.AddComponent<GameGUIModel>();
-                g.gameObject.AddComponent<GameGUIView>();
+                SupportManagers.SetField(g.gameObject.AddComponent<GameGUIView>(), "informationForPlayerNode", SupportGui.Child<FadeAfterTime>(g.gameObject, "Message"));
                 SupportManagers.SetField(g, "gameHUDController", hudController);
                 SupportManagers.SetField(g, "currentHUDTutorialElementsController", highlight);
+                ChooseControllShemeController chooser = SupportGui.Child<ChooseControllShemeController>(g.gameObject, "SchemeChooser");
+                chooser.gameObject.SetActive(false);
+                SupportManagers.SetField(g, "chooseControllShemeController", chooser);
             });
             return thrustBar;
+        }
+
+        // J19: the tutorial's end: the SUCCESS signal, sent after the autopilot steps, starts the control scheme choice:
+        // the chooser is shown, in place of the HUD, over a frozen game.
+        [Fact]
+        public void TutorialGraph_SuccessSignal_ShowsTheControlSchemeChooser()
+        {
+            EngineLoop.Reset();
+            SupportManagers.UseFreshDataFolder();
+            CreateTutorialGuiManagers();
+            new GameObject("Graph").AddComponent<Mission_TutorialFlight_Component>();
+            EngineLoop.RunFrames(2);
+
+            new uScriptAct_SendSignal().SendSignal(uScript_MasterComponent.LatestMaster, "MissionTutorialFlight_Success");
+
+            Assert.True(GameGUIController.Instance.GameChooseControllShemeController.gameObject.activeSelf);
+            Assert.True(GameMaster.Instance.TimeFrozen);
         }
 
         // Runs the game for the given time and answers each pop-up once it shows (success), as a player would;
@@ -284,6 +314,50 @@ namespace Game.Tests
             Assert.Equal(connects, connectedMarker.activeSelf);
             Assert.Equal(connects, airplane.IsAirplaneControllerDisabled);
             Assert.Equal(connects, graph.FuelingTime < 30f);
+        }
+
+        // J17: a mission that sets the tracking distance: the target indicator shows the distance from the airplane to the
+        // trigger the success graph waits for, and hides once the airplane is closer than that distance.
+        [Fact]
+        public void TargetIndicator_ShowsTheDistanceToTheMissionsTrigger_AndHidesItWithinTheTrackingDistance()
+        {
+            EngineLoop.Reset();
+            SupportManagers.UseFreshDataFolder();
+            AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: false); // about 56 m/s along z
+            CreateMissionManagers();
+            SupportManagers.Create<GameplayGUIActions>();
+            SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages("DISTANCE,{0} m"));
+            SupportManagers.Create<TargetTrackingManager>();
+            Camera camera = new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            camera.transform.position = airplane.transform.position - new Vector3(0f, 0f, 10f);
+            TargetIndicatorController indicator = SupportManagers.Create<TargetIndicatorController>(c =>
+            {
+                TargetIndicatorView view = c.gameObject.AddComponent<TargetIndicatorView>();
+                SupportManagers.SetField(view, "distanceFormatLocalizationKey", "DISTANCE");
+                SupportManagers.SetField(view, "targetOnScreenDistanceLabel", SupportGui.Child<UnityEngine.UI.Text>(c.gameObject, "Distance"));
+                foreach (string node in new[] { "targetOnScreenNode", "targetOnScreenIcon", "targetOffScreenIcon" }) SupportManagers.SetField(view, node, SupportGui.Child<RectTransform>(c.gameObject, node));
+            });
+            SupportManagers.Create<GameGUIController>(g =>
+            {
+                g.gameObject.AddComponent<RectTransform>().sizeDelta = new Vector2(1280f, 720f);
+                SupportManagers.SetField(g, "targetIndicatorController", indicator);
+            });
+            GameObject tracking = new GameObject("TrackingGraph");
+            tracking.SetActive(false);
+            tracking.AddComponent<Component_SetTargetTrackingValuesOnGraphEnable_Component>().ExposedVariables.TargetDistanceToDisableIndicator = 300f;
+            tracking.SetActive(true);
+            GameObject trigger = CreateSuccessGraph(airplane, targetSpeed: 300f, ahead: 600f).TriggerToInteract;
+            Transform onScreen = indicator.transform.Find("targetOnScreenNode");
+
+            EngineLoop.RunSeconds(1f);
+            Assert.True(onScreen.gameObject.activeSelf);
+            float distance = Mathf.Round(Vector3.Distance(airplane.transform.position, trigger.transform.position));
+            Assert.InRange(distance, 500f, 560f);
+            Assert.Equal(distance + " m", indicator.transform.Find("Distance").GetComponent<UnityEngine.UI.Text>().text);
+
+            EngineLoop.RunSeconds(6f);
+            Assert.False(onScreen.gameObject.activeSelf);
+            Assert.False(indicator.transform.Find("targetOffScreenIcon").gameObject.activeSelf);
         }
 
         private static object GraphField(object graph, string name)
