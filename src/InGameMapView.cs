@@ -173,6 +173,7 @@ public class InGameMapView : View
 
 	public void SetPlayerPointerCoordinates (float width, float height)
 	{
+		CurrentAirplaneMapPosition = new Vector2 (width, height);
 		SetGraphicsPositionOnMap (AirplanePointerGraphic, width, height);
 		ClampAirplaneGraphicsPositionToParentBounds (AirplanePointerGraphic);
 	}

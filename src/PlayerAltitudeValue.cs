@@ -7,6 +7,6 @@ public class PlayerAltitudeValue : Value
 
     public override float FloatValue
     {
-        get { return AirplanesMaster.Instance.PlayerAirplane.CurrentFlyingSystem.AltitudeInFeets; }
+        get { AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane; return airplane == null ? 0f : airplane.CurrentFlyingSystem.AltitudeInFeets; }
     }
 }

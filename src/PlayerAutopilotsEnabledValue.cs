@@ -7,6 +7,6 @@ public class PlayerAutopilotsEnabledValue : PlayerValue
 
     public override float FloatValue
     {
-        get { return AirplanesMaster.Instance.PlayerAirplane.HaveEnableAutopilots ? 1f : 0f; }
+        get { AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane; return airplane != null && airplane.HaveEnableAutopilots ? 1f : 0f; }
     }
 }

@@ -7,6 +7,6 @@ public class PlayerHeadingValue : Value
 
     public override float FloatValue
     {
-        get { return AirplanesMaster.Instance.PlayerAirplane.CurrentFlyingSystem.CurrentHeadingInDegrees; }
+        get { AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane; return airplane == null ? 0f : airplane.CurrentFlyingSystem.CurrentHeadingInDegrees; }
     }
 }

@@ -7,6 +7,6 @@ public class PlayerSpeedValue : Value
 
     public override float FloatValue
     {
-        get { return AirplanesMaster.Instance.PlayerAirplane.CurrentThrottleSystem.SpeedInKnots; }
+        get { AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane; return airplane == null ? 0f : airplane.CurrentThrottleSystem.SpeedInKnots; }
     }
 }

@@ -7,6 +7,6 @@ public class PlayerTargetSpeedValue : Value
 
     public override float FloatValue
     {
-        get { return AirplanesMaster.Instance.PlayerAirplane.CurrentThrottleSystem.TargetSpeedInKnots; }
+        get { AirplaneController airplane = AirplanesMaster.Instance.PlayerAirplane; return airplane == null ? 0f : airplane.CurrentThrottleSystem.TargetSpeedInKnots; }
     }
 }
