@@ -225,6 +225,7 @@ public class InternationalAirportsManager : PropertiesCache, ISave
         }
 
         FlightTunnelManager.Instance.LastLaunchedFlightTunnel.SetManualLandingSuccessful();
+        GameplayActions.Instance.NotifyOnSuccessfulPlayerLandingReward();
     }
 
     private void HandleOnMissionFailEvent()

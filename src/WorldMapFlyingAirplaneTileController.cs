@@ -19,11 +19,15 @@ public class WorldMapFlyingAirplaneTileController : WorldMapActiveFlightTileCont
 	[SerializeField]
 	private GameObject landNowButton;
 
+	[SerializeField]
+	private string landNowQuestionKey = "WORLDMAP_LAND_NOW_QUESTION";
+
 	// --------------------------------- PROPERTIES
 
 	private Image FlightProgressBar { get { return flightProgressBar; } }
 	private Text SimilarPlanesCountLabel { get { return similarPlanesCountLabel; } }
 	private GameObject LandNowButton { get { return landNowButton; } }
+	private string LandNowQuestionKey { get { return landNowQuestionKey; } }
 
 	// --------------------------------- PUBLIC METHODS
 
@@ -48,10 +52,15 @@ public class WorldMapFlyingAirplaneTileController : WorldMapActiveFlightTileCont
 	}
 
 	/// <summary>
-	/// Przycisk "laduj teraz" (lot u celu): nagroda, samolot stoi na lotnisku docelowym.
+	/// Przycisk "laduj teraz" (lot u celu): pytanie, czy ladowac recznie. Tak - misja ladowania
+	/// (WorldMapController.LandFlightManually), nie - nagroda od razu, samolot stoi na lotnisku docelowym, anuluj - nic.
 	/// </summary>
 	public void HandleLandNowButton()
 	{
-		FlightTunnelManager.Instance.CompleteFlight((CurrentModel as WorldMapActiveFlightTileModel).ReferencedFlight);
+		FlightTunnel flight = (CurrentModel as WorldMapActiveFlightTileModel).ReferencedFlight;
+		PopUpManager.Instance.ShowCancelableConfirmation(LandNowQuestionKey);
+		PopUpManager.Instance.LastAddedPopUpController.AttachToSuccessEvent(() => WorldMapController.Instance.LandFlightManually(flight));
+		PopUpManager.Instance.LastAddedPopUpController.AttachToFailEvent(() => FlightTunnelManager.Instance.CompleteFlight(flight));
+		GameplayGUIActions.Instance.NotifyOnLandNowPopUpDisplay();
 	}
 }

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public static class SupportGui
 {
     /// <summary>A pop-up prefab: controller, PopUpModel, view with message/header texts (a confirmation also has yes/no
-    /// buttons) and the window's ScreenFadeController on a CanvasGroup.</summary>
+    /// buttons, a cancelable one a cancel button) and the window's ScreenFadeController on a CanvasGroup.</summary>
     public static TController PopUpPrefab<TController, TView>(Transform prefabs) where TController : PopUpController where TView : PopUpView
     {
         var popUp = new GameObject(typeof(TController).Name);
@@ -23,6 +23,7 @@ public static class SupportGui
             SupportManagers.SetField(view, "yesButton", Child<Button>(popUp, "Yes").gameObject);
             SupportManagers.SetField(view, "noButton", Child<Button>(popUp, "No").gameObject);
         }
+        if (view is CancelableConfirmationPopUpView) SupportManagers.SetField(view, "cancelButton", Child<Button>(popUp, "Cancel").gameObject);
         return controller;
     }
 

@@ -6,6 +6,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -69,6 +71,7 @@ public class WorldMapTests
             SupportManagers.SetField(m, "informationPopUp", SupportGui.PopUpPrefab<InformationPopUpController, PopUpView>(prefabs.transform));
             SupportManagers.SetField(m, "confirmationPopUp", SupportGui.PopUpPrefab<ConfirmationPopUpController, ConfirmationPopUpView>(prefabs.transform));
             SupportManagers.SetField(m, "flyToPopUp", FlyToPopUp(prefabs.transform));
+            SupportManagers.SetField(m, "cancelableConfirmationPopUp", SupportGui.PopUpPrefab<CancelableConfirmationPopUpController, CancelableConfirmationPopUpView>(prefabs.transform));
         });
         SupportManagers.Create<ServerTimeManager>();
         SupportManagers.Create<GUISettings>();
@@ -182,7 +185,15 @@ public class WorldMapTests
         tile.AddComponent<WorldMapActiveFlightTileModel>();
         WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
         flyingTile.SetReferencedFlight(flight);
-        flyingTile.HandleLandNowButton();
+        int landNowQuestions = 0;
+        GameplayGUIActions.Instance.OnLandNowPopUpDisplay += () => landNowQuestions++;
+        flyingTile.HandleLandNowButton(); // asks whether to land it by hand: cancel does nothing
+        PopUpManager.Instance.CurrentPopUpController.CancelPopUpWindow();
+        EngineLoop.RunFrames(1);
+        Assert.Same(flight, Assert.Single(FlightTunnelManager.Instance.FlightTunnelsCollection));
+        flyingTile.HandleLandNowButton(); // "no" lands it now
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithFail();
+        Assert.Equal(2, landNowQuestions);
 
         Assert.Equal(reward, Player.Instance.TotalMoney);
         Assert.Equal(flight.FlightRewardXP + flight.BonusRewardXP, Player.Instance.TotalXP);
@@ -300,5 +311,86 @@ public class WorldMapTests
         Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight)); // "land now" on the world map
 
         Assert.Equal(2000 + 200, Player.Instance.TotalMoney); // 2 km at 1000 a km, and the 10 % landing bonus
+    }
+
+    // ---------------------------------------------------------------- the world map's tutorial on the host's data
+
+    // The world-map level's objects the tutorial reaches (the host writes no scene): the map camera and the screen with
+    // its fleet button; the screen's Start shows the map.
+    private static HangarAirplaneCamera ShowTheHostsWorldMap()
+    {
+        SceneManager.LoadScene(LevelSettings.AllLevels.Level_105_WorldMap.ToString());
+        EngineLoop.RunFrames(1);
+        var camera = SupportManagers.Create<HangarAirplaneCamera>();
+        SupportManagers.Create<WorldMapSceneReferences>(r => SupportManagers.SetField(r, "hangarCameraController", camera));
+        SupportManagers.Create<WorldMapController>(c => SupportManagers.SetField(c, "yourFleetButton", new GameObject("YourFleet").AddComponent<RectTransform>()));
+        EngineLoop.RunFrames(1);
+        return camera;
+    }
+
+    private static string FollowedAirport(HangarAirplaneCamera camera)
+    {
+        return ((Transform)typeof(HangarAirplaneCamera).GetProperty("TargetToFollow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(camera)).name;
+    }
+
+    private static string ShownText()
+    {
+        return PopUpManager.Instance.CurrentPopUpController.GetPopUpMessageText().text;
+    }
+
+    [Fact]
+    public void TheHostsWorldMap_AcceptingTheTutorialsSecondPart_FocusesFrankfurtAndShowsTheMentor()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        Program.LoadPreloader();
+        EngineLoop.RunFrames(1);
+        HangarAirplaneCamera camera = ShowTheHostsWorldMap();
+        Assert.Equal("TUTORIALCONFIRMATIONSECONDPARTOFTUTORIALKEY", ShownText());
+
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
+        EngineLoop.RunFrames(1);
+
+        Assert.Equal("FRANKFURT", FollowedAirport(camera));
+        Assert.Equal("TUTORIALMESSAGEWORLDMAPINTRODUCTIONFIRSTKEY", ShownText());
+    }
+
+    [Fact]
+    public void TheHostsLandingTutorial_LandNowOffersOnlyTheManualLanding_AndItsSuccessFinishesTheTutorial()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        Program.LoadPreloader();
+        EngineLoop.RunFrames(1);
+        Assert.True(RunFramesUntil(() => ServerTimeManager.Instance.HaveServerConection));
+        FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(BuyAirplane(), 1);
+        var saved = new MemoryStream(); // the profile's tutorial (TutorialManager.Save's order): all done but the landing
+        var writer = new BinaryWriter(saved);
+        for (int step = 0; step < 15; step++) writer.Write(step != 11);
+        writer.Write(0);
+        saved.Position = 0;
+        TutorialManager.Instance.Load(new BinaryReader(saved));
+        HangarAirplaneCamera camera = ShowTheHostsWorldMap();
+        Assert.Equal("LONDON", FollowedAirport(camera));
+        Assert.Equal("TUTORIALMESSAGELANDINGFIRSTKEY", ShownText());
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
+        WorldMapController.Instance.TryToSkipFlight(flight); // ready to land
+
+        var tile = new GameObject("FlyingAirplaneTile");
+        tile.AddComponent<WorldMapActiveFlightTileModel>();
+        WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
+        flyingTile.SetReferencedFlight(flight);
+        flyingTile.HandleLandNowButton();
+        PopUpController question = PopUpManager.Instance.CurrentPopUpController;
+        Assert.Equal("Land it yourself? No lands it now.", ShownText());
+        Assert.False(question.transform.Find("noButton").gameObject.activeSelf);
+        Assert.False(question.transform.Find("cancelButton").gameObject.activeSelf);
+        question.HidePopUpWindowWithSuccess(); // "yes": the landing mission
+
+        Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name.StartsWith("Level_2", StringComparison.Ordinal), 10f));
+        EngineLoop.RunFrames(1);
+        new uScriptAct_MissionSuccess().In(LevelSettings.AllLevels.Level_105_WorldMap);
+
+        Assert.True(TutorialManager.Instance.IsLandingFinished);
     }
 }
