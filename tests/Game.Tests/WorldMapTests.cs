@@ -139,6 +139,16 @@ public class WorldMapTests
         return Assert.Single(InternationalAirplaneManager.Instance.GetLandedAirplanesByAirportIndex(0));
     }
 
+    // The fleet window's tile of a flight in the air.
+    private static WorldMapFlyingAirplaneTileController FlyingTile(FlightTunnel flight)
+    {
+        var tile = new GameObject("FlyingAirplaneTile");
+        tile.AddComponent<WorldMapActiveFlightTileModel>();
+        WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
+        flyingTile.SetReferencedFlight(flight);
+        return flyingTile;
+    }
+
     private static void RestartGame()
     {
         EngineLoop.Reset();
@@ -181,10 +191,7 @@ public class WorldMapTests
         int reward = flight.FlightRewardCash + flight.BonusRewardCash;
         Assert.True(reward > 0);
 
-        var tile = new GameObject("FlyingAirplaneTile");
-        tile.AddComponent<WorldMapActiveFlightTileModel>();
-        WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
-        flyingTile.SetReferencedFlight(flight);
+        WorldMapFlyingAirplaneTileController flyingTile = FlyingTile(flight);
         int landNowQuestions = 0;
         GameplayGUIActions.Instance.OnLandNowPopUpDisplay += () => landNowQuestions++;
         flyingTile.HandleLandNowButton(); // asks whether to land it by hand: cancel does nothing
@@ -376,10 +383,7 @@ public class WorldMapTests
         PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
         WorldMapController.Instance.TryToSkipFlight(flight); // ready to land
 
-        var tile = new GameObject("FlyingAirplaneTile");
-        tile.AddComponent<WorldMapActiveFlightTileModel>();
-        WorldMapFlyingAirplaneTileController flyingTile = tile.AddComponent<WorldMapFlyingAirplaneTileController>();
-        flyingTile.SetReferencedFlight(flight);
+        WorldMapFlyingAirplaneTileController flyingTile = FlyingTile(flight);
         flyingTile.HandleLandNowButton();
         PopUpController question = PopUpManager.Instance.CurrentPopUpController;
         Assert.Equal("Land it yourself? No lands it now.", ShownText());
