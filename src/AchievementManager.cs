@@ -270,6 +270,11 @@ public class AchievementManager : PropertiesCache, ISave
     {
         while (true)
         {
+            if (AirplanesMaster.Instance.PlayerAirplane == null)
+            {
+                yield break;
+            }
+
             if (AirplanesMaster.Instance.PlayerAirplane.CurrentFlyingSystem != null && AirplanesMaster.Instance.PlayerAirplane.CurrentFlyingSystem.RelativeHeightInFeets > this.RelativeAltitudeToHaveTakeOffStatus)
             {
                 this.AchievementAddValue(AchievementData.Type.FLY_FIGHTING_FALCON, 1);
