@@ -31,6 +31,8 @@ public class AdvertisementManager : PropertiesCache
 
 	private int AddCounter { get; set; }
 
+	private bool IsAttachedToEvents { get; set; }
+
 	public void RemoveAds()
 	{
 		PlayerPrefs.SetInt("AAA", 1);
@@ -72,7 +74,7 @@ public class AdvertisementManager : PropertiesCache
 
 	protected virtual void OnDestroy() 
 	{
-		if(IsAdsRemoved)
+		if(!IsAttachedToEvents)
 		{
 			return;
 		}
@@ -91,11 +93,12 @@ public class AdvertisementManager : PropertiesCache
 		AndroidAdMob.Client.OnInterstitialOpened += OpenInterstitialsAdAction;
 		AndroidAdMob.Client.OnInterstitialClosed += CloseInterstitialsAdAction;
 		AndroidAdMob.Client.OnInterstitialLoaded += LoadInterstitialsAdAction;
+		IsAttachedToEvents = true;
 	}
 
 	private void DetachFromEvents()
 	{
-		if(IsAdsRemoved)
+		if(!IsAttachedToEvents)
 		{
 			return;
 		}
@@ -104,6 +107,7 @@ public class AdvertisementManager : PropertiesCache
 		AndroidAdMob.Client.OnInterstitialOpened -= OpenInterstitialsAdAction;
 		AndroidAdMob.Client.OnInterstitialClosed -= CloseInterstitialsAdAction;
 		AndroidAdMob.Client.OnInterstitialLoaded -= LoadInterstitialsAdAction;
+		IsAttachedToEvents = false;
 	}
 
 	public void ShowInterstitialsAdAction()
