@@ -164,7 +164,7 @@ public class AircraftCamera : PropertiesCache
         base.Update();
 
         // If we can get the class
-        if (GoogleAnalyticsManager.Instance != null)
+        if (IsCameraActive && GoogleAnalyticsManager.Instance != null)
         {
             // Set current camera mode
             GoogleAnalyticsManager.Instance.UpdateUsedCameraModeTimer(CameraType);
@@ -228,7 +228,10 @@ public class AircraftCamera : PropertiesCache
         FetchCurrentCameraSettings();
 
         // Tie up any overall google analytics having to do with camera changes
-        GoogleAnalyticsManager.Instance.DispatchUsedCameraModeTimer();
+        if (GoogleAnalyticsManager.Instance != null)
+        {
+            GoogleAnalyticsManager.Instance.DispatchUsedCameraModeTimer();
+        }
     }
 
     // Called when the camera gets disabled
