@@ -180,6 +180,8 @@ public class AirplaneController : PropertiesCache
     private bool IsGearDownOnStart { get; set; }
     private Engine.EngineState StartEnginesState { get { return startEnginesState; } }
     private Vector3 CachedRigidbodyVelocity { get; set; }
+    private Vector3 CachedRigidbodyAngularVelocity { get; set; }
+    private bool HasStarted { get; set; }
 
     public void DisableAirplaneController()
     {
@@ -345,6 +347,7 @@ public class AirplaneController : PropertiesCache
         base.Start();
 
         CurrentAirplaneIndex = AirplaneController.AirplaneIndexCounter;
+        HasStarted = true;
 
         if (IsControlledByThePlayer)
         {
@@ -381,6 +384,14 @@ public class AirplaneController : PropertiesCache
     {
         base.Awake();
         FindAirplaneHullMeshRenderers();
+    }
+
+    protected virtual void OnEnable()
+    {
+        if (HasStarted && IsControlledByThePlayer)
+        {
+            AttachFunctionToInputAction();
+        }
     }
 
     protected virtual void OnDisable()
@@ -685,11 +696,13 @@ public class AirplaneController : PropertiesCache
     {
         CachedRigidbody.isKinematic = false;
         CachedRigidbody.velocity = CachedRigidbodyVelocity;
+        CachedRigidbody.angularVelocity = CachedRigidbodyAngularVelocity;
     }
 
     private void FreezeAirplaneOnGamePause()
     {
         CachedRigidbodyVelocity = CachedRigidbody.velocity;
+        CachedRigidbodyAngularVelocity = CachedRigidbody.angularVelocity;
         CachedRigidbody.isKinematic = true;
     }
 }
