@@ -265,6 +265,10 @@ public class AirplaneCustomizationManager : PropertiesCache, ISave
 	private void ApplyCustomizationsToSpawnedAirplane()
 	{
 		AirplaneController playerAirplane = AirplanesMaster.Instance.PlayerAirplane;
+		if(playerAirplane == null)
+		{
+			return;
+		}
 		AirplaneProperties afirplaneProperties = playerAirplane.ReferenceAirplaneProperties;
 		OwnedAirplaneProperties targetAirplane = AirplaneManager.Instance.GetOwnedAirplaneProperties(afirplaneProperties);
 
