@@ -78,7 +78,8 @@ public class AirplaneSkin : CustomizationPart
 
             for(int i = 0; i < currentMaterials.Length; i++)
             {
-                if (currentMaterials[i].name != OriginalAirplaneMaterial.name + MaterialCopyAdd)
+                if (currentMaterials[i].name != OriginalAirplaneMaterial.name + MaterialCopyAdd &&
+                    currentMaterials[i].name != OriginalAirplaneMaterial.name)
                 {
                     continue;   // The material ins't what we search for
                 }
@@ -89,6 +90,8 @@ public class AirplaneSkin : CustomizationPart
 
             currentMeshRenderer.materials = currentMaterials;
         }
+
+        Object.Destroy(newMaterialWithTexture);
     }
 
     // Override which applies the skin to the airplane. This gets called when the player select
