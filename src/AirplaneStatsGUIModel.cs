@@ -34,7 +34,7 @@ public class AirplaneStatsGUIModel : Model
             AirplaneCustomizationManager.Instance.GetUpgradesCollectionForCurrentAirplane();
         int availableEngineUpgradesNumber = currentAirplane != null ?
                                                         currentAirplane.GetInstalledEngineUpgrades().Count :
-                                                        upgradesCollection.EngineUpgrades.Count;
+                                                        (upgradesCollection != null ? upgradesCollection.EngineUpgrades.Count : 0);
 
         // Collection not found or no more upgrades needed.
         if (upgradesCollection == null ||
@@ -60,7 +60,7 @@ public class AirplaneStatsGUIModel : Model
             AirplaneCustomizationManager.Instance.GetUpgradesCollectionForCurrentAirplane();
         int availableDurabilityUpgradesNumber = currentAirplane != null ?
                                                         currentAirplane.GetInstalledDurabilityUpgrades().Count :
-                                                        upgradesCollection.DurabilityUpgrades.Count;
+                                                        (upgradesCollection != null ? upgradesCollection.DurabilityUpgrades.Count : 0);
 
         // Collection not found or no more upgrades needed.
         if (upgradesCollection == null ||
@@ -86,7 +86,7 @@ public class AirplaneStatsGUIModel : Model
             AirplaneCustomizationManager.Instance.GetUpgradesCollectionForCurrentAirplane();
         int availableLandingUpgradesNumber = currentAirplane != null ?
                                                         currentAirplane.GetInstalledLandingUpgrades().Count :
-                                                        upgradesCollection.LandingUpgrades.Count;
+                                                        (upgradesCollection != null ? upgradesCollection.LandingUpgrades.Count : 0);
 
         // Collection not found or no more upgrades needed.
         if (upgradesCollection == null ||
@@ -112,7 +112,7 @@ public class AirplaneStatsGUIModel : Model
             AirplaneCustomizationManager.Instance.GetUpgradesCollectionForCurrentAirplane();
         int availableAccelerationUpgradesNumber = currentAirplane != null ?
                                                         currentAirplane.GetInstalledAccelerationUpgrades().Count :
-                                                        upgradesCollection.AccelerationUpgrades.Count;
+                                                        (upgradesCollection != null ? upgradesCollection.AccelerationUpgrades.Count : 0);
 
         // Collection not found or no more upgrades needed.
         if (upgradesCollection == null ||
