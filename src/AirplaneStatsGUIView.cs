@@ -183,21 +183,21 @@ public class AirplaneStatsGUIView : View {
 		EngineTotalUpgradeBar.fillAmount = currentEngineUpgrade * (1f / maxEngineUpgrades);
 		
 		int currentAccelerationUpgrade = ownedVersion.GetInstalledAccelerationUpgrades().Count;
-		int maxAccelerationUpgrades = upgradesCollection.EngineUpgrades.Count;
+		int maxAccelerationUpgrades = upgradesCollection.AccelerationUpgrades.Count;
 		AccelerationPlusIcon.SetActive(currentAccelerationUpgrade < maxAccelerationUpgrades);
 		AccelerationBar.fillAmount = GetCurrentLevelScore(currentAccelerationUpgrade, airplane.AccelerationBaseScore);
 		AccelerationTargetBar.fillAmount = GetNextLevelScore(currentAccelerationUpgrade, maxAccelerationUpgrades, airplane.AccelerationBaseScore);
 		AccelerationTotalUpgradeBar.fillAmount = currentAccelerationUpgrade * (1f / maxAccelerationUpgrades);
 		
 		int currentLandingUpgrade = ownedVersion.GetInstalledLandingUpgrades().Count;
-		int maxLandingUpgrades = upgradesCollection.EngineUpgrades.Count;
+		int maxLandingUpgrades = upgradesCollection.LandingUpgrades.Count;
 		LandingPlusIcon.SetActive(currentLandingUpgrade < maxLandingUpgrades);
 		LandingBar.fillAmount = GetCurrentLevelScore(currentLandingUpgrade, airplane.LandingBaseScore);
 		LandingTargetBar.fillAmount = GetNextLevelScore(currentLandingUpgrade, maxLandingUpgrades, airplane.LandingBaseScore);
 		LandingTotalUpgradeBar.fillAmount = currentLandingUpgrade * (1f / maxLandingUpgrades);
 		
 		int currentDurabilityUpgrade = ownedVersion.GetInstalledDurabilityUpgrades().Count;
-		int maxDurabilityUpgrades = upgradesCollection.EngineUpgrades.Count;
+		int maxDurabilityUpgrades = upgradesCollection.DurabilityUpgrades.Count;
 		DurabilityPlusIcon.SetActive(currentDurabilityUpgrade < maxDurabilityUpgrades);
 		DurabilityBar.fillAmount = GetCurrentLevelScore(currentDurabilityUpgrade, airplane.DurabilityBaseScore);
 		DurabilityTargetBar.fillAmount = GetNextLevelScore(currentDurabilityUpgrade, maxDurabilityUpgrades, airplane.DurabilityBaseScore);
