@@ -314,6 +314,8 @@ public class AirportProperties : PropertiesCache, ISave
 
         {
 
+            CurrentVisitsCount = 0;
+
             SetNewRandomVisitCountTarget();
 
             DecreasePopularityFromReachedVisitCount();
@@ -484,7 +486,7 @@ public class AirportProperties : PropertiesCache, ISave
 
     {
 
-        if (!Input.anyKeyDown)
+        if (!Debug.isDebugBuild || !Input.anyKeyDown)
 
         {
 
