@@ -135,8 +135,8 @@ public class AndroidCloudSaveManager : CloudSaveManager
     private void ActionAvailableGameSavesLoaded(GooglePlayResult res)
     {
         GooglePlaySavedGamesManager.ActionAvailableGameSavesLoaded -= ActionAvailableGameSavesLoaded;
-        // Cleared here although LoadSnapshotByName below starts another request, so the guard does
-        // not cover the snapshot load itself.
+        // Cleared here and set again below when LoadSnapshotByName starts another request, so the
+        // guard also covers the snapshot load itself.
         IsCurrentlyBusy = false;
 
         Debug.Log(string.Format("[" + this + "] Cloud save loading result {0}\n{1}", res.IsSucceeded, res.Message));
@@ -146,6 +146,7 @@ public class AndroidCloudSaveManager : CloudSaveManager
         if (res.IsSucceeded && GooglePlaySavedGamesManager.Instance.AvailableGameSaves.Count > 0)
         {
             var meta = GooglePlaySavedGamesManager.Instance.AvailableGameSaves[0];
+            IsCurrentlyBusy = true;
             GooglePlaySavedGamesManager.Instance.LoadSnapshotByName(meta.Title);
         }
     }
