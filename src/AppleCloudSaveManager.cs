@@ -214,6 +214,7 @@ public class AppleCloudSaveManager : MonoBehaviour
         ISN_Logger.Log("Start to save game!", LogType.Log);
 
         //Create callbacks
+        IsCurrentlyBusy = true;
         ISN_GameSaves.ActionGameSaved += HandleActionGameSaved;
 
         // Get cloud save data
@@ -231,6 +232,7 @@ public class AppleCloudSaveManager : MonoBehaviour
             return;
 
         // Subscribing only after the check means a refused fetch leaves no handler attached.
+        IsCurrentlyBusy = true;
         ISN_GameSaves.ActionSavesFetched += HandleActionSavesFetched;
         ISN_GameSaves.Instance.FetchSavedGames();
     }
@@ -259,6 +261,7 @@ public class AppleCloudSaveManager : MonoBehaviour
         if (lastGame == null)
         {
             ISN_Logger.Log("You don't have any saved game!", LogType.Log);
+            IsCurrentlyBusy = false;
             return;
         }
 
@@ -698,14 +701,15 @@ public class AppleCloudSaveManager : MonoBehaviour
             {
                 // Read file data.
                 string fileName = binaryReader.ReadString();
-                if(fileName.Contains("AchievementManager"))
-                    continue;
                 
                 int fileSize = binaryReader.ReadInt32();
                 // ReadBytes is called only for a positive size, and a size of 0 or below yields an
                 // empty file. ReadBytes may return fewer bytes than asked if the stream ends
                 // early.
                 byte[] fileData = fileSize > 0 ? binaryReader.ReadBytes(fileSize) : new byte[0];
+
+                if(fileName.Contains("AchievementManager"))
+                    continue;
 
                 // Only plain file names belong in the save folder.
                 if (!IsPlainFileName(fileName))
@@ -723,6 +727,8 @@ public class AppleCloudSaveManager : MonoBehaviour
         catch (Exception e)
         {
             Debug.Log("[AppleCloudSaveManager] There was a problem reading the downloaded cloud save file: " + e);
+            binaryReader.Close();
+            return false;
         }
 
         binaryReader.Close();
