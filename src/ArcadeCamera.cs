@@ -94,7 +94,9 @@ public class ArcadeCamera : ManualCamera
     {
         get
         {
-            return AirplanesMaster.Instance.PlayerAirplane.CurrentFlyingSystem;
+            var playerAirplane = AirplanesMaster.Instance.PlayerAirplane;
+
+            return (playerAirplane != null) ? playerAirplane.CurrentFlyingSystem : null;
         }
     }
 
