@@ -134,6 +134,10 @@ public class AutoFlapsSystem : AirplaneSystem
     protected override void Update()
     {
         base.Update();
+        if (IsSystemDisable)
+        {
+            return;
+        }
         TurnOffPlayerFlapsControl();
         TryToChangeFlapsState();
     }
