@@ -10,7 +10,7 @@ public class CenterOfGravity : AircraftAttachment
 	}
 	
 	protected override void FixedUpdate() {
-		base.Update();
+		base.FixedUpdate();
 		
 		if(Parent.CachedRigidbody != null)
 			Parent.CachedRigidbody.centerOfMass = transform.localPosition;
