@@ -237,6 +237,9 @@ public class CloudSaveManager : PropertiesCache
     catch (Exception e)
     {
       Debug.Log("[AndroidCloudSaveManager] There was a problem reading the downloaded cloud save file: " + e);
+      CloudSaveFileSuccessfulyLoaded = false;
+      cloudSaveBinaryReader.Close();
+      return false;
     }
 
     cloudSaveBinaryReader.Close();
