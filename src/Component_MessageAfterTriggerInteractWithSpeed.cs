@@ -645,6 +645,7 @@ UnityEngine.GameObject logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12 
     }
     logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_12.In(out logic_uScriptAct_GetPlayerAirplane_airplaneController_12, out logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12);
     local_13_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
+    local_PlayerAirplaneController_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
     local_10_UnityEngine_GameObject = logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12;
     if ((UnityEngine.Object)local_10_UnityEngine_GameObject_previous != (UnityEngine.Object)local_10_UnityEngine_GameObject || !m_RegisteredForEvents)
     {
