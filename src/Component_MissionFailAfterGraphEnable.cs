@@ -307,6 +307,7 @@ void Relay_In_10()
 
       logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_10.In(out logic_uScriptAct_GetPlayerAirplane_airplaneController_10, out logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_10);
        local_4_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_10;
+       local_PlayerAirplaneController_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_10;
 
       bool test;
       test = logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_10.Out;
