@@ -673,6 +673,7 @@ public class Component_MissionFailAfterTriggerInteract : uScriptLogic
                 // updated even when the chain does not go on.
                 logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_12.In(out logic_uScriptAct_GetPlayerAirplane_airplaneController_12, out logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12);
                 local_5_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
+                local_PlayerAirplaneController_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
                 local_9_UnityEngine_GameObject = logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12;
                 if (local_9_UnityEngine_GameObject_previous != local_9_UnityEngine_GameObject || !m_RegisteredForEvents)
                 {
