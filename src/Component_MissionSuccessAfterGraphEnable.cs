@@ -205,6 +205,7 @@ public class Component_MissionSuccessAfterGraphEnable :
             
             logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_0.In(out logic_uScriptAct_GetPlayerAirplane_airplaneController_0, out logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_0);
             local_2_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_0;
+            local_PlayerAirplaneController_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_0;
             bool test_0 = logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_0.Out;
             if ( test_0 == logic_uScriptAct_GetPlayerAirplane_Out_0 )
             {
