@@ -657,6 +657,7 @@ public class Component_MissionSuccessAfterTriggerInteractWithSpeed : uScriptLogi
             // variables that the later steps use.
             logic_uScriptAct_GetPlayerAirplane_uScriptAct_GetPlayerAirplane_12.In(out logic_uScriptAct_GetPlayerAirplane_airplaneController_12, out logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12);
             local_5_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
+            local_PlayerAirplaneController_AirplaneController = logic_uScriptAct_GetPlayerAirplane_airplaneController_12;
             local_9_UnityEngine_GameObject = logic_uScriptAct_GetPlayerAirplane_airplaneGameObject_12;
 
             // GameObject
