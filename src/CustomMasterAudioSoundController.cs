@@ -114,7 +114,7 @@ public class CustomMasterAudioSoundController : PropertiesCache
     
     public void UpdatePitch(float customPitch)
     {
-        UpdateSoundSettings(Volume, customPitch);
+        UpdateSoundSettings(CustomSourceVolume, customPitch);
     }
 
     /// <summary>
