@@ -214,6 +214,7 @@ public class FlyingSystem : AirplaneSystem
     }
     private bool StabilizeRollWhenManualAssistanceIsDisabled { get; set; }
     private bool StabilizePitchWhenManualAssistanceIsDisabled { get; set; }
+    private bool StabilizeYawWhenManualAssistanceIsDisabled { get; set; }
 
 
     ///INPUT///
@@ -295,11 +296,11 @@ public class FlyingSystem : AirplaneSystem
 
         float targetYawAngle = TargetYawAngle;
         float targetManualYawTurningForce = TargetManualYawTurningForce;
-        bool stabilizeRoll = StabilizeRollWhenManualAssistanceIsDisabled;
-        SetManualInputVariables(value, ManualInputForceToRollAngle, ref targetYawAngle, ref targetManualYawTurningForce, ref stabilizeRoll);
+        bool stabilizeYaw = StabilizeYawWhenManualAssistanceIsDisabled;
+        SetManualInputVariables(value, ManualInputForceToRollAngle, ref targetYawAngle, ref targetManualYawTurningForce, ref stabilizeYaw);
         TargetYawAngle = targetYawAngle;
         TargetManualYawTurningForce = targetManualYawTurningForce;
-        StabilizeRollWhenManualAssistanceIsDisabled = stabilizeRoll;
+        StabilizeYawWhenManualAssistanceIsDisabled = stabilizeYaw;
     }
 
 
@@ -619,7 +620,7 @@ public class FlyingSystem : AirplaneSystem
     }
     private void YawManualFlying()
     {
-        if (CanCalculateNewAxisForce(StabilizeRollWhenManualAssistanceIsDisabled) == false)
+        if (CanCalculateNewAxisForce(StabilizeYawWhenManualAssistanceIsDisabled) == false)
         {
             if (IsAngleAdjustingSpeedUsedOnYawWithoutStabilization)
             {
