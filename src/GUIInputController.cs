@@ -145,7 +145,7 @@ public class GUIInputController : DeviceController
 
     private void UpdateAcceletometerState()
     {
-        if (InputSettings.Instance != null && InputSettings.Instance.IsInputBlocked)
+        if (InputSettings.Instance == null || InputSettings.Instance.IsInputBlocked)
             return;
 
         if (InputSettings.Instance.ActualAccelerometerState == InputSettings.AccelerometerState.ENABLE || InputSettings.Instance.ActualAccelerometerState == InputSettings.AccelerometerState.NONCALIBRATED)
