@@ -771,13 +771,13 @@ public class GoogleAnalyticsManager : PropertiesCache, ISave
     public void NotifyTutorialReachedFirstCheckPoint()
     {
         Debug.Log("[GoogleAnalyticsManager]".SetColor(Color.red) + "NotifyReachedFirstCheckPoint");
-        GoogleAnalytics.Client.SendEventHit(TutorialCategoryName, TutorialReachedFirstCheckPointName, TutorialStartActionName);
+        GoogleAnalytics.Client.SendEventHit(TutorialCategoryName, TutorialReachedFirstCheckPointName, TutorialReachedFirstCheckPointActionName);
     }
 
     public void NotifyTutorialCompletedChangeCameraStep()
     {
         Debug.Log("[GoogleAnalyticsManager]".SetColor(Color.red) + "NotifyCompletedChangeCameraStep");
-        GoogleAnalytics.Client.SendEventHit(TutorialCategoryName, TutorialCompletedChangeCameraStepName, TutorialStartActionName);
+        GoogleAnalytics.Client.SendEventHit(TutorialCategoryName, TutorialCompletedChangeCameraStepName, TutorialCompletedChangeCameraStepActionName);
     }
 
     public void NotifyTutorialFinished()
