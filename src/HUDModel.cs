@@ -25,7 +25,7 @@ public class HUDModel : Model
 	
 	private FlapsSystem PlayerPlaneFlapsSystem
 	{
-		get { return AirplanesMaster.Instance.PlayerAirplane.CurrentFlapsSystem; } 
+		get { return PlayerPlane != null ? PlayerPlane.CurrentFlapsSystem : null; } 
 	}
 	
 	private AirplaneController PlayerPlane
