@@ -259,7 +259,8 @@ public class HUDTutorialElementsView : View
     }
 
     /// <summary>
-    /// Set true by the coroutine and set false only by StopScalingCollection. It stays true across
+    /// Set true by the coroutine, or by StartScalingCollection while only a parent is inactive, and
+    /// set false only by StopScalingCollection. It stays true across
     /// deactivation.
     /// </summary>
     private bool IsScalingCollection
@@ -270,7 +271,8 @@ public class HUDTutorialElementsView : View
 
     /// <summary>
     /// An earlier pulse is not stopped here, so call StopScalingCurrentCollection before switching
-    /// groups. On an inactive object only the group type is recorded.
+    /// groups. On an inactive object only the group type is recorded; when only a parent is
+    /// inactive, the pulse is also marked to start in OnEnable.
     /// </summary>
     public void StartScalingCollection(Elements elementsType)
     {
@@ -278,9 +280,13 @@ public class HUDTutorialElementsView : View
 
         List<RectTransform> collection = GetCollection(CurrentScalingElementType);
 
-        if (gameObject.activeSelf)
+        if (gameObject.activeInHierarchy)
         {
             StartCoroutine(ScalingCollection(collection));
+        }
+        else if (gameObject.activeSelf)
+        {
+            IsScalingCollection = true;
         }
     }
 
@@ -388,7 +394,7 @@ public class HUDTutorialElementsView : View
             {
                 if (item != null)
                 {
-                    item.localScale = Vector2.one * currentScale;
+                    item.localScale = Vector3.one * currentScale;
                     // For example, if the scale curve gives 1.2 and the alpha curve maps 1.2 to
                     // 0.6, the whole group fades to 0.6.
                     item.GetComponent<CanvasGroup>().alpha = ObjectAlphaBasedOnCurrentScale.Evaluate(currentScale);
