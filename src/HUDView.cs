@@ -220,6 +220,8 @@ public class HUDView : View
         // and its inactivity wait on every frame.
         if(this.CurrentFadeState != FadeState.FADE_OUT)
         {
+            StopAllCoroutines();
+
             this.CurrentFadeState = FadeState.FADE_OUT;
 
             StartCoroutine(StartFadeOut());
@@ -394,10 +396,9 @@ public class HUDView : View
         if(GUISettings.Instance == null)
             yield break;
 
-        // WaitForSeconds counts scaled time, so multiplying by timeScale makes the wait last
-        // InactiveTimeToFade real seconds. For example, at timeScale 2 the wait is 2×T scaled
-        // seconds, which pass in T real seconds.
-        yield return new WaitForSeconds(GUISettings.Instance.InactiveTimeToFade * Time.timeScale);
+        // WaitForSecondsRealtime counts unscaled time, so the wait lasts InactiveTimeToFade real
+        // seconds whatever Time.timeScale is, including 0.
+        yield return new WaitForSecondsRealtime(GUISettings.Instance.InactiveTimeToFade);
 
         float currentTime = 0.0f;
         // This starting value only decides whether the loop runs: if both groups are already at 0
