@@ -72,7 +72,7 @@ public class HideObjectWhenFarFromCamera : PropertiesCache
 	/// </summary>
 	private Transform CurrentCamera {
 		get {
-			return Camera.current != null ? Camera.current.transform : null;
+			return Camera.main != null ? Camera.main.transform : null;
 		}
 	}
 
