@@ -323,7 +323,7 @@ public class InGameMapView : View
 	private void ControlMapZooming ()
 	{
 		Vector2 maxZoomOut = StartSize * MaxZoomScale;
-		Vector2 zoomAmount = new Vector2 (maxZoomOut.x, maxZoomOut.x) * CurrentZoom;
+		Vector2 zoomAmount = new Vector2 (maxZoomOut.x, maxZoomOut.y) * CurrentZoom;
 		Vector2 finalSize = new Vector2 (StartSize.x + zoomAmount.x, StartSize.y + zoomAmount.y);
 		
 		Vector2 originalSizeDelta = MapGraphic.sizeDelta;
