@@ -191,6 +191,12 @@ public class InternationalAirportsManager : PropertiesCache, ISave
 
     private void UpdateAirportsRandomPopularityChanges()
     {
+        if (LastPopularityUpdateTime == System.DateTime.MinValue)
+        {
+            LastPopularityUpdateTime = ServerTimeManager.Instance.FinalServerDateTime;
+            return;
+        }
+
         System.TimeSpan timeStamp = ServerTimeManager.Instance.FinalServerDateTime - LastPopularityUpdateTime;
 
         double minutesTimeStamp = timeStamp.TotalMinutes;
@@ -211,10 +217,10 @@ public class InternationalAirportsManager : PropertiesCache, ISave
             AirportsCollection[i].IncreasePopularity(increaseValue * cyclesCount);
         }
 
+        LastPopularityUpdateTime = ServerTimeManager.Instance.FinalServerDateTime;
+
         // Save
         GameSaveManager.Instance.SaveCurrentPlayerGame();
-
-        LastPopularityUpdateTime = ServerTimeManager.Instance.FinalServerDateTime;
     }
     
     private void HandleOnMissionSuccessEvent()
