@@ -102,12 +102,12 @@ public class JetEngineContrail : PropertiesCache
     {
         SetParticleSystemEmission(ContrailParticleSystem, emission: false);
         ParticleSystem.Particle[] array = new ParticleSystem.Particle[ContrailParticleSystem.maxParticles];
-        ContrailParticleSystem.GetParticles(array);
-        for (int i = 0; i < array.Length; i++)
+        int particles = ContrailParticleSystem.GetParticles(array);
+        for (int i = 0; i < particles; i++)
         {
             array[i].position += direction;
         }
-        ContrailParticleSystem.SetParticles(array, array.Length);
+        ContrailParticleSystem.SetParticles(array, particles);
     }
 
     private void SetParticleSystemEmission(ParticleSystem particles, bool emission)
