@@ -84,7 +84,7 @@ public class LandingGearSystem : AirplaneSystem
     {
         base.Update();
 
-        if (IsGearDown)
+        if (IsGearDown && IsSystemActive)
         {
             if (Owner.CurrentWaterPhysicsSystem != null && Owner.CurrentWaterPhysicsSystem.OverallSubmergenceLevel != 0.0f)
             {
@@ -104,7 +104,7 @@ public class LandingGearSystem : AirplaneSystem
         bool isSucces = false;
         foreach (LandingGear landingGear in LandingGearsCollection)
         {
-            isSucces = landingGear.TryToggleLandingGear();
+            isSucces |= landingGear.TryToggleLandingGear();
         }
 
         if (isSucces)
