@@ -260,7 +260,7 @@ public class LanguageManager : PropertiesCache, ISave
     public string GetFinalTextForCurrentLanguage(string key, params object[] parameters)
     {
         // Usuwamy ewentualny spacje na poczatku oraz koncu alementu.
-        key = key.Trim();
+        key = key != null ? key.Trim() : key;
 
         // Tymczasowy wynik jest taki sam jak klucz, na wypadek gdyby dane nie byly odpowiednio wczytane.
         string filteredText = key;
