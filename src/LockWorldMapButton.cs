@@ -64,6 +64,7 @@ public class LockWorldMapButton : LockButtonUnderPlayerLevel
 		
 		if (!canOpenByLevelLock || !haveServerConection)
 		{
+			LockInfoText.gameObject.SetActive(true);
 			if (!canOpenByLevelLock)
 			{
 				LockInfoText.text = LanguageManager.Instance.GetFinalTextForCurrentLanguage(LowPlayerLevelLockKey, RequiredPlayerLevel + 1);
