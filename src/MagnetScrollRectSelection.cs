@@ -229,7 +229,7 @@ public class MagnetScrollRectSelection : PropertiesCache
 			return;
 		}
 
-		float targetPosition = CurrentCenteredObjectIndex / (float) (GridElementsCount - 1);
+		float targetPosition = GridElementsCount > 1 ? CurrentCenteredObjectIndex / (float) (GridElementsCount - 1) : 0f;
 		CurrentScrollAnchorPosition = CurrentScrollRect.horizontalNormalizedPosition;
 		ScrollToTargetPosition(targetPosition);
 	}
