@@ -465,7 +465,7 @@ public class MainMenuGUIModel : Model
 		// before any confirmation appears.
 		if(!CloudSaveManager.Instance.CheckIfCloudSavingCanBeUsed())
 		{
-			PopUpManager.Instance.ShowInformation(CloudSaveNotLoggedInAndroidErrorKey);
+			PopUpManager.Instance.ShowInformation(Application.platform == RuntimePlatform.IPhonePlayer ? CloudSaveNotLoggedInIOSErrorKey : CloudSaveNotLoggedInAndroidErrorKey);
 			return true;
 		}
 		
