@@ -507,9 +507,9 @@ public class MainMenuGUIView : View
 	/// <param name="element">Element.</param>
 	private void StartScalingElement(RectTransform element)
 	{
-		// Only starts when this view's own GameObject is active, since Unity cannot run coroutines
-		// on an inactive object.
-		if(gameObject.activeSelf)
+		// Only starts when this view's GameObject is active in the hierarchy, since Unity cannot run
+		// coroutines on an inactive object.
+		if(gameObject.activeInHierarchy)
 		{
 			StartCoroutine(ScalingElement(element));
 		}
@@ -547,7 +547,7 @@ public class MainMenuGUIView : View
 
 			if(element != null)
 			{
-				element.localScale = Vector2.one * currentScale;
+				element.localScale = Vector3.one * currentScale;
 				element.GetComponent<CanvasGroup>().alpha = ObjectAlphaBasedOnCurrentScale.Evaluate(currentScale);
 			}
 
