@@ -45,7 +45,7 @@ public class ManageAirplanesWindowGridModel:MenuGridModel
 
     private string GetFormattedRemainingTime(TimeSpan time)
     {
-        var remainingTime = LanguageManager.Instance.GetFinalTextForCurrentLanguage("AIRPLANE_STATUS_REMAINING_TIME_FORMAT",time.Hours.ToString("00"),time.Minutes.ToString("00"),time.Seconds.ToString("00"));
+        var remainingTime = LanguageManager.Instance.GetFinalTextForCurrentLanguage("AIRPLANE_STATUS_REMAINING_TIME_FORMAT",((int)time.TotalHours).ToString("00"),time.Minutes.ToString("00"),time.Seconds.ToString("00"));
         if(time == TimeSpan.Zero)
         {
             remainingTime = LanguageManager.Instance.GetFinalTextForCurrentLanguage("AIRPLANE_READY_TO_LAND");
