@@ -169,7 +169,7 @@ public class MenuGridModel : Model
     /// </summary>
     public virtual void ResetGridScrollRect()
     {
-        SelectionScrollRect.normalizedPosition = Vector2.zero;
+        SelectionScrollRect.normalizedPosition = Vector2.one;
     }
 
     /// <summary>
