@@ -97,10 +97,10 @@ public class ObjectTracker : PropertiesCache
 
 	void TrackOnSelectedAxes()
 	{
-		// The target's position in this object's local space. Translate then moves along the
-		// object's own axes. For example, with LockY set and the target at local (2, 3, 0), the
-		// object moves by (2, 0, 0).
-		moveDirection= transform.InverseTransformPoint(Target.position);
+		// The offset to the target along this object's local axes, in world units. Translate then
+		// moves along the object's own axes. For example, with LockY set and the target at local
+		// (2, 3, 0), the object moves by (2, 0, 0).
+		moveDirection= transform.InverseTransformDirection(Target.position- transform.position);
 
 
 		if(LockX)
