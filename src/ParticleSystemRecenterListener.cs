@@ -26,15 +26,16 @@ public class ParticleSystemRecenterListener : WorldRecenterListener
 
 	protected override void OnWorldRecenterListener(Vector3 direction)
 	{
+		bool wasEmitting = TargetParticleSystem.emission.enabled;
 		SetParticleSystemEmission(TargetParticleSystem, false);
 		ParticleSystem.Particle[] p = new ParticleSystem.Particle[TargetParticleSystem.maxParticles];
-		TargetParticleSystem.GetParticles(p);
-		for (int i = 0; i < p.Length; i++)
+		int count = TargetParticleSystem.GetParticles(p);
+		for (int i = 0; i < count; i++)
 		{
 			p[i].position = p[i].position + direction;
 		}
-		TargetParticleSystem.SetParticles(p, p.Length);
-		SetParticleSystemEmission(TargetParticleSystem, true);
+		TargetParticleSystem.SetParticles(p, count);
+		SetParticleSystemEmission(TargetParticleSystem, wasEmitting);
 	}
 
 	// enables or disables emission of the particle system
