@@ -18,7 +18,7 @@ public static class PlatformManager
 
             case RuntimePlatform.WindowsEditor:
             case RuntimePlatform.WindowsPlayer:
-                return GamePlatforms.ANDROID;
+                return GamePlatforms.PC;
             
             case RuntimePlatform.IPhonePlayer:
                return GamePlatforms.IOS;
