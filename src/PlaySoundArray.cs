@@ -278,6 +278,13 @@ public class PlaySoundArray : PropertiesCache
                     masterAudioResult = MasterAudio.PlaySound(nextSound.SoundGroupToPlay,
                         nextSound.Volume, nextSound.Pitch, nextSound.Delay);
 
+                    // If the sound could not be played, move on to the next one
+                    if (masterAudioResult == null || masterAudioResult.ActingVariation == null)
+                    {
+                        currentSoundIndex++;
+                        break;
+                    }
+
                     // Cache audio source
                     targetAudioSource = masterAudioResult.ActingVariation.GetComponent<AudioSource>();
 
