@@ -12,6 +12,8 @@ public class PopUpController : Controller
 	[SerializeField]
 	bool blockGameGUILayoutsControls = true;
 	
+	Coroutine popUpHideTimerCoroutine;
+	
 	//--------------------------------------------------
 	// Getters/Setters
 	//--------------------------------------------------
@@ -199,7 +201,7 @@ public class PopUpController : Controller
 		float time = ((PopUpModel)CurrentModel).PopUpTimeOut;
 		if(time > 0)
 		{
-			StartCoroutine(HandlePopUpHideTimer(time));
+			popUpHideTimerCoroutine = StartCoroutine(HandlePopUpHideTimer(time));
 		}
 	}
 	
@@ -218,6 +220,11 @@ public class PopUpController : Controller
 	
 	void HidePopUpWindow()
 	{
+		if(popUpHideTimerCoroutine != null)
+		{
+			StopCoroutine(popUpHideTimerCoroutine);
+			popUpHideTimerCoroutine = null;
+		}
 		if(!GameMaster.Instance.GamePaused && SlowMotionOnDisplay)
 		{
 			((PopUpModel)CurrentModel).SetDefaultTimeScale();
