@@ -136,7 +136,8 @@ public class PopUpManager : PropertiesCache
 
     public void ShowFullInformation(string headerValue, string messageKey)
     {
-        DisplayInformationWindow(headerValue, messageKey);
+        string message = LanguageManager.Instance.GetFinalTextForCurrentLanguage(messageKey);
+        DisplayInformationWindow(headerValue, message);
     }
 
     public void ShowInformation(string messageKey, params object[] parameters)
