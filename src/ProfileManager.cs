@@ -47,7 +47,7 @@ public class ProfileManager : PropertiesCache, ISave {
 	public void RemoveProfile (string profileName) {
 		ProfilesNames.Remove(profileName);
 		GameSaveManager.Instance.RemoveProfilesFiles(profileName);
-		SetCurrentProfile(FirstProfileIndex, false);
+		SetCurrentProfile(FirstProfileIndex, profileName != CurrentProfileName);
 	}
 
 	public void LoadLastSelectedProfile () {
