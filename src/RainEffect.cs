@@ -35,7 +35,10 @@ public class RainEffect : PropertiesCache
     {
         base.Update();
         TargetCamera = Camera.main;
-        UpdateEmissionRateToHeight();
+        if (TargetCamera != null)
+        {
+            UpdateEmissionRateToHeight();
+        }
         if (TargetCamera != null && base.transform.parent != TargetCamera.transform)
         {
             base.transform.SetParent(TargetCamera.transform);
