@@ -70,6 +70,11 @@ public class RandomEventsManager : PropertiesCache, ISave {
 
 	public int GetRandomEventIndexForCollection (InternationalAirplanesCollection airplanesCollection) {
 		float multiplier = airplanesCollection.GetCurrentFailureProbabilityMultiplier();
+		bool anyCompatible = false;
+		for (int i = 0; i < RandomEventsMissions.Count && !anyCompatible; i++) {
+			anyCompatible = IsEventCompatibleWithAirplane(i, airplanesCollection.CollectionIdentifier);
+		}
+		if (!anyCompatible) { return -1; }
 		int randomEventIndex = GetRandomRandomEventIndex();
 		while (!IsEventCompatibleWithAirplane(randomEventIndex, airplanesCollection.CollectionIdentifier)) {
 			randomEventIndex = GetRandomRandomEventIndex();
