@@ -280,11 +280,10 @@ public class ShoppingManager : PropertiesCache
     {
         CachedAirplaneIndex = airplaneIndex;
         CachedAirportIndex = airportIndex;
-        OwnedAirplaneProperties ownedProperties = AirplaneManager.Instance.GetOwnedAirplaneByIndex(airplaneIndex);
-        AirplaneProperties properties = ownedProperties.OriginalProperties;
+        AirplaneProperties properties = InternationalAirplaneManager.Instance.GetAirplaneByIndex(airplaneIndex);
 
         string popUpKey = PopUpManager.Instance.SellAirplaneKey;
-        PopUpManager.Instance.ShowConfirmation(popUpKey, properties.AirplaneFullName, GetFormattedPriceString(ownedProperties.GetSellPrice()));
+        PopUpManager.Instance.ShowConfirmation(popUpKey, properties.AirplaneFullName, GetFormattedPriceString(properties.GetSellPrice()));
         PopUpManager.Instance.LastAddedPopUpController.AttachToSuccessEvent(ConfirmSellInternationalAirplane);
     }
 
@@ -309,7 +308,7 @@ public class ShoppingManager : PropertiesCache
         CachedUpgrade = upgrade;
 
         string popUpKey = PopUpManager.Instance.SellUpgradeKey;
-        PopUpManager.Instance.ShowConfirmation(popUpKey, upgrade.Identifier, GetFormattedPriceString(upgrade.Price));
+        PopUpManager.Instance.ShowConfirmation(popUpKey, upgrade.Identifier, GetFormattedPriceString(upgrade.GetSellPrice()));
         PopUpManager.Instance.LastAddedPopUpController.AttachToSuccessEvent(ConfirmSellUpgrade);
     }
 
@@ -408,7 +407,7 @@ public class ShoppingManager : PropertiesCache
 
     void ConfirmSellInternationalAirplane()
     {
-        AirplaneProperties targetProperties = AirplaneManager.Instance.GetAirplaneByIndex(CachedAirplaneIndex);
+        AirplaneProperties targetProperties = InternationalAirplaneManager.Instance.GetAirplaneByIndex(CachedAirplaneIndex);
 
         Player.Instance.AddMoney(targetProperties.GetSellPrice());
         InternationalAirplaneManager.Instance.RemoveAirplaneFromPurchased(targetProperties, CachedAirportIndex);
