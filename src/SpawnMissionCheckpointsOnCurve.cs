@@ -43,7 +43,7 @@ public class SpawnMissionCheckpointsOnCurve : DrawPrefabsOnCurve
 				List<GameObject> list = new List<GameObject>();
 				for (int k = 0; k < VisibleCheckpointsCount; k++)
 				{
-					list.Add(PrefabsContainer.GetChild(j + k).gameObject);
+					list.Add(PrefabsContainer.GetChild(j + k + 1).gameObject);
 				}
 				SetUpMissionCheckpoint(PrefabsContainer.GetChild(j).gameObject, list);
 			}
