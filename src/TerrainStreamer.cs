@@ -423,8 +423,8 @@ public class TerrainStreamer : PropertiesCache
 		}
 
 		CurrentCenterPoint = new Vector3(ChunkSize * -_centerXCoordinate, 0, ChunkSize * -_centerYCoordinate);
-		int _xPositionAdjustment = (int) (startPosition.x / 15000);
-		int _yPositionAdjustment = (int) (startPosition.z / 15000);
+		int _xPositionAdjustment = (int) (startPosition.x / ChunkSize);
+		int _yPositionAdjustment = (int) (startPosition.z / ChunkSize);
 		_centerXCoordinate += (int) (_xPositionAdjustment > 0 ?
 			Mathf.Floor(_xPositionAdjustment) :
 			Mathf.Ceil(_xPositionAdjustment));
@@ -541,10 +541,10 @@ public class TerrainStreamer : PropertiesCache
 	/// </summary>
 	private void CheckIfTerrainLoadingNeeded()
 	{
-		if (AreChunksLoading || !IsPointInRange(CenterChunkID.X, CenterChunkID.Y) || Camera.current == null)
+		if (AreChunksLoading || !IsPointInRange(CenterChunkID.X, CenterChunkID.Y) || Camera.main == null)
 			return;
 
-		Vector3 cameraPosition = Camera.current.transform.position;
+		Vector3 cameraPosition = Camera.main.transform.position;
 		Vector3 chunkCenterPosition = (CurrentCenterPoint) + new Vector3(CenterChunkID.X, 0, CenterChunkID.Y) * ChunkSize + new Vector3(TerrainAnchorPoint.x, 0, TerrainAnchorPoint.y);
 		
 		Vector3 centerDifference = cameraPosition - chunkCenterPosition;
@@ -680,10 +680,11 @@ public class TerrainStreamer : PropertiesCache
 
 			if (currentChunk == null)
 			{
-				TryToLoadChunkAtCoordinates(targetPoint.X, targetPoint.Y, LoadChunksAsyncFlag);
+				TryToLoadChunkAtCoordinates(targetPoint.X, targetPoint.Y, !LoadChunksAsyncFlag);
 			}
 			else if (!currentChunk.activeSelf)
 			{
+				currentChunk.transform.position = new Vector3(CurrentCenterPoint.x + ChunkSize * targetPoint.X, CurrentCenterPoint.y, CurrentCenterPoint.z + ChunkSize * targetPoint.Y);
 				currentChunk.SetActive(true);
 			}
 
