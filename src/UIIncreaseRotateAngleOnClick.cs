@@ -65,9 +65,9 @@ public class UIIncreaseRotateAngleOnClick : UIAnimationOnClickEventHandler
 		while(true)
 		{
 			ObjectRotationController.WobbleMaxAngle= Mathf.SmoothDamp(ObjectRotationController.WobbleMaxAngle, SwingMaxAngle, ref currentAngleChangeSpeed, IncreaseSwingTime);
-			// The rise stops once the angle rounds to SwingMaxAngle. With the default 5 that
+			// The rise stops once the angle is within half a degree of SwingMaxAngle. With the default 5 that
 			// happens from about 4.5 upward, and then the decrease is chained.
-			if(Mathf.Round(ObjectRotationController.WobbleMaxAngle)== SwingMaxAngle)
+			if(Mathf.Abs(ObjectRotationController.WobbleMaxAngle- SwingMaxAngle)<= 0.5f)
 			{
 				StartCoroutine(DecreaseSwing());
 				break;
