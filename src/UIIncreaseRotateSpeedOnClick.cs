@@ -65,9 +65,9 @@ public class UIIncreaseRotateSpeedOnClick : UIAnimationOnClickEventHandler
 		while(true)
 		{
 			ObjectRotationController.AnimationSpeed= Mathf.SmoothDamp(ObjectRotationController.AnimationSpeed, SwingMaxSpeed, ref currentAnimationChangeSpeed, IncreaseSpeedTime);
-			// The rise ends once the rounded speed equals SwingMaxSpeed. With the default 5 that
+			// The rise ends once the speed is within half a unit of SwingMaxSpeed. With the default 5 that
 			// is from about 4.5 upward, and then DecreaseSpeed takes over.
-			if(Mathf.Round(ObjectRotationController.AnimationSpeed)== SwingMaxSpeed)
+			if(Mathf.Abs(ObjectRotationController.AnimationSpeed- SwingMaxSpeed)< 0.5f)
 			{
 				StartCoroutine(DecreaseSpeed());
 				break;
