@@ -399,13 +399,16 @@ public class WarningSystem : AirplaneSystem
 
     private void ApplyReactionOnWarningFlags()
     {
-        if (ShowWarningIcon)
+        if (GameGUIController.Instance != null)
         {
-            GameGUIController.Instance.ShowWarningIcon();
-        }
-        else
-        {
-            GameGUIController.Instance.HideWarningIcon();
+            if (ShowWarningIcon)
+            {
+                GameGUIController.Instance.ShowWarningIcon();
+            }
+            else
+            {
+                GameGUIController.Instance.HideWarningIcon();
+            }
         }
 
         AirplaneParticleController airplaneParticleController = Owner.CurrentAirplaneParticleController;
@@ -472,7 +475,10 @@ public class WarningSystem : AirplaneSystem
 
     private void UpdateWarningText()
     {
-        GameGUIController.Instance.UpdateWarningText(WarningMessage);
+        if (GameGUIController.Instance != null)
+        {
+            GameGUIController.Instance.UpdateWarningText(WarningMessage);
+        }
     }
 
     private void TryToPlayVSpeedSound()
