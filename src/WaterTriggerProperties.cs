@@ -406,6 +406,8 @@ public class WaterTriggerProperties : PropertiesCache
 
         this.VerticiesSpeeds = new Vector3[this.BoxVertexCount];
 
+        CheckColliderWorldVerticiesPositions();
+
     }
 
 
