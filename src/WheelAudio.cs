@@ -67,6 +67,8 @@ public class WheelAudio : PropertiesCache
     {
         base.Awake();
         SetUpReferences();
+        LastGroundedState = CurrentWheelCollider.isGrounded;
+        LastVerticalPosition = transform.position.y;
     }
 
     protected override void Start()
