@@ -123,18 +123,21 @@ public class WheelTurning : AircraftAttachment
                 SpeedResistance * Time.deltaTime);
         }
 
+        // The rotation speed applied to the models this frame
+        float appliedRotationSpeed = CurrentRotationSpeed;
+
         // If the aircraft is not moving forwards
         if( !Parent.CurrentFlyingSystem.IsMovingForward )
         {
             // Inver the rotation speed
-            CurrentRotationSpeed = -CurrentRotationSpeed;
+            appliedRotationSpeed = -CurrentRotationSpeed;
         }
 
         // Rotate every model
         foreach (GameObject currentWheel in WheelObjectToRotate)
         {
             currentWheel.transform.Rotate(
-                ModelRotationAxis * CurrentRotationSpeed * Mathf.Rad2Deg * Time.deltaTime);
+                ModelRotationAxis * appliedRotationSpeed * Mathf.Rad2Deg * Time.deltaTime);
         }
     }
 
@@ -145,7 +148,7 @@ public class WheelTurning : AircraftAttachment
         float wheelMpsSpeed = Parent.CurrentFlyingSystem.SpeedInMps / CachedWheelCollider.radius;
 
         // The speed in radians per seconds
-        float wheelScaledSpeed = wheelMpsSpeed / FullWheelRadianAngle;
+        float wheelScaledSpeed = wheelMpsSpeed;
 
         return wheelScaledSpeed;
     }
