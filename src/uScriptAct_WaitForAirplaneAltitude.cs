@@ -51,7 +51,7 @@ public class uScriptAct_WaitForAirplaneAltitude : uScriptLogic
 
 	private void TryToSendEvent()
     {
-		if (StabilizationTimeLeft > 0)
+		if (!IsEventSend)
         {
 			StabilizationTimeLeft -= Time.deltaTime;
 
