@@ -51,7 +51,7 @@ public class uScriptAct_WaitForAirplaneHeading : uScriptLogic
 
 	private void TryToSendEvent()
 	{
-		if (StabilizationTimeLeft > 0)
+		if (!IsEventSend)
 		{
 			StabilizationTimeLeft -= Time.deltaTime;
 
@@ -66,11 +66,12 @@ public class uScriptAct_WaitForAirplaneHeading : uScriptLogic
 	private bool CheckConditionsToApprovePlaneHeading()
     {
 		float currentHeading = Actor.CurrentThrottleSystem.CurrentHeadingInDegrees;
+		float headingDelta = Mathf.DeltaAngle(TargetHeading, currentHeading);
 
-		if (currentHeading < TargetHeading - HeadingInaccuracy)
+		if (headingDelta < -HeadingInaccuracy)
 			return false;
 
-		if (currentHeading > TargetHeading + HeadingInaccuracy)
+		if (headingDelta > HeadingInaccuracy)
 			return false;
 
 		return true;
