@@ -51,7 +51,7 @@ public class uScriptAct_WaitForAirplaneSpeed : uScriptLogic
 
 	private void TryToSendEvent()
     {
-		if (StabilizationTimeLeft > 0)
+		if (!IsEventSend)
         {
 			StabilizationTimeLeft -= Time.deltaTime;
 
