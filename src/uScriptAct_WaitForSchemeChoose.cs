@@ -15,6 +15,11 @@ public class uScriptAct_WaitForSchemeChoose : uScriptLogic
 
     private bool IsEventSend { get; set; }
 
+    public uScriptAct_WaitForSchemeChoose()
+    {
+        IsEventSend = true;
+    }
+
     [FriendlyName("In")]
     public void In()
     {
