@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tells whether the airplane has crashed. Most graphs wire the socket to their PlayerAirplaneController variable and
-/// never write it, so with no airplane given the player's airplane is the one checked.
+/// Tells whether the given airplane has crashed.
 /// </summary>
 [NodePath("Actions/Airplane/Check")]
 [FriendlyName("Check Airplane Crash")]
@@ -39,8 +38,7 @@ public class uScriptAct_CheckAirplaneCrash : uScriptLogic
         AirplaneController airplaneController
     )
     {
-        AirplaneController checkedAirplane = airplaneController != null ? airplaneController : AirplanesMaster.Instance.PlayerAirplane;
-        IsAirplaneCrashed = checkedAirplane.IsAirplaneCrashed;
+        IsAirplaneCrashed = airplaneController.IsAirplaneCrashed;
     }
 
     #endregion
