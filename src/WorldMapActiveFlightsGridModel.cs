@@ -31,7 +31,7 @@ public class WorldMapActiveFlightsGridModel:MenuGridModel
             var flightTunnel = LoadedGridTiles[i].GetComponent<WorldMapActiveFlightTileController>();
             var timeLeft = flights[i].GetRemainingTime();
             var timeFormat = LanguageManager.Instance.GetFinalTextForCurrentLanguage(TimeFormatKey,
-                                                                                        timeLeft.Hours.ToString("#0"),
+                                                                                        ((int)timeLeft.TotalHours).ToString("#0"),
                                                                                         timeLeft.Minutes.ToString("00"),
                                                                                         timeLeft.Seconds.ToString("00"));
             flightTunnel.SetRemainingTime(timeLeft.TotalSeconds <= 0 ? ReadyToLandText: timeFormat);
@@ -57,7 +57,7 @@ public class WorldMapActiveFlightsGridModel:MenuGridModel
             var timeLeft = flightsCollection[i].GetRemainingTime();
 
             var timeFormat = LanguageManager.Instance.GetFinalTextForCurrentLanguage(TimeFormatKey,
-                                                                                     timeLeft.Hours.ToString("#0"),
+                                                                                     ((int)timeLeft.TotalHours).ToString("#0"),
                                                                                      timeLeft.Minutes.ToString("00"),
                                                                                      timeLeft.Seconds.ToString("00"));
             var destinationName = InternationalAirportsManager.Instance.AirportsCollection[flightsCollection[i].DestinationPointIndex].AirportLocationName;

@@ -10,7 +10,7 @@ public class WorldMapAirborneAirplanesGridModel:MenuGridModel
         {
             var customGridItem = LoadedGridTiles[i].GetComponent<WorldMapFlyingAirplaneTileController>();
             var timeLeft = airborneAirplanes[i].GetRemainingTime();
-            string timeFormat = string.Format("{0}{1}{2}",timeLeft.Hours.ToString("#0"),timeLeft.Minutes.ToString("00"), timeLeft.Seconds.ToString("00"));
+            string timeFormat = string.Format("{0}{1}{2}",((int)timeLeft.TotalHours).ToString("#0"),timeLeft.Minutes.ToString("00"), timeLeft.Seconds.ToString("00"));
             var airborneAirplanesCountOfType = InternationalAirplaneManager.Instance.GetPurchasedAirplanesCountByType(airborneAirplanes[i].AirplaneIdentifier);
 
 			customGridItem.SetRemainingTime(timeFormat);
@@ -40,7 +40,7 @@ public class WorldMapAirborneAirplanesGridModel:MenuGridModel
             var newMenuTileController = Instantiate(SelectionTile).GetComponent<WorldMapFlyingAirplaneTileController>();
             SetUpGridButton(newMenuTileController.gameObject);
             var timeLeft = airborneAirplanes[i].GetRemainingTime();
-            string timeFormat = string.Format("{0}{1}{2}",timeLeft.Hours.ToString("#0"),timeLeft.Minutes.ToString("00"), timeLeft.Seconds.ToString("00"));
+            string timeFormat = string.Format("{0}{1}{2}",((int)timeLeft.TotalHours).ToString("#0"),timeLeft.Minutes.ToString("00"), timeLeft.Seconds.ToString("00"));
 
             var destinationName = InternationalAirportsManager.Instance.AirportsCollection[airborneAirplanes[i].DestinationPointIndex].AirportLocationName;
             var airborneAirplanesCountOfType = InternationalAirplaneManager.Instance.GetPurchasedAirplanesCountByType(airborneAirplanes[i].AirplaneIdentifier);
