@@ -144,7 +144,7 @@ public class CustomMasterAudioSoundController : PropertiesCache
         // Start sound and get reference towards the audio source
         var result = MasterAudio.PlaySound3DFollowTransform(SoundGroupName, transform, Volume * CustomSourceVolume, Pitch, DelayTime);
 
-        if (result == null)
+        if (result == null || result.ActingVariation == null)
         {
             return;
         }
