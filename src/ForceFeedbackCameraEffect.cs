@@ -99,7 +99,7 @@ public class ForceFeedbackCameraEffect : PropertiesCache
     protected override void Update()
     {
         base.Update();
-        if (CanUpdate())
+        if (CanUpdate() && TargetCamera != null)
         {
             CalculateGForce(TargetRigidbody);
             ControlCameraFOV(TargetCamera);

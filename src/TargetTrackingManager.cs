@@ -35,7 +35,7 @@ public class TargetTrackingManager : PropertiesCache
 	{
 		AirplaneController playerAirplane = AirplanesMaster.Instance.PlayerAirplane;
 
-		if (CurrentTarget == null || playerAirplane == null)
+		if (CurrentTarget == null || playerAirplane == null || Camera.main == null)
 		{
 			GameGUIController.Instance.HideTargetIndicator();
 			return;
