@@ -29,7 +29,7 @@ public class JetEngineContrail : PropertiesCache
     {
         get
         {
-            if (!(CurrentAirplane != null))
+            if (CurrentAirplane == null)
             {
                 return 0f;
             }
@@ -41,7 +41,7 @@ public class JetEngineContrail : PropertiesCache
     {
         get
         {
-            if (!(CurrentAirplane != null))
+            if (CurrentAirplane == null)
             {
                 return 0f;
             }
@@ -53,7 +53,7 @@ public class JetEngineContrail : PropertiesCache
     {
         get
         {
-            if (!(TargetEngine != null))
+            if (TargetEngine == null)
             {
                 return 0f;
             }
@@ -91,28 +91,28 @@ public class JetEngineContrail : PropertiesCache
     private void ControlContrailVisibility()
     {
         float y = SilverLining.Instance.stratusPosition.y;
-        float num = ((!UseRelativeHeight) ? ContrailLifeTimeToHeightCurve.Evaluate(CurrentAirplaneHeight - y) : ContrailLifeTimeToHeightCurve.Evaluate(CurrentRelativeAirplaneHeight));
-        float num2 = ContrailLifeTimeToThrustCurve.Evaluate(CurrentAirplaneThrust);
-        float num3 = num * num2;
-        ContrailParticleSystem.startLifetime = num3;
-        SetParticleSystemEmission(ContrailParticleSystem, num3 > 0f);
+        float heightLifetime = UseRelativeHeight ? ContrailLifeTimeToHeightCurve.Evaluate(CurrentRelativeAirplaneHeight) : ContrailLifeTimeToHeightCurve.Evaluate(CurrentAirplaneHeight - y);
+        float thrustFactor = ContrailLifeTimeToThrustCurve.Evaluate(CurrentAirplaneThrust);
+        float lifetime = heightLifetime * thrustFactor;
+        ContrailParticleSystem.startLifetime = lifetime;
+        SetParticleSystemEmission(ContrailParticleSystem, lifetime > 0f);
     }
 
     private void OnWorldRecenterListener(Vector3 direction)
     {
-        SetParticleSystemEmission(ContrailParticleSystem, emission: false);
-        ParticleSystem.Particle[] array = new ParticleSystem.Particle[ContrailParticleSystem.maxParticles];
-        int particles = ContrailParticleSystem.GetParticles(array);
-        for (int i = 0; i < particles; i++)
+        SetParticleSystemEmission(ContrailParticleSystem, enabled: false);
+        ParticleSystem.Particle[] particleBuffer = new ParticleSystem.Particle[ContrailParticleSystem.maxParticles];
+        int particleCount = ContrailParticleSystem.GetParticles(particleBuffer);
+        for (int i = 0; i < particleCount; i++)
         {
-            array[i].position += direction;
+            particleBuffer[i].position += direction;
         }
-        ContrailParticleSystem.SetParticles(array, particles);
+        ContrailParticleSystem.SetParticles(particleBuffer, particleCount);
     }
 
-    private void SetParticleSystemEmission(ParticleSystem particles, bool emission)
+    private void SetParticleSystemEmission(ParticleSystem particleSystem, bool enabled)
     {
-        ParticleSystem.EmissionModule emission2 = particles.emission;
-        emission2.enabled = emission;
+        ParticleSystem.EmissionModule emissionModule = particleSystem.emission;
+        emissionModule.enabled = enabled;
     }
 }

@@ -64,21 +64,21 @@ public class JetEngineFireEffect : PropertiesCache
 
 	private void UpdateFireEffect()
 	{
-		if (!(TargetEngine == null))
+		if (TargetEngine != null)
 		{
-			float num = TargetEngine.CurrentRPM / TargetEngine.MaxRPM;
+			float rpmRatio = TargetEngine.CurrentRPM / TargetEngine.MaxRPM;
 			if (!TargetEngine.IsWorking)
 			{
-				num = 0f;
+				rpmRatio = 0f;
 			}
 			foreach (JetFireParticlesSetup fireEffectParticle in FireEffectParticles)
 			{
-				float num2 = fireEffectParticle.MaxParticlesSize * MinParticlesSize;
-				float num3 = fireEffectParticle.MaxParticlesLifetime * MinParticlesLifetime;
-				float num4 = Mathf.Abs(fireEffectParticle.MaxParticlesSize - num2);
-				float num5 = Mathf.Abs(fireEffectParticle.MaxParticlesLifetime - num3);
-				fireEffectParticle.EffectParticles.startSize = fireEffectParticle.MaxParticlesSize - num4 * (1f - num);
-				fireEffectParticle.EffectParticles.startLifetime = fireEffectParticle.MaxParticlesLifetime - num5 * (1f - num);
+				float minSize = fireEffectParticle.MaxParticlesSize * MinParticlesSize;
+				float minLifetime = fireEffectParticle.MaxParticlesLifetime * MinParticlesLifetime;
+				float sizeRange = Mathf.Abs(fireEffectParticle.MaxParticlesSize - minSize);
+				float lifetimeRange = Mathf.Abs(fireEffectParticle.MaxParticlesLifetime - minLifetime);
+				fireEffectParticle.EffectParticles.startSize = fireEffectParticle.MaxParticlesSize - sizeRange * (1f - rpmRatio);
+				fireEffectParticle.EffectParticles.startLifetime = fireEffectParticle.MaxParticlesLifetime - lifetimeRange * (1f - rpmRatio);
 			}
 		}
 	}
