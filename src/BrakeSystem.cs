@@ -83,9 +83,9 @@ public class BrakeSystem : AirplaneSystem
             Debug.Log("Unscaled Time: " + Time.unscaledTime + "IsBrakesUsedByPlayer: " + IsBrakesUsedByPlayer);
         }
 
-        var value1Or0 = IsBrakesUsedByPlayer ? 1f : 0f;
-        UpdateWheelBrakeValue(value1Or0);
-        UpdateAirBrakeValue(value1Or0);
+        var brakeInput = IsBrakesUsedByPlayer ? 1f : 0f;
+        UpdateWheelBrakeValue(brakeInput);
+        UpdateAirBrakeValue(brakeInput);
     }
 
     public void DisableAllWheelBrakes()

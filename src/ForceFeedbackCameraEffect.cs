@@ -172,19 +172,19 @@ public class ForceFeedbackCameraEffect : PropertiesCache
 
     private float GetAvarageFromArray(List<float> targetArray)
     {
-        float num = 0f;
+        float sum = 0f;
         for (int i = 0; i < targetArray.Count; i++)
         {
-            num += targetArray[i];
+            sum += targetArray[i];
         }
-        return num / ((float)targetArray.Count != 0f ? ((float)targetArray.Count) : 1f);
+        return sum / (targetArray.Count != 0 ? targetArray.Count : 1);
     }
 
     private void ControlCameraFOV(Camera camera)
     {
         float avarageFromArray = GetAvarageFromArray(lastGForcesReadings);
-        float num = CachedCamera.fieldOfView + Mathf.Clamp(avarageFromArray, FovChangeRange.x, FovChangeRange.y);
-        num = Mathf.Clamp(num, 1f, 179f);
-        camera.fieldOfView = Mathf.Lerp(camera.fieldOfView, num, Time.deltaTime * FOVAdjustSpeed);
+        float targetFieldOfView = CachedCamera.fieldOfView + Mathf.Clamp(avarageFromArray, FovChangeRange.x, FovChangeRange.y);
+        targetFieldOfView = Mathf.Clamp(targetFieldOfView, 1f, 179f);
+        camera.fieldOfView = Mathf.Lerp(camera.fieldOfView, targetFieldOfView, Time.deltaTime * FOVAdjustSpeed);
     }
 }

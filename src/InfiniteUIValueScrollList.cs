@@ -171,20 +171,20 @@ public class InfiniteUIValueScrollList : PropertiesCache
 		for (int j = 0; j < scrollListElements.Length; j++)
 		{
 			Vector2 anchoredPosition = scrollListRects[j].anchoredPosition;
-			int num = (int)Mathf.Pow(10f, Thousands.Length);
-			int num2 = (int)((float)j - Mathf.Floor((float)scrollListRects.Length * 0.5f));
-			int num3 = (int)(Mathf.Floor(Value / (float)num) * (float)num - (float)(num2 * StepValue));
-			float num4 = Value / (float)num;
-			string text = string.Empty;
-			if (num3 >= minValue && num3 <= maxValue)
+			int divisor = (int)Mathf.Pow(10f, Thousands.Length);
+			int rowOffset = (int)(j - Mathf.Floor(scrollListRects.Length * 0.5f));
+			int rowValue = (int)(Mathf.Floor(Value / divisor) * divisor - rowOffset * StepValue);
+			float scaledValue = Value / divisor;
+			string label = string.Empty;
+			if (rowValue >= minValue && rowValue <= maxValue)
 			{
-				text = ((!(LanguageManager.Instance != null)) ? $"{num3}{Metrics}" : LanguageManager.Instance.GetFinalTextForCurrentLanguage("SCROLLING_VALUE_STRIP_UNIT", num3, Metrics));
+				label = LanguageManager.Instance == null ? $"{rowValue}{Metrics}" : LanguageManager.Instance.GetFinalTextForCurrentLanguage("SCROLLING_VALUE_STRIP_UNIT", rowValue, Metrics);
 			}
 			Value = Mathf.Clamp(Value, MinValue, MaxValue);
-			scrollListElements[j].text = text;
-			anchoredPosition.y = (float)num2 + (num4 - Mathf.Floor(num4));
+			scrollListElements[j].text = label;
+			anchoredPosition.y = rowOffset + (scaledValue - Mathf.Floor(scaledValue));
 			anchoredPosition.y *= PixelSpaceSize;
-			anchoredPosition.y *= ((!Invert) ? 1 : (-1));
+			anchoredPosition.y *= Invert ? -1 : 1;
 			scrollListRects[j].anchoredPosition = anchoredPosition;
 		}
 	}
