@@ -49,9 +49,9 @@ public class LandingGearSystem : AirplaneSystem
     #region FUNCTIONS
     public bool IsLandingGearGrounded()
     {
-        foreach (LandingGear value in LandingGearsCollection)
+        foreach (LandingGear landingGear in LandingGearsCollection)
         {
-            if(value.IsLandingGearGrounded() == false)
+            if(landingGear.IsLandingGearGrounded() == false)
             {
                 return false;
             }

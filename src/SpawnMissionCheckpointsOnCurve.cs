@@ -32,36 +32,33 @@ public class SpawnMissionCheckpointsOnCurve : DrawPrefabsOnCurve
 		{
 			RedrawPrefabs = false;
 			PrefabsContainer.ClearChildren();
-			float num = 0f;
+			float curveTime = 0f;
 			for (int i = 0; i < PrefabsToSpawnCount; i++)
 			{
-				SpawnPrefabOnPathAtTime(SourcePrefab, num);
-				num += CurveSpawnInterval;
+				SpawnPrefabOnPathAtTime(SourcePrefab, curveTime);
+				curveTime += CurveSpawnInterval;
 			}
 			for (int j = 0; j < PrefabsContainer.childCount - VisibleCheckpointsCount; j++)
 			{
-				List<GameObject> list = new List<GameObject>();
+				List<GameObject> nextCheckpoints = new List<GameObject>();
 				for (int k = 0; k < VisibleCheckpointsCount; k++)
 				{
-					list.Add(PrefabsContainer.GetChild(j + k + 1).gameObject);
+					nextCheckpoints.Add(PrefabsContainer.GetChild(j + k + 1).gameObject);
 				}
-				SetUpMissionCheckpoint(PrefabsContainer.GetChild(j).gameObject, list);
+				SetUpMissionCheckpoint(PrefabsContainer.GetChild(j).gameObject, nextCheckpoints);
 			}
 		}
 	}
 
 	private void SetUpMissionCheckpoint(GameObject prefab, List<GameObject> objectsToEnable)
 	{
-		Component_SetObjectStateAfterTriggerInteract_Component component_SetObjectStateAfterTriggerInteract_Component = prefab.GetComponent<Component_SetObjectStateAfterTriggerInteract_Component>();
-		if (component_SetObjectStateAfterTriggerInteract_Component == null)
+		Component_SetObjectStateAfterTriggerInteract_Component checkpointTrigger = prefab.GetComponent<Component_SetObjectStateAfterTriggerInteract_Component>();
+		if (checkpointTrigger == null)
 		{
-			component_SetObjectStateAfterTriggerInteract_Component = prefab.AddComponent<Component_SetObjectStateAfterTriggerInteract_Component>();
+			checkpointTrigger = prefab.AddComponent<Component_SetObjectStateAfterTriggerInteract_Component>();
 		}
-		component_SetObjectStateAfterTriggerInteract_Component.ObjectToDisableOnTriggerEnter = new GameObject[1]
-		{
-			prefab
-		};
-		component_SetObjectStateAfterTriggerInteract_Component.ObjectToEnableOnTriggerEnter = objectsToEnable.ToArray();
-		component_SetObjectStateAfterTriggerInteract_Component.TriggerToInteract = prefab;
+		checkpointTrigger.ObjectToDisableOnTriggerEnter = new[] { prefab };
+		checkpointTrigger.ObjectToEnableOnTriggerEnter = objectsToEnable.ToArray();
+		checkpointTrigger.TriggerToInteract = prefab;
 	}
 }

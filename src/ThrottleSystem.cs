@@ -125,14 +125,14 @@ public class ThrottleSystem : AirplaneSystem
     {
         EnginesThrottle = ThrottleForce;
 
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.SetThrottleInput(ThrottleForce);
+            engine.SetThrottleInput(ThrottleForce);
         }
 
-        foreach (ThrottleStick value2 in ThrottleSticksCollection)
+        foreach (ThrottleStick throttleStick in ThrottleSticksCollection)
         {
-            value2.SetThrottleAmount(ThrottleForce);
+            throttleStick.SetThrottleAmount(ThrottleForce);
         }
     }
 
@@ -183,9 +183,9 @@ public class ThrottleSystem : AirplaneSystem
 
     public void SetAllEnginesBrokenStatus()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.SetBrokenStatus();
+            engine.SetBrokenStatus();
             AllEnginesState = Engine.EngineState.BROKEN;
         }
     }
@@ -242,9 +242,9 @@ public class ThrottleSystem : AirplaneSystem
     {
         GameInputController.Instance.SetThrottleValue(startPercentSpeed);
 
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.SetForceStartRPM(MaxSpeedInKnot * startPercentSpeed);
+            engine.SetForceStartRPM(MaxSpeedInKnot * startPercentSpeed);
         }
     }
 
@@ -273,9 +273,9 @@ public class ThrottleSystem : AirplaneSystem
 
     public bool IsAnyEnginesBroken()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            if (value.IsBroken || value.IsDisabled || value.IsDestroyed)
+            if (engine.IsBroken || engine.IsDisabled || engine.IsDestroyed)
             {
                 return true;
             }
@@ -302,9 +302,9 @@ public class ThrottleSystem : AirplaneSystem
 
     public bool IsAnyEnginesDontHaveDefaultEfficiency()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            if (value.CurrentEfficiency != 1.0f)
+            if (engine.CurrentEfficiency != 1.0f)
             {
                 return true;
             }
@@ -339,9 +339,9 @@ public class ThrottleSystem : AirplaneSystem
 
     public bool HaveRPMToTurnOnCorrectionInStall()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            if (value.RPMRatio >= EngineRPMToTurnOnCorrectionInStall)
+            if (engine.RPMRatio >= EngineRPMToTurnOnCorrectionInStall)
             {
                 return true;
             }
@@ -354,9 +354,9 @@ public class ThrottleSystem : AirplaneSystem
     {
         float averageRPMRatio = 0.0f;
 
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            averageRPMRatio += value.RPMRatio;
+            averageRPMRatio += engine.RPMRatio;
         }
 
         return averageRPMRatio / EnginesCollection.Count;
@@ -366,9 +366,9 @@ public class ThrottleSystem : AirplaneSystem
     {
         float averageRPM = 0.0f;
 
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            averageRPM += value.CurrentRPM;
+            averageRPM += engine.CurrentRPM;
         }
 
         return averageRPM / EnginesCollection.Count;
@@ -376,9 +376,9 @@ public class ThrottleSystem : AirplaneSystem
 
     public bool IsRPMBetweenZeroAndIdleValueInAllEngines()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            if (value.IsRPMBetweenZeroAndIdleValue() == false)
+            if (engine.IsRPMBetweenZeroAndIdleValue() == false)
             {
                 return false;
             }
@@ -468,36 +468,36 @@ public class ThrottleSystem : AirplaneSystem
     #region ENGINES_SECTION
     private void TurnOnAllEngines()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.TurnOnEngine();
+            engine.TurnOnEngine();
             AllEnginesState = Engine.EngineState.RUNNING;
         }
     }
 
     private void ForceTurnOnAllEngines()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.ForceTurnOnEngine();
+            engine.ForceTurnOnEngine();
             AllEnginesState = Engine.EngineState.RUNNING;
         }
     }
 
     private void TurnOffAllEngines()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.TurnOffEngine();
+            engine.TurnOffEngine();
             AllEnginesState = Engine.EngineState.OFF;
         }
     }
 
     private bool IsAllEnginesBroken()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            if (value.IsBroken == false && value.IsDisabled == false && value.IsDestroyed == false)
+            if (engine.IsBroken == false && engine.IsDisabled == false && engine.IsDestroyed == false)
             {
                 return false;
             }
@@ -507,9 +507,9 @@ public class ThrottleSystem : AirplaneSystem
 
     private void StopAllEnginesRPM()
     {
-        foreach (Engine value in EnginesCollection)
+        foreach (Engine engine in EnginesCollection)
         {
-            value.StopEngineRPM();
+            engine.StopEngineRPM();
         }
     }
     #endregion
