@@ -112,7 +112,7 @@ public abstract class AirplaneSystem : PropertiesCache
         }
     }
 
-    public float SpeedInKmps
+    public float SpeedInKmph
     {
         get
         {

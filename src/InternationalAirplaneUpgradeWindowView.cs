@@ -59,11 +59,11 @@ public class InternationalAirplaneUpgradeWindowView : View
         this.SetUpgradeLevelBar(this.EngineUpgradeLevelBar, current, max);
     }
 
-    public void SetEngineUpgradePrice(int current)
+    public void SetEngineUpgradePrice(int price)
     {
         this.EngineUpgradePriceLabel.gameObject.SetActive(true);
         this.EngineUpgradePriceIcon.SetActive(true);
-        this.EngineUpgradePriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(current, false);
+        this.EngineUpgradePriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(price, false);
     }
 
     public void HideEngineUpgradePrice()
@@ -77,11 +77,11 @@ public class InternationalAirplaneUpgradeWindowView : View
         this.SetUpgradeLevelBar(this.EconomicalConsumptionLevelBar, current, max);
     }
 
-    public void SetEconomicalConsumptionPrice(int current)
+    public void SetEconomicalConsumptionPrice(int price)
     {
         this.EconomicalConsumptionPriceLabel.gameObject.SetActive(true);
         this.EconomicalConsumptionPriceIcon.SetActive(true);
-        this.EconomicalConsumptionPriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(current, false);
+        this.EconomicalConsumptionPriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(price, false);
     }
 
     public void HideEconomicalConsumptionPriceLabel()
@@ -95,11 +95,11 @@ public class InternationalAirplaneUpgradeWindowView : View
         this.SetUpgradeLevelBar(this.ConservationLevelBar, current, max);
     }
 
-    public void SetConservationPrice(int current)
+    public void SetConservationPrice(int price)
     {
         this.ConservationPriceLabel.gameObject.SetActive(true);
         this.ConservationPriceIcon.SetActive(true);
-        this.ConservationPriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(current, false);
+        this.ConservationPriceLabel.text = ShoppingManager.Instance.GetFormattedPriceString(price, false);
     }
 
     public void HideConservationPriceLabel()

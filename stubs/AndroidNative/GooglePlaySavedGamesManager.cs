@@ -5,7 +5,7 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// Saved games kept as files in a folder on this machine (SA_LocalCloudFolder, service "GooglePlay"), so a
+/// Saved games kept as files in a folder on this machine (LocalCloudSaveFolder, service "GooglePlay"), so a
 /// snapshot created can be listed and loaded again. Results come on the next frame through the static actions.
 /// ActionNewGameSaveRequest belongs to the platform's saved-games screen, which does not exist here.
 /// </summary>
@@ -35,7 +35,7 @@ public class GooglePlaySavedGamesManager : SA_Singleton<GooglePlaySavedGamesMana
             try
             {
                 availableGameSaves.Clear();
-                foreach (string name in SA_LocalCloudFolder.SaveNames(Service))
+                foreach (string name in LocalCloudSaveFolder.SaveNames(Service))
                 {
                     availableGameSaves.Add(ReadMeta(name));
                 }
@@ -78,7 +78,7 @@ public class GooglePlaySavedGamesManager : SA_Singleton<GooglePlaySavedGamesMana
         Later(() =>
         {
             GP_SpanshotLoadResult result;
-            string dataPath = SA_LocalCloudFolder.DataPath(Service, name);
+            string dataPath = LocalCloudSaveFolder.DataPath(Service, name);
             if (!File.Exists(dataPath))
             {
                 result = new GP_SpanshotLoadResult(false, "No snapshot named " + name, null);
@@ -114,8 +114,8 @@ public class GooglePlaySavedGamesManager : SA_Singleton<GooglePlaySavedGamesMana
     private static void Write(GP_Snapshot snapshot)
     {
         snapshot.meta.LastModifiedTimestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        File.WriteAllBytes(SA_LocalCloudFolder.DataPath(Service, snapshot.meta.Title), snapshot.bytes ?? new byte[0]);
-        File.WriteAllLines(SA_LocalCloudFolder.MetaPath(Service, snapshot.meta.Title), new string[]
+        File.WriteAllBytes(LocalCloudSaveFolder.DataPath(Service, snapshot.meta.Title), snapshot.bytes ?? new byte[0]);
+        File.WriteAllLines(LocalCloudSaveFolder.MetaPath(Service, snapshot.meta.Title), new string[]
         {
             Uri.EscapeDataString(snapshot.meta.Description ?? string.Empty),
             snapshot.meta.TotalPlayedTime.ToString(),
@@ -127,7 +127,7 @@ public class GooglePlaySavedGamesManager : SA_Singleton<GooglePlaySavedGamesMana
     {
         GP_SnapshotMeta meta = new GP_SnapshotMeta();
         meta.Title = name;
-        string metaPath = SA_LocalCloudFolder.MetaPath(Service, name);
+        string metaPath = LocalCloudSaveFolder.MetaPath(Service, name);
         if (File.Exists(metaPath))
         {
             string[] lines = File.ReadAllLines(metaPath);

@@ -5,7 +5,7 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// Saved games kept as files in a folder on this machine (SA_LocalCloudFolder, service "GameCenter"), one per
+/// Saved games kept as files in a folder on this machine (LocalCloudSaveFolder, service "GameCenter"), one per
 /// name, so a saved game can be fetched and loaded again. Results come on the next frame through the static
 /// actions. One device never makes conflicting versions, so ActionSavesResolved is not raised here.
 /// </summary>
@@ -26,7 +26,7 @@ public class ISN_GameSaves : SA_Singleton<ISN_GameSaves>
             GK_SaveResult result;
             try
             {
-                string dataPath = SA_LocalCloudFolder.DataPath(Service, name);
+                string dataPath = LocalCloudSaveFolder.DataPath(Service, name);
                 File.WriteAllBytes(dataPath, data);
                 result = new GK_SaveResult(new GK_SavedGame(name, File.GetLastWriteTime(dataPath)), null);
             }
@@ -46,9 +46,9 @@ public class ISN_GameSaves : SA_Singleton<ISN_GameSaves>
             try
             {
                 List<GK_SavedGame> savedGames = new List<GK_SavedGame>();
-                foreach (string name in SA_LocalCloudFolder.SaveNames(Service))
+                foreach (string name in LocalCloudSaveFolder.SaveNames(Service))
                 {
-                    savedGames.Add(new GK_SavedGame(name, File.GetLastWriteTime(SA_LocalCloudFolder.DataPath(Service, name))));
+                    savedGames.Add(new GK_SavedGame(name, File.GetLastWriteTime(LocalCloudSaveFolder.DataPath(Service, name))));
                 }
                 result = new GK_FetchResult(savedGames, null);
             }
@@ -64,7 +64,7 @@ public class ISN_GameSaves : SA_Singleton<ISN_GameSaves>
     {
         Later(() =>
         {
-            string dataPath = SA_LocalCloudFolder.DataPath(Service, name);
+            string dataPath = LocalCloudSaveFolder.DataPath(Service, name);
             ISN_Error error = null;
             if (File.Exists(dataPath))
             {
@@ -82,7 +82,7 @@ public class ISN_GameSaves : SA_Singleton<ISN_GameSaves>
     {
         Later(() =>
         {
-            string dataPath = SA_LocalCloudFolder.DataPath(Service, savedGame.Name);
+            string dataPath = LocalCloudSaveFolder.DataPath(Service, savedGame.Name);
             if (File.Exists(dataPath))
             {
                 savedGame.DataLoaded(File.ReadAllBytes(dataPath), null);

@@ -38,7 +38,7 @@ namespace UnityEngine
             float end = Time.unscaledTime + maxSeconds;
             while (!condition())
             {
-                if (QuitRequested || Time.unscaledTime >= end - 1e-5f) return condition();
+                if (QuitRequested || Time.unscaledTime >= end - Coroutines.TimeEpsilon) return condition();
                 Frame(deltaTime);
             }
             return true;

@@ -107,7 +107,7 @@ namespace UnityEngine
             if (q.w < 0f) q = new Quaternion(-q.x, -q.y, -q.z, -q.w);
             angle = 2f * (float)Math.Acos(Mathf.Clamp(q.w, -1f, 1f)) * Mathf.Rad2Deg;
             float s = (float)Math.Sqrt(Math.Max(0f, 1f - q.w * q.w));
-            if (s < 1e-5f) axis = Vector3.right;
+            if (s < Vector3.kEpsilon) axis = Vector3.right;
             else axis = new Vector3(q.x / s, q.y / s, q.z / s);
         }
 

@@ -8,7 +8,7 @@ using UnityEngine;
 /// else &lt;Application.persistentDataPath&gt;/CloudSaves/&lt;service&gt;/. Each save is a pair of files named after
 /// the save: NAME.data (the bytes) and NAME.meta (description, played time and modification time, one per line).
 /// </summary>
-internal static class SA_LocalCloudFolder
+internal static class LocalCloudSaveFolder
 {
     public static string ServiceFolder(string service)
     {
