@@ -360,6 +360,48 @@ namespace Game.Tests
             Assert.False(indicator.transform.Find("targetOffScreenIcon").gameObject.activeSelf);
         }
 
+        // Checkpoints spawned along a curve (one visible at a time): flying through the shown checkpoint hides it and
+        // shows the next one, so the chain goes on to the end.
+        [Fact]
+        public void MissionCheckpoints_FlyingThroughOne_ShowsTheNext()
+        {
+            EngineLoop.Reset();
+            AirplaneController airplane = FlightRig.SpawnAirplane(withWarnings: false); // about 56 m/s along z
+            GameObject checkpointPrefab = new GameObject("Checkpoint"); // hidden until the chain shows it
+            checkpointPrefab.SetActive(false);
+            BoxCollider box = checkpointPrefab.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(100f, 100f, 10f);
+            Transform curve = new GameObject("Curve").transform;
+            foreach (float ahead in new[] { 100f, 300f })
+            {
+                GameObject point = new GameObject("Point");
+                point.transform.position = airplane.transform.position + new Vector3(0f, 0f, ahead);
+                point.transform.SetParent(curve, true);
+            }
+            Transform container = new GameObject("Checkpoints").transform;
+            SupportManagers.Create<SpawnMissionCheckpointsOnCurve>(s =>
+            {
+                SupportManagers.SetField(s, "curve", curve);
+                SupportManagers.SetField(s, "sourcePrefab", checkpointPrefab);
+                SupportManagers.SetField(s, "prefabsContainer", container);
+                SupportManagers.SetField(s, "prefabsToSpawnCount", 3);
+                SupportManagers.SetField(s, "curveSpawnInterval", 0.5f);
+            });
+            EngineLoop.RunFrames(1);
+            Assert.Equal(3, container.childCount); // at 100, 200 and 300 m ahead
+            container.GetChild(0).gameObject.SetActive(true); // the mission shows the first one
+
+            EngineLoop.RunSeconds(2.5f); // through the first
+            Assert.False(container.GetChild(0).gameObject.activeSelf);
+            Assert.True(container.GetChild(1).gameObject.activeSelf);
+            Assert.False(container.GetChild(2).gameObject.activeSelf);
+
+            EngineLoop.RunSeconds(2f); // through the second
+            Assert.False(container.GetChild(1).gameObject.activeSelf);
+            Assert.True(container.GetChild(2).gameObject.activeSelf);
+        }
+
         private static object GraphField(object graph, string name)
         {
             return graph.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(graph);

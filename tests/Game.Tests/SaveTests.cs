@@ -126,4 +126,31 @@ public class SaveTests
         Assert.Contains("ann_2_Player.foh", after);
         Assert.Contains("ProfileManager.foh", after);
     }
+
+    [Fact]
+    public void RemovingAnotherProfileKeepsTheActiveOnesUnsavedProgress()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+
+        ProfileManager.Instance.AddNewProfileName("ann");
+        ProfileManager.Instance.AddNewProfileName("bob");
+        ProfileManager.Instance.SetCurrentProfile(0);
+        AirplaneManager.Instance.AddAirplaneToPurchased(1); // as the hangar takes a free airplane: not saved yet
+
+        // The profile menu's "yes" to removing "bob": the profile goes, then the first one is selected.
+        ProfileManager.Instance.RemoveProfile(1);
+        ProfileManager.Instance.SetCurrentProfile(0, true);
+
+        Assert.Equal("ann", ProfileManager.Instance.CurrentProfileName);
+        Assert.True(AirplaneManager.Instance.IsAirplaneWithIndexPurchased(1));
+
+        EngineLoop.Reset(); // the app is started again
+        CreateManagers();
+
+        Assert.Equal(new[] { "ann" }, ProfileManager.Instance.ProfilesNames);
+        Assert.Equal("ann", ProfileManager.Instance.CurrentProfileName);
+        Assert.True(AirplaneManager.Instance.IsAirplaneWithIndexPurchased(1));
+    }
 }

@@ -36,7 +36,7 @@ public class UpgradeTests
         SupportManagers.Create<PlayerSettings>();
         SupportManagers.Create<Player>();
         SupportManagers.Create<ProfileManager>();
-        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages());
+        SupportManagers.Create<LanguageManager>(m => m.LanguageCollection = SupportGui.Languages("HANGAR_SELL_UPGRADE_MESSAGE,Sell {0} for {1}?\nMAINMENU_CURRENT_MONEY,$0"));
         SupportManagers.Create<MissionManager>();
         SupportManagers.Create<AirplanesMaster>();
         SupportManagers.Create<AirplaneCustomizationManager>(m => SupportManagers.SetField(m, "allAirplaneUpgradesCollections", new List<AirplaneUpgradesCollection> { upgrades }));
@@ -134,6 +134,7 @@ public class UpgradeTests
         Assert.Equal(110f, airplane.CurrentThrottleSystem.MaxSpeedInKnot);
 
         ShoppingManager.Instance.SellUpgrade(owned, engine);
+        Assert.Equal("Sell ENGINE_1 for $500?", PopUpManager.Instance.CurrentPopUpController.GetPopUpMessageText().text); // the amount credited
         AnswerYes();
 
         Assert.Equal(engine.GetSellPrice(), Player.Instance.TotalMoney);
