@@ -16,7 +16,7 @@ public class GuiTests
 
     // ---------------------------------------------------------------- scene set-up
 
-    // The preloader's global objects in its order (jobs.md 1.3), with the pop-up prefabs PopUpManager holds.
+    // The preloader's global objects in its order, with the pop-up prefabs PopUpManager holds.
     private static void CreateManagers(params AirplaneProperties[] airplanes)
     {
         var file = new TextAsset(Csv);
@@ -85,7 +85,7 @@ public class GuiTests
         return popUp.GetPopUpMessageText().text;
     }
 
-    // ---------------------------------------------------------------- J32: pop-up queue
+    // ---------------------------------------------------------------- pop-up queue
 
     [Fact]
     public void PopUpsShowInQueueOrderAndSuccessRunsTheActionAndShowsTheNext()
@@ -151,7 +151,7 @@ public class GuiTests
         Assert.True(window.GetComponent<CanvasGroup>().blocksRaycasts);
     }
 
-    // ---------------------------------------------------------------- J04: player profile
+    // ---------------------------------------------------------------- player profile
 
     private static PlayerProfileGUIController CreateProfileScreen()
     {
@@ -227,7 +227,7 @@ public class GuiTests
         Assert.True(view.NameInputField.interactable);
     }
 
-    // ---------------------------------------------------------------- J07: hangar
+    // ---------------------------------------------------------------- hangar
 
     // The hangar screen with the airplane carousel: one tile per airplane (tile i shows airplane i).
     private static HangarGUIController CreateHangar(int airplaneCount)

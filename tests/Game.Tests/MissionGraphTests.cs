@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Mission graphs on their _Component hosts with a player airplane present (J17-J21).
+    // Mission graphs on their _Component hosts with a player airplane present.
     // The airplane comes from the flight tests' FlightRig (a plain airplane built from the flight kit's parts).
     [Collection("Engine")]
     public class MissionGraphTests
@@ -131,7 +131,7 @@ namespace Game.Tests
             Assert.Equal(90f, OnlineRankingManager.Instance.BestHawaiianAirRaceTime);
         }
 
-        // J19: the tutorial graph marks the tutorial mission, waits for the player airplane, shows its mentor pop-ups
+        // The tutorial graph marks the tutorial mission, waits for the player airplane, shows its mentor pop-ups
         // (answered as a player would), pulses the thrust bar until full thrust is set and, after the take-off hints,
         // waits for the airplane to leave the runway; once it climbs, the take-off medal and the gear-up hint follow; with the
         // gear up, part 1 ends with a medal and its PART_2 signal starts part 2: the waypoints shown and the control hints.
@@ -237,7 +237,7 @@ namespace Game.Tests
             return thrustBar;
         }
 
-        // J19: the tutorial's end: the SUCCESS signal, sent after the autopilot steps, starts the control scheme choice:
+        // The tutorial's end: the SUCCESS signal, sent after the autopilot steps, starts the control scheme choice:
         // the chooser is shown, in place of the HUD, over a frozen game.
         [Fact]
         public void TutorialGraph_SuccessSignal_ShowsTheControlSchemeChooser()
@@ -273,7 +273,7 @@ namespace Game.Tests
             return answered;
         }
 
-        // J21: the refuelling graph, with the airplane's fuel receiver inside the tanker's envelope:
+        // The refuelling graph, with the airplane's fuel receiver inside the tanker's envelope:
         // too slow for MinimumConnectSpeed it does not connect; at the minimum speed it connects and the
         // fuelling runs (the connect objects shown, the controller taken over, the fuelling time counting down).
         [Theory]
@@ -316,7 +316,7 @@ namespace Game.Tests
             Assert.Equal(connects, graph.FuelingTime < 30f);
         }
 
-        // J17: a mission that sets the tracking distance: the target indicator shows the distance from the airplane to the
+        // A mission that sets the tracking distance: the target indicator shows the distance from the airplane to the
         // trigger the success graph waits for, and hides once the airplane is closer than that distance.
         [Fact]
         public void TargetIndicator_ShowsTheDistanceToTheMissionsTrigger_AndHidesItWithinTheTrackingDistance()

@@ -7,7 +7,7 @@ using Xunit;
 [Collection("Engine")]
 public class SaveTests
 {
-    // The preloader's managers that hold a profile's Player and AirplaneManager data, in the preloader's order (jobs.md 1.3).
+    // The preloader's managers that hold a profile's Player and AirplaneManager data, in the preloader's order.
     private static void CreateManagers()
     {
         SupportManagers.Create<GameplayActions>();

@@ -1,4 +1,4 @@
-// J35: ServerTimeManager reads the time from the local time server (stubs/TimeServer) through the HTTP proxy setting.
+// ServerTimeManager reads the time from the local time server (stubs/TimeServer) through the HTTP proxy setting.
 // The time server must be running and http_proxy point at it (.ci/run does both), e.g.
 //   dotnet run --project stubs/TimeServer -- 8765 &   export http_proxy=http://127.0.0.1:8765
 using System;

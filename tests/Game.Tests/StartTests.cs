@@ -1,6 +1,6 @@
-// J01, J02, J03, J10, J16, J18: the start, the licence check, the loading screen, the flight level's spawner,
+// The start, the licence check, the loading screen, the flight level's spawner,
 // pause/restart, and a mission's success on the host's own preloader (host/Program.cs).
-// The managers are created as the preloader creates them (jobs.md 1.3) and kept across levels; a level that loads
+// The managers are created as the preloader creates them and kept across levels; a level that loads
 // holds what the game's scene would: the loading screen's own classes, a flight level's MissionSpawner.
 using System;
 using System.Collections.Generic;
@@ -183,7 +183,7 @@ public class StartTests
         return AirplanesMaster.Instance.PlayerAirplane;
     }
 
-    // ---------------------------------------------------------------- J01: the first level
+    // ---------------------------------------------------------------- the first level
 
     [Fact]
     public void FirstRunStartsTheTutorialMissionsLevelAndASavedProfileTheProfileLevel()
@@ -209,7 +209,7 @@ public class StartTests
         Assert.DoesNotContain(LevelSettings.AllLevels.Level_102_LoadingScene.ToString(), loadedLevels); // a plain load
     }
 
-    // ---------------------------------------------------------------- J02: the licence check
+    // ---------------------------------------------------------------- the licence check
 
     [Fact]
     public void RefusedLicenceKeepsThePreloaderShowsLicensingFailureAndDismissingItQuits()
@@ -241,7 +241,7 @@ public class StartTests
         Assert.True(EngineLoop.QuitRequested);
     }
 
-    // ---------------------------------------------------------------- J03: the loading screen
+    // ---------------------------------------------------------------- the loading screen
 
     [Fact]
     public void LoadLevelShowsATipAndEndsInTheTargetLevel()
@@ -264,7 +264,7 @@ public class StartTests
         Assert.Equal(new[] { "Level_003_Preloader", "Level_102_LoadingScene", "Level_104_Hangar" }, loadedLevels);
     }
 
-    // ---------------------------------------------------------------- J10: the flight level's spawner
+    // ---------------------------------------------------------------- the flight level's spawner
 
     [Fact]
     public void SpawnerPutsTheChosenAirplaneWithItsSystemsAndTheMissionsComponentsInTheLevel()
@@ -287,7 +287,7 @@ public class StartTests
         Assert.Equal(new[] { "spawn", "start settings", "end" }, notifications);
     }
 
-    // ---------------------------------------------------------------- J18: the host's preloader ends a mission
+    // ---------------------------------------------------------------- the host's preloader ends a mission
 
     [Fact]
     public void TheHostsPreloaderKeepsFlightTunnelManagerAndAMissionSuccessShowsItsScreenAndPaysItsEarnings()
@@ -311,7 +311,7 @@ public class StartTests
         Assert.Equal(money + earned, Player.Instance.TotalMoney);
     }
 
-    // ---------------------------------------------------------------- J16: pause, unpause, restart
+    // ---------------------------------------------------------------- pause, unpause, restart
 
     [Fact]
     public void PauseFreezesTheAirplaneUnpauseRestoresAndRestartReloadsTheLevel()

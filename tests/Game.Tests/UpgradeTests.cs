@@ -1,4 +1,4 @@
-// J08: hangar upgrades bought, installed and sold through ShoppingManager (the confirmation pop-up answered "yes"),
+// Hangar upgrades bought, installed and sold through ShoppingManager (the confirmation pop-up answered "yes"),
 // and applied by AirplaneCustomizationManager to the airplane that spawns (AirplaneController.Start -> OnAirplaneSpawn).
 using System.Collections.Generic;
 using System.Reflection;
@@ -11,7 +11,7 @@ public class UpgradeTests
 {
     private const AirplaneManager.AirplaneIdentifiers Cessna = AirplaneManager.AirplaneIdentifiers.CESSNA_172;
 
-    // The preloader's managers a hangar purchase needs (jobs.md 1.3), one owned airplane in use and its upgrades.
+    // The preloader's managers a hangar purchase needs, one owned airplane in use and its upgrades.
     private static AirplaneUpgradesCollection CreateManagers()
     {
         var prefabs = new GameObject("Prefabs"); // like assets: never active, so their Awake never runs

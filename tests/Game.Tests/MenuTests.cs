@@ -3,9 +3,9 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Jobs J05 (main-menu navigation) and J06 (mission unlock rules).
+// Main-menu navigation and mission unlock rules.
 [Collection("Engine")]
-public class JobsMenuTests
+public class MenuTests
 {
     private const string FreeFlightPath = "Missions/FreeFlight";
     private const string RescuePath = "Missions/Rescue";

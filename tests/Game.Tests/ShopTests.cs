@@ -7,13 +7,13 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs J23 (in-app purchases), J25 (cloud save), J27 (achievements, leaderboards), J28 (analytics), J29 (rate-app prompt).
+// In-app purchases, cloud save, achievements, leaderboards, analytics and rate-app prompt.
 [Collection("Engine")]
-public class JobsShopTests
+public class ShopTests
 {
     // ---------------------------------------------------------------- scene set-up
 
-    // The preloader's global objects in its order (jobs.md 1.3), kept across loads, with the pop-ups PopUpManager holds.
+    // The preloader's global objects in its order, kept across loads, with the pop-ups PopUpManager holds.
     private static void CreateManagers(Action<PurchaseManager> purchases = null, bool signIn = true, bool askTimeServer = false)
     {
         var languages = new Language[Enum.GetNames(typeof(LanguageManager.Languages)).Length];
@@ -147,7 +147,7 @@ public class JobsShopTests
         EngineLoop.RunFrames(1);
     }
 
-    // ---------------------------------------------------------------- J23: in-app purchases
+    // ---------------------------------------------------------------- in-app purchases
 
     [Fact]
     public void UnpaidPurchaseCreditsNothingAndAPaidOneCreditsCoinsAndSavesThem()
@@ -182,7 +182,7 @@ public class JobsShopTests
         Assert.Equal(money + 5000, SavedMoney());
     }
 
-    // ---------------------------------------------------------------- J25: cloud save
+    // ---------------------------------------------------------------- cloud save
 
     [Fact]
     public void CloudSaveUploadedThenLocalChangeIsUndoneByTheDownload()
@@ -248,7 +248,7 @@ public class JobsShopTests
         Assert.False(Directory.Exists(Path.Combine(folder, "CloudSaves")) && Directory.GetFiles(Path.Combine(folder, "CloudSaves"), "*.data", SearchOption.AllDirectories).Any());
     }
 
-    // ---------------------------------------------------------------- J27: achievements and leaderboards
+    // ---------------------------------------------------------------- achievements and leaderboards
 
     [Fact]
     public void AchievementProgressAndRankingScoresReachTheGameService()
@@ -268,7 +268,7 @@ public class JobsShopTests
         Assert.Equal(1234L, SA_Singleton<UM_GameServiceManager>.Instance.GetBestScore("AIR_MILES"));
     }
 
-    // ---------------------------------------------------------------- J28: analytics
+    // ---------------------------------------------------------------- analytics
 
     [Fact]
     public void MoneySpentAndEarnedAreHandedToTheAnalyticsStandIn()
@@ -277,7 +277,7 @@ public class JobsShopTests
         SupportManagers.UseFreshDataFolder();
         CreateManagers();
 
-        string log = JobsServicesTests.CaptureLog(() =>
+        string log = ServicesTests.CaptureLog(() =>
         {
             GameplayActions.Instance.NotifyOnInAppCashPurchaseSuccessful(5000);
             GameplayActions.Instance.NotifyOnPurchaseUsingCashSuccessful(300);
@@ -289,7 +289,7 @@ public class JobsShopTests
         Assert.Contains("= 300", log);
     }
 
-    // ---------------------------------------------------------------- J29: rate-app prompt
+    // ---------------------------------------------------------------- rate-app prompt
 
     [Fact]
     public void RatePromptAtTheSetLevelInTheMainMenuOpensTheStoreOnceAndIsRemembered()
@@ -310,7 +310,7 @@ public class JobsShopTests
         bool promptBeforeLevel = PopUpManager.Instance.CurrentPopUpController != null;
         while (Player.Instance.CurrentLevel < 2) Player.Instance.AddXP(100); // level 2 reached in the menu: the prompt
         EngineLoop.RunSeconds(1.0f);
-        string log = JobsServicesTests.CaptureLog(() => AnswerPopUp(true));
+        string log = ServicesTests.CaptureLog(() => AnswerPopUp(true));
         GameplayGUIActions.Instance.NotifyOnShowMainMenu();
 
         Assert.False(promptBeforeLevel);

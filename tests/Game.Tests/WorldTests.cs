@@ -8,11 +8,11 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs J09 (skins), J14 (cameras), J34 (terrain streaming, world recentering), J36 (UI grids and selection).
+    // Skins, cameras, terrain streaming and world recentering, UI grids and selection.
     [Collection("Engine")]
-    public class JobsWorldTests
+    public class WorldTests
     {
-        // ---------------------------------------------------------------- J14: cameras
+        // ---------------------------------------------------------------- cameras
 
         [Fact]
         public void ChangeViewInput_StepsThroughTheAirplaneCameras_AndRaisesCameraChanged()
@@ -52,7 +52,7 @@ namespace Game.Tests
             Assert.Equal(new[] { AircraftCamera.CameraTypes.COCKPIT_INSIDE, AircraftCamera.CameraTypes.TAIL, AircraftCamera.CameraTypes.COCKPIT_INSIDE }, changes);
         }
 
-        // ---------------------------------------------------------------- J34: terrain streaming and world recentering
+        // ---------------------------------------------------------------- terrain streaming and world recentering
 
         [Fact]
         public void FlyingAlong_LoadsTheChunksAhead_UnloadsThoseBehind_AndRecentersTheWorld()
@@ -111,7 +111,7 @@ namespace Game.Tests
             Assert.InRange(dz, -50f, 150f);
         }
 
-        // ---------------------------------------------------------------- J36: grids and selection
+        // ---------------------------------------------------------------- grids and selection
 
         [Fact]
         public void MenuGrid_BuildsItsTilesFromTheTilePrefab_AndFollowsTheSelection()
@@ -172,7 +172,7 @@ namespace Game.Tests
             Assert.Equal(0, controller.GetCurrentSelectionIndex());
         }
 
-        // ---------------------------------------------------------------- J09: skins
+        // ---------------------------------------------------------------- skins
 
         [Fact]
         public void Skin_IsBoughtWithMoneyOnlyWhenAffordable_OwnedAndAppliedToTheSpawnedAirplane()

@@ -6,9 +6,9 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Jobs J12 (input devices), J24 (interstitial ads), J30 (notifications), J33 (audio).
+// Input devices, interstitial ads, notifications and audio.
 [Collection("Engine")]
-public class JobsServicesTests
+public class ServicesTests
 {
     /// <summary>What the game logs (the stand-ins log what they are asked) while the action runs.</summary>
     internal static string CaptureLog(Action action)
@@ -21,7 +21,7 @@ public class JobsServicesTests
         return log.ToString();
     }
 
-    // ---------------------------------------------------------------- J12: input devices
+    // ---------------------------------------------------------------- input devices
 
     // A device as the flight level's inspector sets it: every action present, only the given ones bound.
     private static GameInputController GameInput(Dictionary<string, InputAction> bound)
@@ -110,7 +110,7 @@ public class JobsServicesTests
         Assert.True(airplane.CurrentFlyingSystem.RateOfClimb > 0f);
     }
 
-    // ---------------------------------------------------------------- J24: interstitial ads
+    // ---------------------------------------------------------------- interstitial ads
 
     [Fact]
     public void InterstitialShowsFromTheThirdLoadingScreenOnAndNeverAfterRemoveAds()
@@ -164,7 +164,7 @@ public class JobsServicesTests
         Assert.Equal(0, shown);
     }
 
-    // ---------------------------------------------------------------- J30: local notifications
+    // ---------------------------------------------------------------- local notifications
 
     // Cancelled when the game starts; a world-map flight schedules one for its arrival (a 2 s flight; no texts
     // loaded, so the airplane's name and the ready-to-land text are their keys).
@@ -183,7 +183,7 @@ public class JobsServicesTests
         Assert.Contains("scheduled CESSNA_340: AIRPLANE_READY_TO_LAND in 2 s", flightLog);
     }
 
-    // ---------------------------------------------------------------- J33: audio
+    // ---------------------------------------------------------------- audio
 
     [Fact]
     public void SoundControllerPlaysItsGroupFollowsVolumeAndPausesWhenDisabled()
