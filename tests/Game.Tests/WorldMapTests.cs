@@ -243,6 +243,57 @@ public class WorldMapTests
     }
 
     [Fact]
+    public void LandingsAtAnAirport_LowerItsPopularityAndSoTheReward_OnlyEachTimeItsVisitTargetIsReached()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        SupportManagers.SetField(InternationalAirportsManager.Instance.GetAirportByIndex(1), "startPopularityLevel", 1f);
+        InternationalAirplaneProperties airplane = BuyAirplane();
+        var rewards = new List<int>(); // of each flight to the second airport, landed at once, and back
+        for (int landing = 0; landing < 8; landing++)
+        {
+            foreach (int destination in new[] { 1, 0 })
+            {
+                FlightTunnel flight = FlightTunnelManager.Instance.CreateFlight(airplane, destination);
+                if (destination == 1) rewards.Add(flight.FlightRewardCash);
+                WorldMapController.Instance.TryToSkipFlight(flight);
+                Assert.True(FlightTunnelManager.Instance.CompleteFlight(flight));
+            }
+        }
+
+        int firstDrop = rewards.FindIndex(reward => reward < rewards[0]);
+        Assert.InRange(firstDrop, 3, 5); // MapSettings: the popularity is lost every 3 to 5 visits
+        Assert.Equal(rewards[firstDrop], rewards[firstDrop + 1]); // the count starts again: the next visits lose nothing
+        Assert.Equal(rewards[firstDrop], rewards[firstDrop + 2]);
+    }
+
+    [Fact]
+    public void NewPlayersFirstServerTime_KeepsAirportPopularity_AndAPopularityRiseIsSavedWithItsTime()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        EngineLoop.RunFrames(1); // the airports see the first server time of a new player: no popularity ever updated
+        Assert.All(InternationalAirportsManager.Instance.AirportsCollection, airport => Assert.Equal(0f, airport.CurrentPopularity));
+
+        ProfileManager.Instance.AddNewProfileName("Pilot");
+        var saved = new MemoryStream(); // the profile's airports (InternationalAirportsManager.Save's order), last updated 90 minutes ago
+        var writer = new BinaryWriter(saved);
+        for (int i = 0; i < InternationalAirportsManager.Instance.AirportsCollection.Count; i++) { writer.Write(0.5f); writer.Write(0); writer.Write(3); }
+        writer.Write(ServerTimeManager.Instance.FinalServerDateTime.AddMinutes(-90).ToString());
+        saved.Position = 0;
+        InternationalAirportsManager.Instance.Load(new BinaryReader(saved));
+        EngineLoop.RunFrames(1); // one hour's rise
+        float raised = InternationalAirportsManager.Instance.GetAirportByIndex(1).CurrentPopularity;
+        Assert.InRange(raised, 0.51f, 0.55f);
+
+        RestartGame();
+        EngineLoop.RunFrames(1); // the airports see the server time
+        Assert.Equal(raised, InternationalAirportsManager.Instance.GetAirportByIndex(1).CurrentPopularity);
+    }
+
+    [Fact]
     public void ShowingTheWorldMap_AsksWhetherToStartTheWorldMapTutorial()
     {
         EngineLoop.Reset();
