@@ -1,7 +1,7 @@
-// J22: an international airplane bought at an airport takes off from the fleet window to an airport picked on the map,
+// An international airplane bought at an airport takes off from the fleet window to an airport picked on the map,
 // flies by the server time (ServerTimeManager, answered by the local time server stubs/TimeServer through http_proxy,
 // as .ci/run sets it up), lands from its flying tile with its reward and waits at the destination; fleet and flights
-// are saved and loaded back with the profile. J10/J16/J19/J22/J34: showing the map, international upgrades, a flight
+// are saved and loaded back with the profile. Also: showing the map, international upgrades, a flight
 // landed by the player in its mission level.
 using System;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ public class WorldMapTests
     private const string MissionPath = "Missions/LandInLondon";
     private const LevelSettings.AllLevels LondonLevel = LevelSettings.AllLevels.Level_214_LondonGame;
 
-    // The preloader's managers the world map needs (jobs.md 1.3); one airplane type (3600 km/h, 2 fuel per km) and
+    // The preloader's managers the world map needs; one airplane type (3600 km/h, 2 fuel per km) and
     // two airports 2 km apart: a flight between them takes 2 s; each airport lands in the one mission, in London's level.
     internal static void CreateManagers()
     {
