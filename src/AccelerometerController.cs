@@ -149,6 +149,7 @@ public class AccelerometerController : DeviceController
         if (CheckIfDeviceOrientationChanged() && Application.platform == RuntimePlatform.Android)
         {
             actionData.ZeroInputValue = 1.0f - actionData.ZeroInputValue;
+            LastKnownDeviceOrientation = Input.deviceOrientation;
         }
 
         actionData.InputValue = GetCurrentActionValue(action);

@@ -26,7 +26,12 @@ public class ServicesTests
     // A device as the flight level's inspector sets it: every action present, only the given ones bound.
     private static GameInputController GameInput(Dictionary<string, InputAction> bound)
     {
-        return SupportManagers.Create<GameInputController>(device =>
+        return Device<GameInputController>(bound);
+    }
+
+    private static T Device<T>(Dictionary<string, InputAction> bound) where T : DeviceController
+    {
+        return SupportManagers.Create<T>(device =>
         {
             foreach (string name in new[] { "roll", "pitch", "yaw", "throttle", "ignition", "brake", "landingGear", "flaps",
                                             "changeView", "cameraZoom", "hawaiiMap", "submit", "cancel", "waterDrop" })
@@ -108,6 +113,34 @@ public class ServicesTests
 
         Assert.True(airplane.CurrentFlyingSystem.CurrentPitchValue < levelPitch - 5f, "pitch " + airplane.CurrentFlyingSystem.CurrentPitchValue);
         Assert.True(airplane.CurrentFlyingSystem.RateOfClimb > 0f);
+    }
+
+    // The accelerometer scheme in flight: turning the device to the other landscape side flips the zero of its
+    // actions once, and it stays flipped; with the pause menu shown, both axes recalibrate and clear the pause mark.
+    [Fact]
+    public void AccelerometerFlipsItsZeroOnceOnTurningAndRecalibratesBothAxesUnderThePauseMenu()
+    {
+        EngineLoop.Reset();
+        Game.Tests.FlightRig.SpawnAirplane(withWarnings: false); // with InputSettings, at 110 knots
+        Input.SetDeviceOrientation(DeviceOrientation.LandscapeLeft);
+        Input.SetAcceleration(new Vector3(0.5f, -1f, 0.5f));
+        InputSettings.Instance.SwitchAccelerometerState(true); // the accelerometer control scheme
+        // pitch is filled first: read from the X axis here, it is processed before roll on the Y axis
+        var device = Device<AccelerometerController>(new Dictionary<string, InputAction> {
+            { "pitch", new InputAction { InputType = InputAction.Type.ACCELEROMETER, Axis = InputAction.AxisType.AXIS_X, Sensitivity = AnimationCurve.Linear(0, 0, 1, 1) } },
+            { "roll", new InputAction { InputType = InputAction.Type.ACCELEROMETER, Axis = InputAction.AxisType.AXIS_Y, Sensitivity = AnimationCurve.Linear(0, 0, 1, 1) } } });
+        EngineLoop.RunFrames(1); // calibrates: the zero is the current tilt
+        float zero = device.Pitch.ZeroInputValue;
+
+        Input.SetDeviceOrientation(DeviceOrientation.LandscapeRight);
+        EngineLoop.RunFrames(1);
+        Assert.Equal(1f - zero, device.Pitch.ZeroInputValue);
+        EngineLoop.RunFrames(1);
+        Assert.Equal(1f - zero, device.Pitch.ZeroInputValue);
+
+        InputSettings.Instance.PauseMenuDisplayed = true; // as HUDController.PauseGame marks it
+        EngineLoop.RunFrames(2);
+        Assert.False(InputSettings.Instance.PauseMenuDisplayed);
     }
 
     // ---------------------------------------------------------------- interstitial ads
