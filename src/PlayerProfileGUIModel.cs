@@ -92,7 +92,7 @@ public class PlayerProfileGUIModel : Model
 
     public void ChooseProfile()
     {
-        string newName = ((PlayerProfileGUIView)CurrentView).CompanyInputField.textComponent.text;
+        string newName = ((PlayerProfileGUIView)CurrentView).NameInputField.textComponent.text;
 
         NewProfileName = ((PlayerProfileGUIView)CurrentView).NameInputField.textComponent.text;
         NewProfileCompanyName = ((PlayerProfileGUIView)CurrentView).CompanyInputField.textComponent.text;

@@ -160,6 +160,16 @@ public class GuiTests
         ScreenFadeController windowFade = windowObject.AddComponent<ScreenFadeController>();
         ProfileSelectionWindowController window = windowObject.AddComponent<ProfileSelectionWindowController>();
         SupportManagers.SetField(window, "fadeController", windowFade);
+        ProfileSelectionGridModel list = SupportGui.Child<ProfileSelectionGridModel>(windowObject, "ProfileList"); // one tile per profile
+        GameObject tile = SupportGui.Child<Button>(list.gameObject, "Tile").gameObject;
+        PlayerProfileMenuTileView tileView = tile.AddComponent<PlayerProfileMenuTileView>();
+        foreach (string field in new[] { "textField", "levelField" }) SupportManagers.SetField(tileView, field, SupportGui.Child<Text>(tile, field));
+        SupportManagers.SetField(tileView, "profileImage", SupportGui.Child<Image>(tile, "Logo"));
+        tile.AddComponent<PlayerProfileMenuTileModel>();
+        tile.AddComponent<PlayerProfileMenuTileController>();
+        SupportManagers.SetField(list, "selectionTile", tile);
+        SupportManagers.SetField(list, "selectionGrid", SupportGui.Child<RectTransform>(list.gameObject, "Grid").gameObject);
+        SupportManagers.SetField(window, "profileSelectionController", list);
         windowObject.SetActive(true);
 
         var screen = new GameObject("PlayerProfile");
@@ -190,6 +200,7 @@ public class GuiTests
         EngineLoop.Reset();
         SupportManagers.UseFreshDataFolder();
         CreateManagers();
+        SupportManagers.Create<TutorialManager>();
         PlayerProfileGUIController screen = CreateProfileScreen();
         var view = (PlayerProfileGUIView)screen.CurrentView;
 
@@ -205,10 +216,18 @@ public class GuiTests
         screen.SetSelectedPlayerPhotoIndex(1);
         screen.ChooseProfile();
 
-        Assert.Equal(new[] { "sky lines" }, ProfileManager.Instance.ProfilesNames);
-        Assert.Equal("sky lines", ProfileManager.Instance.CurrentProfileName);
+        Assert.Equal(new[] { "ann" }, ProfileManager.Instance.ProfilesNames);
+        Assert.Equal("ann", ProfileManager.Instance.CurrentProfileName);
         Assert.Equal("Ann", Player.Instance.PilotName);
         Assert.Equal(1, Player.Instance.PlayerPhotoIndex);
+
+        // A second pilot of the same company gets a profile of their own, and is offered the tutorial again.
+        screen.CreateNewProfile();
+        screen.SetPlayerName("Bob");
+        screen.SetCompanyName("Sky Lines");
+        screen.ChooseProfile();
+        Assert.Equal(new[] { "ann", "bob" }, ProfileManager.Instance.ProfilesNames);
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithFail();
 
         // Select: the profile's data is loaded into the screen.
         screen.CreateNewProfile();
@@ -217,7 +236,10 @@ public class GuiTests
         Assert.Equal("Sky Lines", view.CompanyInputField.text);
         Assert.False(view.NameInputField.interactable);
 
-        // Delete: asked first; on "yes" the last profile goes and the form is empty again.
+        // Delete: asked first; on "yes" the profile goes, and once the last one goes the form is empty again.
+        screen.TryToRemovePlayerProfileWithIndex(1);
+        Assert.Equal(2, ProfileManager.Instance.ProfilesCount);
+        PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
         screen.TryToRemovePlayerProfileWithIndex(0);
         Assert.Equal(1, ProfileManager.Instance.ProfilesCount);
         PopUpManager.Instance.CurrentPopUpController.HidePopUpWindowWithSuccess();
