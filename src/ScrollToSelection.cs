@@ -38,7 +38,7 @@ public class ScrollToSelection : PropertiesCache
     // [0619] [Inspector properties] [General properties]
     [SerializeField]
     [Range(0.0f, 1.0f)]
-    private float scrollCancelDifference = 10.0f;
+    private float scrollCancelDifference = 0.001f;
 
     #endregion Serialized members
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -247,6 +248,32 @@ public class GuiTests
         Assert.Equal(0, ProfileManager.Instance.ProfilesCount);
         Assert.Equal(string.Empty, view.NameInputField.text);
         Assert.True(view.NameInputField.interactable);
+    }
+
+    // ---------------------------------------------------------------- scroll to selection
+
+    [Fact]
+    public void SelectingAnItemOfAHorizontalListScrollsTheListToIt()
+    {
+        EngineLoop.Reset();
+        SupportManagers.Create<GameplayActions>();
+        SupportManagers.Create<GameplayInputActions>();
+        SupportManagers.Create<EventSystem>(e => e.gameObject.AddComponent<EventSystemSelectionController>());
+        var list = new GameObject("List");
+        list.SetActive(false);
+        ScrollRect scrollRect = list.AddComponent<ScrollRect>();
+        ScrollToSelection scrolling = list.AddComponent<ScrollToSelection>();
+        GameObject grid = SupportGui.Child<RectTransform>(list, "Grid").gameObject;
+        for (int i = 0; i < 5; i++) SupportGui.Child<Button>(grid, "Item" + i);
+        SupportManagers.SetField(scrolling, "currentGridContainer", grid.transform);
+        list.SetActive(true);
+        EngineLoop.RunFrames(1);
+
+        // The fourth of five items sits at 3 / 4 of the list.
+        EventSystemSelectionController.Instance.Select(grid.transform.GetChild(3).gameObject);
+        EngineLoop.RunSeconds(1.0f);
+
+        Assert.InRange(scrollRect.horizontalNormalizedPosition, 0.74f, 0.76f);
     }
 
     // ---------------------------------------------------------------- hangar
