@@ -33,12 +33,12 @@ public class WorldMapAirplanesManagementTab : PropertiesCache
 
         if (!state)
         {
-            TabLabel.color = this.TextColorWhenActive;
+            TabLabel.color = this.TextColorWhenInactive;
             this.TabBackground.SetActive(false);
         }
         else if (state == canAnimate)
         {
-            TabLabel.color = this.TextColorWhenInactive;
+            TabLabel.color = this.TextColorWhenActive;
             this.TabBackground.SetActive(true);
         }
     }

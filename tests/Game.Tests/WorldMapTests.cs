@@ -1,8 +1,8 @@
 // An international airplane bought at an airport takes off from the fleet window to an airport picked on the map,
 // flies by the server time (ServerTimeManager, answered by the local time server stubs/TimeServer through http_proxy,
 // as .ci/run sets it up), lands from its flying tile with its reward and waits at the destination; fleet and flights
-// are saved and loaded back with the profile. Also: showing the map, international upgrades, a flight
-// landed by the player in its mission level.
+// are saved and loaded back with the profile. Also: showing the map, the fleet window's tabs, international upgrades,
+// a flight landed by the player in its mission level.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -337,6 +337,40 @@ public class WorldMapTests
         InternationalAirplanesCollection fleet = InternationalAirplaneManager.Instance.GetAirplaneCollectionByIdentifier(Cessna);
         Assert.Equal(1, fleet.GetUpgradeLevel(InternationalAirplaneUpgrade.UpgradeIdentifier.CONSERVATION));
         Assert.Equal(500, Player.Instance.TotalMoney);
+    }
+
+    [Fact]
+    public void FleetWindowTabs_TheShownTabsLabelHasItsActiveColourAndBackground_TheOtherTabsItsInactiveColour()
+    {
+        EngineLoop.Reset();
+        SupportManagers.UseFreshDataFolder();
+        CreateManagers();
+        // the fleet window in its plainest form: its two windows, and its two tabs with a label and a background each
+        var window = new GameObject("ManageAirplanesWindow");
+        window.SetActive(false);
+        ManageAirplanesWindowController fleetWindow = window.AddComponent<ManageAirplanesWindowController>();
+        SupportManagers.SetField(fleetWindow, "flyingAirplanesWindow", new GameObject("FlyingAirplanes"));
+        SupportManagers.SetField(fleetWindow, "idleAirplanesWindow", new GameObject("IdleAirplanes"));
+        foreach (string name in new[] { "duringFlightTab", "awaitingFlightTab" })
+        {
+            var tab = SupportGui.Child<WorldMapAirplanesManagementTab>(window, name);
+            SupportManagers.SetField(tab, "tabLabel", SupportGui.Child<Text>(tab.gameObject, "Label"));
+            SupportManagers.SetField(tab, "tabBackground", SupportGui.Child<Image>(tab.gameObject, "Background").gameObject);
+            SupportManagers.SetField(fleetWindow, name, tab);
+        }
+        Transform during = window.transform.Find("duringFlightTab"), awaiting = window.transform.Find("awaitingFlightTab");
+
+        fleetWindow.ShowFlyingAirplanesWindow();
+        Assert.Equal(Color.black, during.Find("Label").GetComponent<Text>().color); // the tab's colours: active black, inactive white
+        Assert.True(during.Find("Background").gameObject.activeSelf);
+        Assert.Equal(Color.white, awaiting.Find("Label").GetComponent<Text>().color);
+        Assert.False(awaiting.Find("Background").gameObject.activeSelf);
+
+        fleetWindow.ShowIdleAirplanesWindow();
+        Assert.Equal(Color.white, during.Find("Label").GetComponent<Text>().color);
+        Assert.False(during.Find("Background").gameObject.activeSelf);
+        Assert.Equal(Color.black, awaiting.Find("Label").GetComponent<Text>().color);
+        Assert.True(awaiting.Find("Background").gameObject.activeSelf);
     }
 
     [Fact]
