@@ -163,7 +163,7 @@ public class ThrottleSystem : AirplaneSystem
         }
         else if (AllEnginesState == Engine.EngineState.BROKEN)
         {
-            TurnOffAllEngines();
+            SetAllEnginesBrokenStatus();
         }
         else if (AllEnginesState == Engine.EngineState.STARTING)
         {
