@@ -389,10 +389,11 @@ public class GameGUIController : Controller
         GameHUDController.Enable();
         SetNormalTimeScale();
 
-        // Order matters: normal time scale is set first, and the model's after-pause message time
-        // scale is applied last.
-        this.CurrentModel.SetPlayerMessageTimeScaleAfterPause();
+        // Order matters: normal time scale is set first, then the view shows the hidden message
+        // again, and the model's after-pause message time scale, which checks that message, is
+        // applied last.
         this.CurrentView.ShowPlayerMessageAfterPause();
+        this.CurrentModel.SetPlayerMessageTimeScaleAfterPause();
     }
 
     #endregion
